@@ -1,0 +1,20 @@
+namespace QUADAVAN.Util
+{
+    public enum DragPointType
+    {
+        DRAG_POINT_NONE,
+        DRAG_POINT_TOP,
+        DRAG_POINT_LEFT,
+        DRAG_POINT_BOTTOM,
+        DRAG_POINT_RIGHT,
+        DRAG_POINT_TOPLEFT,
+        DRAG_POINT_TOPRIGHT,
+        DRAG_POINT_BOTTOMLEFT,
+        DRAG_POINT_BOTTOMRIGHT,
+        DRAG_POINT_ALL,
+        DRAG_POINT_THIRD_TOPLEFT,
+        DRAG_POINT_THIRD_TOPRIGHT,
+        DRAG_POINT_THIRD_BOTTOMLEFT,
+        DRAG_POINT_THIRD_BOTTOMRIGHT,
+    }
+}

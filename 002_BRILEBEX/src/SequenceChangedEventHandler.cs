@@ -1,0 +1,4 @@
+namespace BRILEBEX
+{
+    public delegate void SequenceChangedEventHandler(object sender, SequenceChangeEventArgs e);
+}

@@ -1,0 +1,44 @@
+using System.Windows;
+using System.Windows.Media;
+using System.Windows.Media.Effects;
+using System.Windows.Controls;
+using System.Resources;
+
+#region Common
+public enum CsColorManagementModuleID
+{
+    EVRAVIK_COLORMANAGEMENTMODULE_ADOBE = 1, //!< Adobe Color Engine
+        EVRAVIK_COLORMANAGEMENTMODULE_OS,        //!< OS Color Management
+};
+
+public enum CsColorMatchingID
+{
+        EVRAVIK_COLORMATCHING_ICC_PROFILE = 1,   //!< ＩＣＣプロファイルによる色補正
+        EVRAVIK_COLORMATCHING_PHOTO,
+        EVRAVIK_COLORMATCHING_RETOUCH,
+        EVRAVIK_COLORMATCHING_KYUANOS,
+};
+
+// プロファイルのレンダリングインテント
+public  enum CsRenderingIntentID
+{
+        EVRAVIK_RENDERINGINTENT_PERCEPTIVE = 1,     //!< Perceptive
+        EVRAVIK_RENDERINGINTENT_RELATIVE,           //!< Relative
+};
+
+public enum CsColorCastID
+{
+        LOW = 1,
+        NORMAL,
+        HIGH,
+}
+
+public  enum CsMonochromeID
+{
+    NONE = 0,
+    COLDBLACK,
+    NORMAL,
+    HOTBLACK,
+    CUSTOM,
+};
+#endregion
