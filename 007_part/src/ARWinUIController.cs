@@ -1776,6 +1776,522 @@ public partial class ARWinUIController : System.IDisposable
 		// Only opens the dialog; no size or margin values are passed from here.
 		NativeMethods.ARWinUIController_OpenGuidePageNavigationDialog(mUIController);
     }
+    /// <summary>用紙サイズメニューボタンが選択された情報を設定します。</summary>
+    /// <param name="inPaperSizeID">用紙サイズID。</param>
+    /// <param name="inWindowType">Window種別</param>
+    public unsafe void SetPaperSizeWithWindowType(int inPaperSizeID, CS_WINDOWTYPE inWindowType)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The paper size ID is forwarded unchanged, with the window type cast like its neighbours.
+		NativeMethods.ARWinUIController_SetPaperSizeWithWindowType_Int_CS_Type(mUIController, inPaperSizeID, (tagEVRAVIKWindowType)inWindowType);
+    }
+
+    /// <summary>プリンターメニューボタンが選択された情報を設定します。</summary>
+    /// <param name="inPrinterName">プリンター名</param>
+    /// <param name="inDriverName">ドライバー名</param>
+    /// <param name="inWindowType">Window種別</param>
+    public unsafe void SetPrinterWithWindowType(string inPrinterName, string inDriverName, CS_WINDOWTYPE inWindowType)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// Both names are pinned and passed as UTF-16 pointers that stay valid only during the
+		// call, so native code must copy them.
+		fixed (char* pPrinterName = inPrinterName, pDriverName = inDriverName)
+		{
+			NativeMethods.ARWinUIController_SetPrinterWithWindowType_String_String_CS_Type(mUIController, pPrinterName, pDriverName, (tagEVRAVIKWindowType)inWindowType);
+		}
+    }
+
+    /// <summary>ウィンドウの位置、大きさ、表示状態を設定します。</summary>
+    /// <param name="inWindowRect">ウィンドウの位置と大きさ</param>
+    /// <param name="inWindowType">Window種別</param>
+    /// <param name="inWindowState">表示状態</param>
+    public unsafe void SetWindowRectWithWindowType(System.Windows.Rect inWindowRect, CS_WINDOWTYPE inWindowType, CS_WINDOWSTATE inWindowState)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The rectangle goes as its four doubles, in the device pixels the callers convert to.
+		NativeMethods.ARWinUIController_SetWindowRectWithWindowType_Rect_CS_Type_CS_WINDOWSTATE(mUIController, inWindowRect.X, inWindowRect.Y, inWindowRect.Width, inWindowRect.Height, (tagEVRAVIKWindowType)inWindowType, (tagEVRAVIKWindowState)inWindowState);
+    }
+
+    /// <summary>子ウィンドウを開く処理を行います。</summary>
+    /// <param name="inWindowType">Window種別</param>
+    public unsafe void OpenSubWindowWithType(CS_WINDOWTYPE inWindowType)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The counterpart of CloseSubWindowWithType; only the window type is passed.
+		NativeMethods.ARWinUIController_OpenSubWindowWithType_CS_Type(mUIController, (tagEVRAVIKWindowType)inWindowType);
+    }
+
+    /// <summary>文字設定ウィンドウを、指定したタブを選んだ状態で開きます。</summary>
+    /// <param name="inType">選択するタブの文字設定項目</param>
+    public unsafe void OpenTextSettingWindow(CS_TEXTSETTINGSTYPE inType)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_OpenTextSettingWindow_EVRAVIK_TEXTSETTINGSTYPE(mUIController, (EVRAVIK_TEXTSETTINGSTYPE)inType);
+    }
+
+    /// <summary>お気に入り編集ウィンドウを開きます。</summary>
+    public unsafe void OpenFavoriteDetailDialog()
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_OpenFavoriteDetailDialog(mUIController);
+    }
+
+    /// <summary>プレビュー上でクリックした位置のスロットを選択します。</summary>
+    /// <param name="inX">クリック位置 X</param>
+    /// <param name="inY">クリック位置 Y</param>
+    /// <param name="inPaperRect">用紙の表示範囲</param>
+    /// <param name="inWindowType">Window種別</param>
+    public unsafe void SelectSlotWithWindowType(int inX, int inY, System.Windows.Rect inPaperRect, CS_WINDOWTYPE inWindowType)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The point is measured against the paper rectangle, which goes as its four doubles.
+		NativeMethods.ARWinUIController_SelectSlotWithWindowType_Int_Int_Rect_CS_Type(mUIController, inX, inY, inPaperRect.X, inPaperRect.Y, inPaperRect.Width, inPaperRect.Height, (tagEVRAVIKWindowType)inWindowType);
+    }
+
+    /// <summary>選択中のスロットをドラッグで移動・変形します。</summary>
+    /// <param name="inSlotType">スロットの種類</param>
+    /// <param name="inSlotID">スロットID</param>
+    /// <param name="inPreviewRect">プレビューの表示範囲</param>
+    /// <param name="inDraggingType">ドラッグの種類</param>
+    /// <param name="inMoveX">X方向の移動量</param>
+    /// <param name="inMoveY">Y方向の移動量</param>
+    /// <param name="inWindowType">Window種別</param>
+    public unsafe void DragSelectedSlotWithWindowType(CS_PREVIEWOBJTYPE inSlotType, uint inSlotID, System.Windows.Rect inPreviewRect, CS_SLOTDRAGGINGTYPE inDraggingType, int inMoveX, int inMoveY, CS_WINDOWTYPE inWindowType)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_DragSelectedSlotWithWindowType_EVRAVIK_PREVIEWOBJTYPE_UInt_Rect_EVRAVIK_SLOTDRAGGINGTYPE_Int_Int_CS_Type(mUIController, (EVRAVIK_PREVIEWOBJTYPE)inSlotType, inSlotID, inPreviewRect.X, inPreviewRect.Y, inPreviewRect.Width, inPreviewRect.Height, (tagEVRAVIK_SLOTDRAGGINGTYPE)inDraggingType, inMoveX, inMoveY, (tagEVRAVIKWindowType)inWindowType);
+    }
+
+    /// <summary>プレビューがダブルクリックされた情報を設定します。</summary>
+    /// <param name="inPreviewRect">プレビューの表示範囲</param>
+    /// <param name="inX">クリック位置 X</param>
+    /// <param name="inY">クリック位置 Y</param>
+    /// <param name="inWindowType">Window種別</param>
+    public unsafe void PreviewAreaDoubleClickedWithWindowType(System.Windows.Rect inPreviewRect, int inX, int inY, CS_WINDOWTYPE inWindowType)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_PreviewAreaDoubleClickedWithWindowType_Rect_Int_Int_CS_Type(mUIController, inPreviewRect.X, inPreviewRect.Y, inPreviewRect.Width, inPreviewRect.Height, inX, inY, (tagEVRAVIKWindowType)inWindowType);
+    }
+
+    /// <summary>ドラッグによるレイアウト編集を開始します。FinishDragEditLayout で終了します。</summary>
+    /// <param name="inPreviewRect">プレビューの表示範囲</param>
+    /// <param name="inX">マウス位置 X</param>
+    /// <param name="inY">マウス位置 Y</param>
+    public unsafe void BeginDragEditLayout(System.Windows.Rect inPreviewRect, int inX, int inY)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_BeginDragEditLayout_Rect_Int_Int(mUIController, inPreviewRect.X, inPreviewRect.Y, inPreviewRect.Width, inPreviewRect.Height, inX, inY);
+    }
+
+    /// <summary>ドラッグによるレイアウト編集の位置を更新します。</summary>
+    /// <param name="inPreviewRect">プレビューの表示範囲</param>
+    /// <param name="inX">マウス位置 X</param>
+    /// <param name="inY">マウス位置 Y</param>
+    public unsafe void MoveEditLayout(System.Windows.Rect inPreviewRect, int inX, int inY)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_MoveEditLayout_Rect_Int_Int(mUIController, inPreviewRect.X, inPreviewRect.Y, inPreviewRect.Width, inPreviewRect.Height, inX, inY);
+    }
+
+    /// <summary>トリミング枠のドラッグ編集を開始します。FinishDragTrimRect で終了します。</summary>
+    /// <param name="inPreviewRect">プレビューの表示範囲</param>
+    /// <param name="inX">マウス位置 X</param>
+    /// <param name="inY">マウス位置 Y</param>
+    public unsafe void BeginDragTrimRect(System.Windows.Rect inPreviewRect, int inX, int inY)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_BeginDragTrimRect_Rect_Int_Int(mUIController, inPreviewRect.X, inPreviewRect.Y, inPreviewRect.Width, inPreviewRect.Height, inX, inY);
+    }
+
+    /// <summary>トリミング枠の追加を開始します。FinishAppendMode で終了します。</summary>
+    /// <param name="inPreviewRect">プレビューの表示範囲</param>
+    /// <param name="inX">マウス位置 X</param>
+    /// <param name="inY">マウス位置 Y</param>
+    public unsafe void BeginAppendMode(System.Windows.Rect inPreviewRect, int inX, int inY)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_BeginAppendMode_Rect_Int_Int(mUIController, inPreviewRect.X, inPreviewRect.Y, inPreviewRect.Width, inPreviewRect.Height, inX, inY);
+    }
+
+    /// <summary>追加中のトリミング枠の大きさを更新します。</summary>
+    /// <param name="inPreviewRect">プレビューの表示範囲</param>
+    /// <param name="inX">マウス位置 X</param>
+    /// <param name="inY">マウス位置 Y</param>
+    public unsafe void DragForAppendMode(System.Windows.Rect inPreviewRect, int inX, int inY)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_DragForAppendMode_Rect_Int_Int(mUIController, inPreviewRect.X, inPreviewRect.Y, inPreviewRect.Width, inPreviewRect.Height, inX, inY);
+    }
+
+    /// <summary>選択中のトリミング枠をドラッグで移動・変形します。</summary>
+    /// <param name="inDraggingType">ドラッグの種類</param>
+    /// <param name="inPreviewRect">プレビューの表示範囲</param>
+    /// <param name="inMoveX">X方向の移動量</param>
+    /// <param name="inMoveY">Y方向の移動量</param>
+    public unsafe void DragTrimRect(CS_SLOTDRAGGINGTYPE inDraggingType, System.Windows.Rect inPreviewRect, int inMoveX, int inMoveY)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_DragTrimRect_EVRAVIK_SLOTDRAGGINGTYPE_Rect_Int_Int(mUIController, (tagEVRAVIK_SLOTDRAGGINGTYPE)inDraggingType, inPreviewRect.X, inPreviewRect.Y, inPreviewRect.Width, inPreviewRect.Height, inMoveX, inMoveY);
+    }
+
+    /// <summary>サンプル印刷の使用範囲をドラッグで移動・変形します。</summary>
+    /// <param name="inDraggingType">ドラッグの種類</param>
+    /// <param name="inRangeRect">使用範囲を動かせる範囲</param>
+    /// <param name="inMoveX">X方向の移動量</param>
+    /// <param name="inMoveY">Y方向の移動量</param>
+    public unsafe void DragUsingArea(CS_SLOTDRAGGINGTYPE inDraggingType, System.Windows.Rect inRangeRect, int inMoveX, int inMoveY)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		NativeMethods.ARWinUIController_DragUsingArea_EVRAVIK_SLOTDRAGGINGTYPE_Rect_Int_Int(mUIController, (tagEVRAVIK_SLOTDRAGGINGTYPE)inDraggingType, inRangeRect.X, inRangeRect.Y, inRangeRect.Width, inRangeRect.Height, inMoveX, inMoveY);
+    }
+
+    /// <summary>選択されたサムネイルを指定した位置へ移動して、印刷順序を変更します。</summary>
+    /// <param name="inSelectedIndexList">選択されたサムネイルのインデックス</param>
+    /// <param name="inIndexMoveTo">移動先のインデックス</param>
+    public unsafe void ChangePrintOrder(System.Collections.Generic.List<int> inSelectedIndexList, int inIndexMoveTo)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The indices go as a pinned int array with its length, in the order the caller chose.
+		int[] selectedIndices = inSelectedIndexList.ToArray();
+		fixed (int* pSelectedIndices = selectedIndices)
+		{
+			NativeMethods.ARWinUIController_ChangePrintOrder_IntArray_Int_Int(mUIController, pSelectedIndices, selectedIndices.Length, inIndexMoveTo);
+		}
+    }
+
+    /// <summary>現在のレイアウトを指定した名前でレイアウトリストに登録します。</summary>
+    /// <param name="inLayoutName">レイアウト名</param>
+    public unsafe void SaveCurrentLayout(string inLayoutName)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		fixed (char* pLayoutName = inLayoutName)
+		{
+			NativeMethods.ARWinUIController_SaveCurrentLayout_String(mUIController, pLayoutName);
+		}
+    }
+
+    /// <summary>現在の設定を指定した名前でお気に入りに登録します。</summary>
+    /// <param name="inFavoriteName">お気に入り名</param>
+    /// <param name="inFavoriteIndex">お気に入りのインデックス</param>
+    public unsafe void SaveFavorite(string inFavoriteName, int inFavoriteIndex)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The index is forwarded as given; callers adding a new favourite pass -1.
+		fixed (char* pFavoriteName = inFavoriteName)
+		{
+			NativeMethods.ARWinUIController_SaveFavorite_String_Int(mUIController, pFavoriteName, inFavoriteIndex);
+		}
+    }
+
+    /// <summary>カラーマネージメント設定を含む色設定を設定します。</summary>
+    /// <param name="inColorSetting">色設定</param>
+    /// <param name="inWindowType">Window種別</param>
+    public unsafe void SetColorInfoWithWindowType(WinColorSetting inColorSetting, CS_WINDOWTYPE inWindowType)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The setting goes as a GCHandle value, as in PrintStartWithWindowType, freed right after
+		// the call.
+		System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(inColorSetting);
+		void* pData = (void*)(System.IntPtr)handle;
+		NativeMethods.ARWinUIController_SetColorInfoWithWindowType_WinColorSetting_CS_Type(mUIController, pData, (tagEVRAVIKWindowType)inWindowType);
+		handle.Free();
+    }
+
+    /// <summary>色補正設定を設定します。</summary>
+    /// <param name="inCorrectionSetting">色補正設定</param>
+    /// <param name="inWindowType">Window種別</param>
+    public unsafe void SetCorrectionSettingWithWindowType(WinCorrectionSetting inCorrectionSetting, CS_WINDOWTYPE inWindowType)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// Handed over as a GCHandle value valid only during the call.
+		System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(inCorrectionSetting);
+		void* pData = (void*)(System.IntPtr)handle;
+		NativeMethods.ARWinUIController_SetCorrectionSettingWithWindowType_WinCorrectionSetting_CS_Type(mUIController, pData, (tagEVRAVIKWindowType)inWindowType);
+		handle.Free();
+    }
+
+    /// <summary>カスタム用紙サイズの名前を設定します。</summary>
+    /// <param name="inPaperName">カスタム用紙サイズの名前</param>
+    public unsafe void SetCustomPaperName(string inPaperName)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		fixed (char* pPaperName = inPaperName)
+		{
+			NativeMethods.ARWinUIController_SetCustomPaperName_String(mUIController, pPaperName);
+		}
+    }
+
+    /// <summary>カスタム用紙サイズの一覧を、ユーザーインタフェースの一覧で置き換えます。</summary>
+    /// <param name="inPaperSizeList">カスタム用紙サイズの一覧</param>
+    public unsafe void SetCustomPaperSizeListWithUIList(System.Collections.ObjectModel.ObservableCollection<WinCustomPaperSizeItem> inPaperSizeList)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The list is handed over as a GCHandle value valid only during the call, so native code
+		// copies the items before the caller disposes them.
+		System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(inPaperSizeList);
+		void* pData = (void*)(System.IntPtr)handle;
+		NativeMethods.ARWinUIController_SetCustomPaperSizeListWithUIList_WinCustomPaperSizeItemList(mUIController, pData);
+		handle.Free();
+    }
+
+    /// <summary>印刷履歴の一覧を設定します。</summary>
+    /// <param name="inPrintHistoryList">印刷履歴の一覧</param>
+    public unsafe void SetPrintHistoryList(System.Collections.Generic.List<WinPrintHistoryDetailData> inPrintHistoryList)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// Handed over as a GCHandle value valid only during the call.
+		System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(inPrintHistoryList);
+		void* pData = (void*)(System.IntPtr)handle;
+		NativeMethods.ARWinUIController_SetPrintHistoryList_WinPrintHistoryDetailDataList(mUIController, pData);
+		handle.Free();
+    }
+
+    /// <summary>印刷履歴から作るお気に入りの一覧を設定します。</summary>
+    /// <param name="inFavoriteList">お気に入りの一覧</param>
+    public unsafe void SetFavoriteList(System.Collections.Generic.List<WinPrintHistoryDetailData> inFavoriteList)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// Handed over as a GCHandle value valid only during the call.
+		System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(inFavoriteList);
+		void* pData = (void*)(System.IntPtr)handle;
+		NativeMethods.ARWinUIController_SetFavoriteList_WinPrintHistoryDetailDataList(mUIController, pData);
+		handle.Free();
+    }
+
+    /// <summary>写真情報のフォントを指定する。</summary>
+    /// <param name="inType">文字設定項目</param>
+    /// <param name="inFontFamilyName">フォントファミリー名</param>
+    public unsafe void SetFontFamilyName(CS_TEXTSETTINGSTYPE inType, string inFontFamilyName)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		fixed (char* pFontFamilyName = inFontFamilyName)
+		{
+			NativeMethods.ARWinUIController_SetFontFamilyName_EVRAVIK_TEXTSETTINGSTYPE_String(mUIController, (EVRAVIK_TEXTSETTINGSTYPE)inType, pFontFamilyName);
+		}
+    }
+
+    /// <summary>写真情報のフォントの色を指定する。</summary>
+    /// <param name="inType">文字設定項目</param>
+    /// <param name="inColor">文字の色</param>
+    public unsafe void SetTextColor(CS_TEXTSETTINGSTYPE inType, WinColor inColor)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The colour goes as its four bytes, alpha first; the WinColor itself is not kept.
+		NativeMethods.ARWinUIController_SetTextColor_EVRAVIK_TEXTSETTINGSTYPE_ARGB(mUIController, (EVRAVIK_TEXTSETTINGSTYPE)inType, inColor.Alpha, inColor.Red, inColor.Green, inColor.Blue);
+    }
+
+    /// <summary>写真情報に付与する文字列を指定する。</summary>
+    /// <param name="inWindowType">Window種別</param>
+    /// <param name="inType">文字設定項目</param>
+    /// <param name="inText">文字列</param>
+    public unsafe void SetTextWithWindowType(CS_WINDOWTYPE inWindowType, CS_TEXTSETTINGSTYPE inType, string inText)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		fixed (char* pText = inText)
+		{
+			NativeMethods.ARWinUIController_SetTextWithWindowType_CS_Type_EVRAVIK_TEXTSETTINGSTYPE_String(mUIController, (tagEVRAVIKWindowType)inWindowType, (EVRAVIK_TEXTSETTINGSTYPE)inType, pText);
+		}
+    }
+
+    /// <summary>レイアウトオプション情報を設定します。</summary>
+    /// <param name="inLayoutOptionData">レイアウトオプション情報</param>
+    public unsafe void SetLayoutOptionData(WinLayoutOptionData inLayoutOptionData)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// Handed over as a GCHandle value valid only during the call; callers dispose the data
+		// right after.
+		System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(inLayoutOptionData);
+		void* pData = (void*)(System.IntPtr)handle;
+		NativeMethods.ARWinUIController_SetLayoutOptionData_WinLayoutOptionData(mUIController, pData);
+		handle.Free();
+    }
+
+    /// <summary>ロール紙オプションの設定値を設定します。</summary>
+    /// <param name="inRollPaperWidthID">ロール紙幅ID</param>
+    /// <param name="inAutoCutID">オートカットID</param>
+    /// <param name="inNoSpacesTopBottom">上下の余白なし</param>
+    public unsafe void SetRollPaperOptionData(int inRollPaperWidthID, int inAutoCutID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool inNoSpacesTopBottom)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// The three values are sent together in one call.
+		NativeMethods.ARWinUIController_SetRollPaperOptionData_Int_Int_Bool(mUIController, inRollPaperWidthID, inAutoCutID, inNoSpacesTopBottom);
+    }
+
+    /// <summary>サンプル印刷の設定を設定します。</summary>
+    /// <param name="inSamplePrintInfo">サンプル印刷の設定</param>
+    public unsafe void SetSamplePrintSetting(WinSamplePrintInfo inSamplePrintInfo)
+    {
+        if (mARLockFlag == true || mIsARInitialized == false)
+		{
+			return;
+		}
+		// Handed over as a GCHandle value valid only during the call.
+		System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(inSamplePrintInfo);
+		void* pData = (void*)(System.IntPtr)handle;
+		NativeMethods.ARWinUIController_SetSamplePrintSetting_WinSamplePrintInfo(mUIController, pData);
+		handle.Free();
+    }
+
+    /// <summary>
+    /// 色調整エンジンを初期化し、UI制御を開始します。<br/>
+    /// OnLoad でコールバックを登録した後に呼び出してください。
+    /// </summary>
+    /// <param name="inFuncList">ホストから渡されたプラグイン関数リスト</param>
+    public unsafe void Initialize(KPIFuncListWrapper inFuncList)
+    {
+	    // Same allocate-then-construct split as OnLoad. The native controller is built around the
+	    // host's function list and the callback converter and manager that OnLoad stored.
+	    CARUIController * pController =(CARUIController *)NativeMethods.New((ulong)sizeof(CARUIController));
+	    CARUIController * pConstructed = null;
+	    bool controllerConstructed = false;
+	    try
+	    {
+		    if (pController != null)
+		    {
+			    pConstructed = NativeMethods.CARUIController_CARUIController_KPIFuncList(pController, inFuncList.GetFuncList(), pCallback, arCallback);
+		    }
+		    controllerConstructed = true;
+	    }
+	    finally
+	    {
+		    if (!controllerConstructed)
+		    {
+			    NativeMethods.Delete(pController);
+		    }
+	    }
+	    mUIController = pConstructed;
+	    // From here on the guarded methods reach native code, provided a controller was built and
+	    // no reprint lock is held.
+	    mIsARInitialized = (mUIController != null);
+    }
+
+    /// <summary>UI制御を終了し、Initialize で作成した色調整エンジンを解放します。</summary>
+    public unsafe void Terminate()
+    {
+	    // The flag drops first, so every guarded method is a no-op again before the controller is
+	    // torn down.
+	    mIsARInitialized = false;
+	    CARUIController * pController = mUIController;
+	    mUIController = null;
+	    if (pController != null)
+	    {
+		    NativeMethods.CARUIController_Destroy(pController);
+		    NativeMethods.Delete(pController);
+	    }
+    }
+
+    /// <summary>
+    /// Releases, in order, the native controller (through Terminate), the callback manager and the
+    /// data converter that OnLoad built. Each pointer is cleared after its release, so a second
+    /// call releases nothing.
+    /// </summary>
+    protected virtual unsafe void Dispose(bool disposing)
+    {
+	    Terminate();
+	    if (arCallback != null)
+	    {
+		    NativeMethods.CARCallbackManager_Destroy(arCallback);
+		    NativeMethods.Delete(arCallback);
+		    arCallback = null;
+	    }
+	    if (pCallback != null)
+	    {
+		    NativeMethods.ARWinDataConverter_Destroy(pCallback);
+		    NativeMethods.Delete(pCallback);
+		    pCallback = null;
+	    }
+    }
+
     public void Dispose()
     {
         // Delegates to the Dispose(bool) overload with true, the path taken when Dispose is called

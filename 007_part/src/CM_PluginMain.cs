@@ -41,4 +41,31 @@ public  enum CsMonochromeID
     HOTBLACK,
     CUSTOM,
 };
+
+// トーンカーブのチャンネル。The order RGB, red, green, blue, gray is the order the engine keeps
+// the five curves in.
+public enum CsToneCurveChannelID
+{
+    CS_TONECURVECHANNELID_RGB = 0,
+    CS_TONECURVECHANNELID_RED,
+    CS_TONECURVECHANNELID_GREEN,
+    CS_TONECURVECHANNELID_BLUE,
+    CS_TONECURVECHANNELID_GRAY,
+};
+
+// モノクロ写真のコントラスト。Values are the IDs of the engine's contrast list items; no value
+// is named on this side.
+public enum CsMonochromeContrastyID
+{
+};
+
+/// <summary>
+/// トーンカーブの点。Two ints, X then Y, so an array of points has the layout of the engine's
+/// point arrays.
+/// </summary>
+public struct CsToneCurvePoint
+{
+    public int X;
+    public int Y;
+};
 #endregion

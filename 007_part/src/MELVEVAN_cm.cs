@@ -301,6 +301,16 @@ public enum CS_LAYOUT_TYPE
     TYPE_UNKNOWN = 0,
 }
 
+/// <summary>
+/// ロール紙レイアウトの配置。Item IDs of this type are sent as CS_UNKNOWABLE_BOOL (centering or
+/// not), so CENTER is 2 (TRUE) and TOP is 1 (FALSE).
+/// </summary>
+public enum CS_LAYOUTTYPE_ALIGNMENT
+{
+    CS_LAYOUTTYPE_ALIGNMENT_CENTER = 2,
+    CS_LAYOUTTYPE_ALIGNMENT_TOP = 1,
+}
+
 public enum CS_LOCALE
 {
     UNKNOWN = 0,
@@ -334,6 +344,18 @@ public enum CS_PAGEDIRECTION
 {
     PORTRAIT = 1,
     LANDSCAPE = 0,
+}
+
+/// <summary>
+/// 用紙内の配置（センタリング）。Item IDs of this type are sent as CS_MARGIN_ALIGNMENT, so each
+/// value equals the CS_MARGIN_ALIGNMENT member of the same meaning.
+/// </summary>
+public enum CS_PAGE_ALIGNMENT_TYPE
+{
+    CS_PAGE_ALIGNMENT_HV_CENTER = 3,    // センタリング
+    CS_PAGE_ALIGNMENT_V_CENTER = 2,     // Y方向
+    CS_PAGE_ALIGNMENT_H_CENTER = 1,     // X方向
+    CS_PAGE_ALIGNMENT_MANUAL = 0,       // なし
 }
 
 /// <summary>

@@ -8,7 +8,6 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Windows;
 using System.Windows.Controls;
-using FENLEMEX.Spectrum.Data.Print;
 using CNPSPAR;
 
 /// <summary>

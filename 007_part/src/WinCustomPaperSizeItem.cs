@@ -2,13 +2,13 @@
  * Describes one custom paper size through three public fields, Name, Width and Height, that
  * callers fill and read directly, alongside a NativeCustomPaperSizeItem pointer released on
  * Dispose or finalization. Release calls NativeModule.DestroyCustomPaperSizeItem with the pointer
- * as a SizedBlock16_03, then NativeModule.Delete, then clears it.
+ * as a SizedBlock16_03, then NativeModule.Delete, then clears it. The constructor allocates and
+ * constructs that block, and SetID writes the item's ID into it.
  */
 using System;
 using System.Runtime.ExceptionServices;
 using System.Windows;
 using System.Windows.Controls;
-using FENLEMEX.Spectrum.Data.Print;
 using CNPSPAR;
 
 /// <summary>
@@ -58,6 +58,29 @@ public class WinCustomPaperSizeItem : IDisposable
             NativeModule.Delete(native);
             mpNative = null;
         }
+    }
+
+    /// <summary>
+    /// コンストラクタ
+    /// </summary>
+    public unsafe WinCustomPaperSizeItem()
+    {
+        // The native block is allocated and then constructed in place, as ARWinUIController.OnLoad
+        // does; Dispose or the finalizer releases it. A failed allocation leaves the pointer null.
+        NativeCustomPaperSizeItem* native = (NativeCustomPaperSizeItem*)NativeModule.New((ulong)sizeof(NativeCustomPaperSizeItem));
+        if (native != null)
+        {
+            NativeModule.CreateCustomPaperSizeItem((SizedBlock16_03*)native);
+        }
+        mpNative = native;
+    }
+
+    /// <summary>
+    /// 用紙サイズIDを設定する
+    /// </summary>
+    public unsafe void SetID(int value)
+    {
+        NativeModule.SetCustomPaperSizeItemID((SizedBlock16_03*)mpNative, value);
     }
 
     ~WinCustomPaperSizeItem()

@@ -28,6 +28,61 @@ public class WinIDStringItem : IDisposable
             mpNative = null;
         }
     }
+    /// <summary>
+    /// コンストラクタ
+    /// </summary>
+    public unsafe WinIDStringItem()
+    {
+        // The native block is allocated and then constructed in place, as ARWinUIController.OnLoad
+        // does; Dispose or the finalizer releases it. A failed allocation leaves the pointer null.
+        std.tr1.NativeIDStringItem* native = (std.tr1.NativeIDStringItem*)NativeModule.New((ulong)sizeof(std.tr1.NativeIDStringItem));
+        if (native != null)
+        {
+            Module1.ConstructIDStringItem((Block16Part18*)native);
+        }
+        mpNative = native;
+    }
+
+    /// <summary>
+    /// コンストラクタ
+    /// </summary>
+    /// <param name="inString">文字列</param>
+    /// <param name="inID">ID</param>
+    public unsafe WinIDStringItem(string inString, int inID) : this()
+    {
+        // The text is pinned for the call only; native code keeps its own copy.
+        fixed (char* pString = inString)
+        {
+            Module1.SetIDStringItemString(((Block16Part18 *) (mpNative)), pString);
+        }
+        SetID(inID);
+    }
+
+    /// <summary>
+    /// IDを取得する
+    /// </summary>
+    public unsafe int GetID()
+    {
+        return Module1.GetIDStringItemID(((Block16Part18 *) (mpNative)));
+    }
+
+    /// <summary>
+    /// IDを設定する
+    /// </summary>
+    public unsafe void SetID(int value)
+    {
+        Module1.SetIDStringItemID(((Block16Part18 *) (mpNative)), value);
+    }
+
+    /// <summary>
+    /// 文字列を取得する
+    /// </summary>
+    public unsafe string GetString()
+    {
+        // The native text is copied into a new string, so the result stays valid after Dispose.
+        return new string(Module1.GetIDStringItemString(((Block16Part18 *) (mpNative))));
+    }
+
     ~WinIDStringItem()
     {
         Dispose(false);

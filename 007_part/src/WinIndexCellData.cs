@@ -7,7 +7,6 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Windows;
 using System.Windows.Controls;
-using FENLEMEX.Spectrum.Data.Print;
 using CNPSPAR;
 
 /// <summary>

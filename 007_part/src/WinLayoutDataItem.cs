@@ -10,7 +10,6 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Windows;
 using System.Windows.Controls;
-using FENLEMEX.Spectrum.Data.Print;
 using System.Windows.Media.Imaging;
 using CNPSPAR;
 

@@ -2,13 +2,13 @@
  * Owns one NativePhotoInfoFlags pointer and frees it at most once, from Dispose or, when Dispose
  * is never called, from the finalizer. Both release paths make the same two calls in order,
  * NativeModule.DestroyPhotoInfoFlags on the block seen as a SizedBlock16_42 and then
- * NativeModule.Delete, and then null the field.
+ * NativeModule.Delete, and then null the field. The Get and Is methods read the item's name, type
+ * and checked state from the same block.
  */
 using System;
 using System.Runtime.ExceptionServices;
 using System.Windows;
 using System.Windows.Controls;
-using FENLEMEX.Spectrum.Data.Print;
 using CNPSPAR;
 
 /// <summary>
@@ -51,6 +51,31 @@ public class WinPhotoInfoFlags : IDisposable
             NativeModule.Delete(native);
             mpNative = null;
         }
+    }
+
+    /// <summary>
+    /// 項目名を取得する
+    /// </summary>
+    public unsafe string GetName()
+    {
+        // The native text is copied into a new string, so the result stays valid after Dispose.
+        return new string(NativeModule.GetPhotoInfoFlagsName((SizedBlock16_42*)mpNative));
+    }
+
+    /// <summary>
+    /// 写真情報の種類を取得する
+    /// </summary>
+    public unsafe CS_PHOTOINFOTYPE GetPhotoInfoType()
+    {
+        return (CS_PHOTOINFOTYPE)NativeModule.GetPhotoInfoFlagsPhotoInfoType((SizedBlock16_42*)mpNative);
+    }
+
+    /// <summary>
+    /// 付与するかを取得する
+    /// </summary>
+    public unsafe bool IsChecked()
+    {
+        return NativeModule.GetPhotoInfoFlagsChecked((SizedBlock16_42*)mpNative);
     }
 
     ~WinPhotoInfoFlags()

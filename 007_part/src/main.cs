@@ -40,6 +40,7 @@ public interface IWinCallbackReceiver
     #region　CallbackId of UI common process
    void SetWindowRect(ValueType  in_WindowRect, CS_WINDOWSTATE  inWindowState, CS_WINDOWTYPE  in_WindowType);
    ValueType  GetPreviewAreaSizeWithWindowType(CS_WINDOWTYPE   inWindowType);
+   ValueType  GetPreviewAreaFullSizeWithWindowType(CS_WINDOWTYPE  inWindowType);
    void CloseWindow(CS_WINDOWTYPE  in_WindowType);
    void UpdateUIState(CS_UISTATE_KEY  inStateKey, CS_UISTATE  inState);
    void UpdateUIAreaState(CS_UIAREAKEY  inKey, CS_WINDOWTYPE  inWindowType, CS_UIAREASTATE  inState);
@@ -56,8 +57,8 @@ public interface IWinCallbackReceiver
     void CallbackMainWindowPrintQualityUpdate(ObservableCollection<WinCIPEIDItem> listData, WinCIPEIDItem currentIDItem);
     void CallbackMainWindowClearCoatingUpdate(bool isClearCoating);
     void CallbackMainWindowPreviewPageDataUpdate(int currentPageNumber, int pageCount, WinPreviewPageData pageData);
-    void CallbackMainWindowPreviewImageUpdate(System.Windows.Media.ImageSource in_PreviewImage);
-    void CallbackMainWindowPreviewScaleUpdate(int previewScale);
+    void CallbackMainWindowPreviewImageUpdate(System.Windows.Media.ImageSource in_PreviewImage, System.Windows.Media.ImageSource in_OuterPreviewImage, int in_OuterPreviewWidth, int in_OuterPreviewHeight);
+    void CallbackMainWindowPreviewScaleUpdate(int inPreviewScale, CS_ZOOMPRESET inPreviewZoomPreset);
     void CallbackMainWindowColorSettingUpdate(WinColorSetting colorSetting);
     void CallbackMainWindowPreviewSelectedSlotUpdate(CS_PREVIEWOBJTYPE inSlotType, uint inSlotID, ValueType inSlotRect);
     void CallbackMainWindowLayoutDataUpdate(ObservableCollection<WinLayoutDataItem> listData, WinLayoutDataItem currentLayoutItem);
@@ -67,7 +68,7 @@ public interface IWinCallbackReceiver
     void CallbackMainWindowMonochromeToneUpdate(ObservableCollection<WinIDStringItem> listData, WinIDStringItem currentItem);
     void CallbackMainWindowFavoriteUpdate(ObservableCollection<WinFavoriteItem> listData, WinFavoriteItem currentIDItem);
     void CallbackMainWindowManualLinkUpdate(bool available);
-    void CallbackMainWindowColorModeUpdate(ObservableCollection<WinIDStringItem> listData, CsColorMatchingID colorMode);
+    void CallbackMainWindowColorModeUpdate(ObservableCollection<WinIDStringItem> colorModeList, CsColorMatchingID colorMode, ObservableCollection<WinIDStringItem> matchingList, CsRenderingIntentID matching);
     void CallbackMainWindowProfileDataUpdate(ObservableCollection<WinProfileData> listData, WinProfileData currentProfile);
     void CallbackMainWindowLayoutOptionUpdate(WinLayoutOptionData layoutOptionData);
     void CallbackMainWindowLayoutMarginUpdate(CS_LAYOUT_MARGIN_TYPE inMarginType, ValueType inMarginThickness);
@@ -77,6 +78,18 @@ public interface IWinCallbackReceiver
     void CallbackMainWindowPreviewGhostVisibleChanged(bool isVisible, System.Windows.Media.ImageSource inGhostImage);
     void CallbackMainWindowPreviewGhostPosChanged(ValueType inRect);
     void CallbackError(int inErrorCode, bool inNeedsTerminate, string inArgument);
+    void CallbackMainWindowLayoutImagePosition(CS_LAYOUT_MARGIN_TYPE inMarginType, int inLeftPosition, int inTopPosition);
+    void CallbackImageInfo(ObservableCollection<WinSettingInfo> infos);
+    void CallbackPrintSettingInfo(ObservableCollection<WinSettingInfo> infos);
+    void CallbackLayoutSettingInfo(ObservableCollection<WinSettingInfo> infos);
+    void CallbackColorSettingInfo(ObservableCollection<WinSettingInfo> infos);
+    void CallbackMainWindowMonochromeContrastyUpdate(ObservableCollection<WinIDStringItem> listData, WinIDStringItem currentItem);
+    void CallbackMainWindowToneCurveChannelUpdate(ObservableCollection<WinIDStringItem> listData, WinIDStringItem currentItem);
+    void CallbackMainWindowToneCurveUpdate(CsToneCurveChannelID channel, CsToneCurvePoint[] points, int count);
+    void CallBackMainWindowPreviewTypeUpdate(CS_PREVIEW_TYPE previewType);
+    void CallbackMainWindowHighLevelFilterUpdate(bool isHighLevelFilter);
+    void CallbackMainWindowRollPaperLayoutDataUpdate(bool isPrintScale, CS_PRINTSCALE_TYPE isScaleType, CS_UNKNOWABLE_BOOL isRotate90Angle, CS_UNKNOWABLE_BOOL isCentering);
+    void CallBackMainWindowRollPaperPrintArea(int width, int height, int startX, int startY);
     #endregion
 
     #region Callback to update SamplePrintWindow
@@ -84,6 +97,8 @@ public interface IWinCallbackReceiver
     void CallbackSamplePrintWindowPaperSizeUpdate(ObservableCollection<WinCIPEMediaItem> listData, WinCIPEMediaItem currentIDItem);
     void CallbackSamplePrintWindowColorSettingUpdate(WinColorSetting colorSetting);
     void CallbackSamplePrintWindowMonochromeToneUpdate(ObservableCollection<WinIDStringItem> listData, WinIDStringItem currentItem);
+    void CallbackSamplePrintWindowMonochromeContrastyUpdate(ObservableCollection<WinIDStringItem> listData, WinIDStringItem currentItem);
+    void CallbackSamplePrintWindowTonCurveChannelUpdate(ObservableCollection<WinIDStringItem> listData, WinIDStringItem currentItem);
     void CallbackSamplePrintWindowPrintSettingUpdate(WinSamplePrintInfo info);
     void CallbackSamplePrintWindowUpdatePreviewPageData();
     void CallbackSamplePrintWindowUpdatePreviewImage(System.Windows.Media.ImageSource imageSource);
@@ -129,6 +144,7 @@ public interface IWinCallbackReceiver
     void CallbackExSettingsWindowUpdateCustomProfile(CS_APPID inAppID, string inCustomProfilePath);
     void CallbackExSettingsWindowShowPrintableAreaUpdate(bool showPrintableArea);
     void CallbackExSettingsWindowLanguageTypeUpdate(CS_LOCALE inLocale);
+    void CallbackExSettingsWindowOnlyCurrentImageUpdate(bool onlyCurrentImage);
     #endregion
 
     #region Callback to updatePrintOptionWindow
@@ -138,6 +154,8 @@ public interface IWinCallbackReceiver
     void CallbackPrintOptionWindowEdgeOverLevelUpdate(ObservableCollection<WinIDStringItem> listData, WinIDStringItem currentItem);
     void CallbackPrintOptionWindowIsOnePageUpdate(bool isOnePage);
     void CallbackPrintOptionWindowUseMostPrintQualityUpdate(bool useMostPrintQualityUpdate);
+    void CallbackPrintOptionWindowDisplayAllDialogsUpdate(bool displayAllDialogs);
+    void CallbackPrintOptionWindowPrintAfterReceptionCompleted(bool printAfterReceptionCompleted);
     #endregion
 
     #region Callback to update ThumbnailPanel
@@ -145,6 +163,7 @@ public interface IWinCallbackReceiver
     void CallbackUsingThumbnailListUpdate(List<Dictionary<string, object>> inThumbnailList);
     void CallbackSelectedThumbnailIndexUpdate();
     void CallbackThumbnailUpdate(Dictionary<string, object> inThumbnail);
+    void CallbackScrollIntoViewCurrentThumbnail(uint index);
     #endregion
 
     void CallbackCustomQualityWindowAvailableQualityUpdate(List<int> inAvailableQualityList);
@@ -153,6 +172,15 @@ public interface IWinCallbackReceiver
 
     void CallbackCustomPaperSizeWindowPaperWidthUpdate(int inCurrentValue, int inMaxValue, int inMinValue);
     void CallbackCustomPaperSizeWindowPaperHeightUpdate(int inCurrentValue, int inMaxValue, int inMinValue);
+    void CallbackCustomPaperSizeWindowPaperNameUpdate(string inCurrentString);
+    void CallbackCustomPaperSizeWindowPaperSizeListUpdate(ObservableCollection<WinCustomPaperSizeItem> listData);
+
+    void CallbackPrintHistoryListDataUpdate(List<WinPrintHistoryDetailData> favoritelistData, List<WinPrintHistoryDetailData> printHistorylistData);
+    void CallbackPrintHistoryDetailDataUpdate(string name, ObservableCollection<WinSettingInfo> printInformations, ObservableCollection<WinSettingInfo> pageInformations, ObservableCollection<WinSettingInfo> colorInformations);
+    void CallbackFavoriteDetailDataUpdate(string name, ObservableCollection<WinSettingInfo> printInformations, ObservableCollection<WinSettingInfo> pageInformations, ObservableCollection<WinSettingInfo> colorInformations);
+
+    void CallbackRollPaperOptionDataUpdate(List<WinCIPEIDItem> rollPaperWidthList, WinCIPEIDItem currentRollPaperWidth, List<WinCIPEIDItem> autoCutoList, WinCIPEIDItem currentAutoCut, bool isNoSpacesTopBottom);
+    void CallbackRollPaperOptionToDefault(WinCIPEIDItem currentRollPaperWidth, WinCIPEIDItem currentAutoCut, bool isNoSpacesTopBottom);
 
     CS_SIMPLEDLG_RETURNCODE CallbackSimpleDlgRequest(CS_SIMPLEDLGTYPE dlgType, Object argument, Object outdata);
 
