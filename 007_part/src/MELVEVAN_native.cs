@@ -1,8 +1,8 @@
 /*
  * Declares the native types that the bridge handles without reading them field by field: the
  * blocks behind the Win* data classes' mpNative pointers, the block views their release and
- * access entry points take, and the engine's enums that ARWinUIController casts the CS_* values
- * into. Like MELVEVAN.cs, each struct declares one private long and sets its full byte count in
+ * access entry points take, and the engine's enums that only the bridge casts the CS_* values
+ * into (the enums the native core's MSIL also uses are in MELVEVAN_shared.cs). Like MELVEVAN.cs, each struct declares one private long and sets its full byte count in
  * StructLayout Size; every block here is 16 bytes, the size the Sized/Block16 names carry. The
  * enums name only the members the bridge itself uses; every other value passes through a cast
  * unchanged, so each CS_* value must equal the engine's value of the same meaning.
@@ -265,43 +265,11 @@ public enum tagEVRAVIK_POSITION
     CS_BARPOSITION_BOTTOM = 2,
 }
 
-public enum EVRAVIK_ALSTYLE
-{
-}
-
-public enum EVRAVIK_FONTSTYLE
-{
-}
-
-public enum EVRAVIK_PAGEDIRECTION
-{
-}
-
-public enum EVRAVIK_PHOTOINFOTYPE
-{
-}
-
-public enum EVRAVIK_PREVIEWOBJTYPE
-{
-}
-
-public enum EVRAVIK_ROTATE_TYPE
-{
-}
-
-public enum EVRAVIK_TEXTSETTINGSTYPE
-{
-}
-
 public enum tagEVRAVIKWindowReturnCode
 {
 }
 
 public enum tagEVRAVIKWindowState
-{
-}
-
-public enum tagEVRAVIKWindowType
 {
 }
 
@@ -321,42 +289,6 @@ public enum tagEVRAVIK_LAYOUT_CHANGETYPE
 {
 }
 
-public enum tagEVRAVIK_LAYOUT_ORIENTATION
-{
-}
-
-public enum tagEVRAVIK_LOCALE
-{
-}
-
-public enum tagEVRAVIK_PREVIEW_TYPE
-{
-}
-
-public enum tagEVRAVIK_PREVIEW_ZOOM_PRESET
-{
-}
-
 public enum tagEVRAVIK_PRINTSCALE_TYPE
-{
-}
-
-public enum tagEVRAVIK_SLOTDRAGGINGTYPE
-{
-}
-
-public enum tagEVRAVIK_SORTPRINTRDER
-{
-}
-
-public enum tagEVRAVIK_UNKNOWABLE_BOOL
-{
-}
-
-public enum tagNWFUIAreaKey
-{
-}
-
-public enum tagNWFUIAreaState
 {
 }

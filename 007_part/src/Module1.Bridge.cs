@@ -13,15 +13,6 @@ using System.Security;
 internal partial class Module1
 {
     /// <summary>
-    /// Releases a block from NativeModule.New after its Release routine has run. The native
-    /// core's own Module1 (005_ALVIVIO/src/Module1.cs) declares the same routine; this declaration
-    /// stands only while that file is out of the build and goes when it joins.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void delete(void* memory);
-
-    /// <summary>
     /// Constructs a IDStringItem in a block from NativeModule.New; ReleaseIDStringItem tears it down.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
