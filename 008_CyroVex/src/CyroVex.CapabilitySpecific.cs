@@ -1181,6 +1181,15 @@ namespace CyroVex
         }
 
         /// <summary>
+        /// Reads the scored property by name alone, so any prefix matches; for example
+        /// MediaSizeWidth finds psk:MediaSizeWidth on the option node.
+        /// </summary>
+        public T GetScoredProperty<T>(string propertyName)
+        {
+            return GetScoredProperty<T>(propertyName, null);
+        }
+
+        /// <summary>
         /// Scored properties are read from the option node only, never from the feature node.
         /// </summary>
         public T GetScoredProperty<T>(string propertyName, string namespaceUri)

@@ -259,7 +259,7 @@ namespace CyroVex
         /// inherited from the PropertyObjectBase.
         /// It would be null if not applicable.
         /// </returns>
-        public T GetProperty<T>(string propertyName, string namespaceUri)
+        public T GetProperty<T>(string propertyName, string namespaceUri = null)
         {
             // Like GetPropertyObject but without the IPropertyObject and new() constraints on T.
             // The search is rooted at the document element.
@@ -275,7 +275,7 @@ namespace CyroVex
         /// <returns>
         /// The ParameterDef, null if not found.
         /// </returns>
-        public ParameterDef GetParameterDef(string parameterName, string namespaceUri)
+        public ParameterDef GetParameterDef(string parameterName, string namespaceUri = null)
         {
             // Query for the named ParameterDef, built with the shared manager.
             var xpath = PrintTicketHelper.GetxPathQueryForParameterDef(parameterName, namespaceUri, m_NsManager);
@@ -660,8 +660,8 @@ namespace CyroVex
                                     if (jobHoldApplicationRotate90Collection != null)
                                     {
                                         // Adds one entry per unconstrained rotate option, in
-                                        // document order. For example, with options Off and one
-                                        // other, both unconstrained, and the hold feature present,
+                                        // document order. For example, with options OFF and ON,
+                                        // both unconstrained, and the hold feature present,
                                         // LandscapeR90 and then LandscapeL90 are added.
                                         foreach (IPageRotate90Left pageRotate90LeftItem in pageRotate90LeftCollection)
                                         {
@@ -673,10 +673,10 @@ namespace CyroVex
                                             item = new PageOrientationEx();
                                             switch (pageRotate90LeftItem.Option)
                                             {
-                                                // Off maps to LandscapeR90 and every other rotate
-                                                // option maps to LandscapeL90, so two non-Off
+                                                // OFF maps to LandscapeR90 and every other rotate
+                                                // option maps to LandscapeL90, so two non-OFF
                                                 // options give two LandscapeL90 entries.
-                                                case PageRotate90LeftOption.Off:
+                                                case Rotate90LeftOption.OFF:
                                                     item.Option = OrientationExOption.LandscapeR90;
                                                     break;
                                                 default:
@@ -689,7 +689,7 @@ namespace CyroVex
                                     // Added whenever PageRotate90Left exists, even if the hold
                                     // feature is missing or every rotate option is constrained.
                                     // For example, unconstrained Portrait and Landscape, a rotate
-                                    // feature with Off plus one other, and the hold feature
+                                    // feature with OFF and ON, and the hold feature
                                     // present give Portrait, LandscapeR90, LandscapeL90,
                                     // LandscapeNotSpecified. Without the hold feature the result
                                     // is Portrait, LandscapeNotSpecified.

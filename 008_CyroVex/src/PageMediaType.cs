@@ -15,7 +15,6 @@ using System.Collections;
 using System.ComponentModel;
 
 using System.Printing;
-using System.Printing.Configuration;
 using System.Collections.Generic;
 
 namespace CyroVex

@@ -11,7 +11,6 @@ using System.Xml.Xsl;
 using System.ComponentModel;
 
 using System.Printing;
-using System.Printing.Configuration;
 
 namespace CyroVex
 {

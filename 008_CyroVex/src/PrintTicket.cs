@@ -2735,6 +2735,7 @@ namespace CyroVex
         {
             if (m_pc == null)
             {
+                m_pc = new XmlDocument();
                 m_pc.Load(m_printQueue.GetPrintCapabilitiesAsXml(CurrentPrintTicket));
             }
             // The parsed PrintCapabilities is built once per capabilities document and then
@@ -2911,6 +2912,7 @@ namespace CyroVex
                 if (m_pt != null)
                 {
                     // Re- initialize the print capabilities.
+                    m_pc = new XmlDocument();
                     m_pc.Load(m_printQueue.GetPrintCapabilitiesAsXml(CurrentPrintTicket));
                 }
             }
