@@ -145,14 +145,14 @@ namespace CyroVex
     }
 
     /// <summary>
-    /// The psf:Mandatory value of a ParameterDef, parsed without its psk: prefix and ignoring case.
+    /// The psf:Mandatory value of a ParameterDef, parsed without its psk: prefix and ignoring case;
+    /// a value that is none of these reads as Optional.
     /// </summary>
     public enum Mandatory
     {
         Unconditional = 0,
         Conditional = 1,
         Optional = 2,
-        Unknown = 255,
     }
 
     public enum MarginAdjustmentOption
