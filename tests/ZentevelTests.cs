@@ -11,10 +11,16 @@ namespace QUADAVAN.Tests
     public class ZentevelTests
     {
         [Fact]
-        public void ZentevelLoadsByName()
+        public void KeysResolveAsCallersLoadThem()
         {
+            // As EVRAVIKProgressWindow and ResourceStringManager build their ResourceManager.
             Assembly assembly = Assembly.Load("ZENTEVEL");
-            Assert.Equal("ZENTEVEL", assembly.GetName().Name);
+            ResourceManager manager = new ResourceManager(assembly.GetName().Name + ".Properties.Resources", assembly);
+
+            // Read by 006's progress window.
+            Assert.Equal("IDS_PRINT_PAGE_COUNT", manager.GetString("IDS_PRINT_PAGE_COUNT"));
+            // Named only by a caller, not by the designer.
+            Assert.Equal("IDS_PRINT_HLF", manager.GetString("IDS_PRINT_HLF"));
         }
     }
 }
