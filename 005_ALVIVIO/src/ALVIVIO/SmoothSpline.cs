@@ -45,6 +45,42 @@ namespace ALVIVIO
   static partial class SmoothSpline
   {
     /// <summary>
+    /// Fills z[0..n-1] for sspl_eval with one sixth of each knot's second derivative of the natural
+    /// cubic spline through the n points: z[0] and z[n-1] are zero, and the interior values solve
+    /// the tridiagonal system h[i-1] z[i-1] + 2 (h[i-1] + h[i]) z[i] + h[i] z[i+1] =
+    /// (y[i+1]-y[i])/h[i] - (y[i]-y[i-1])/h[i-1]. work1 holds the reduced diagonal and work2 the
+    /// reduced right-hand side. For two points z stays zero, a straight line.
+    /// </summary>
+    static void CalcSplineCoefficients(int n, int[] x, int[] y, double[] z, double[] work1, double[] work2)
+    {
+      Array.Clear(z, 0, z.Length);
+      if (n < 3)
+      {
+        return;
+      }
+
+      for (int i = 1; i < n - 1; i++)
+      {
+        double h0 = x[i] - x[i - 1];
+        double h1 = x[i + 1] - x[i];
+        work1[i] = 2d * (h0 + h1);
+        work2[i] = (y[i + 1] - y[i]) / h1 - (y[i] - y[i - 1]) / h0;
+        if (i > 1)
+        {
+          // Eliminates z[i-1] with the previous row, whose upper neighbour is h0.
+          double m = h0 / work1[i - 1];
+          work1[i] -= m * h0;
+          work2[i] -= m * work2[i - 1];
+        }
+      }
+
+      for (int i = n - 2; i >= 1; i--)
+      {
+        z[i] = (work2[i] - (x[i + 1] - x[i]) * z[i + 1]) / work1[i];
+      }
+    }
+
+    /// <summary>
     /// Binary search finds the first knot with x &gt;= t, then steps back one so that t falls in
     /// [x[lo], x[lo+1]]. With x = {0,100,255}, both t=50 and t=100 pick lo=0. Needs n &gt;= 2.
     /// </summary>
