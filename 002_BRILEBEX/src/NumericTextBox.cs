@@ -7,7 +7,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Text;
 
 namespace BRILEBEX
 {
