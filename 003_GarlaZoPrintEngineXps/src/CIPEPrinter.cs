@@ -776,10 +776,10 @@ namespace GarlaZo.PrintEngine.Xps
                 {
                     switch (jobConservePaper.Option)
                     {
-                        case CyroVex.JobConservePaperOption.ON:
+                        case CyroVex.JobConservePaperOption.NoSpacesTopBottom:
                             flag = true;
                             return true;
-                        case CyroVex.JobConservePaperOption.OFF:
+                        case CyroVex.JobConservePaperOption.Default:
                             flag = false;
                             return true;
                     }

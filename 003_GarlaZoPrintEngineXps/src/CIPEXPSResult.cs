@@ -68,6 +68,91 @@ namespace GarlaZo.PrintEngine.Xps
         // Error. (Not implemented yet.)
         public const int CIPE_ERR_NO_IMPLEMENT = -10002;
 
+        // The families below name the same codes for the helpers that use them: success is 1
+        // like CIPE_NO_ERROR, so IsError treats COK, PE_RES_SUCCEED, RESULT_OK, kCIPEXPS_OK and
+        // ECIPE_PT_E_SUCCESS as success.
+
+        /// <summary>Success (StrategyCommon).</summary>
+        public const int COK = CIPE_NO_ERROR;
+
+        /// <summary>Ticket or capabilities missing: -4, as StrategyCommon's comments say.</summary>
+        public const int CERR_ERROR = CIPE_ERR_SEQUENCE;
+
+        /// <summary>Invalid argument: -2, as StrategyCommon's comments say.</summary>
+        public const int CERR_INVALID_PARAM = CIPE_ERR_PARAMETER;
+
+        /// <summary>Target element or value missing: -11, as StrategyCommon's comments say.</summary>
+        public const int CERR_NOT_SUPPORT = CIPE_ERR_SUPPORT;
+
+        /// <summary>Success (printer property helpers).</summary>
+        public const int PE_RES_SUCCEED = CIPE_NO_ERROR;
+
+        /// <summary>Request dictionary lacks its key.</summary>
+        public const int PE_RES_INVALID_PARAM = CIPE_ERR_PARAMETER;
+
+        /// <summary>Ticket or capabilities missing, as CERR_ERROR.</summary>
+        public const int PE_RES_ILLEGAL_POINTER = CIPE_ERR_SEQUENCE;
+
+        /// <summary>Feature missing from the ticket or the capabilities.</summary>
+        public const int PE_RES_UNSUPPORTED_FEATURE = CIPE_ERR_SUPPORT;
+
+        /// <summary>Every option constrained: -12, the code SetStatusFromResult reads as NotAvailable.</summary>
+        public const int PE_RES_NO_AVAILABLE_FEATURE = CIPE_ERR_AVAILABLE;
+
+        /// <summary>Success (paper size helpers).</summary>
+        public const int RESULT_OK = CIPE_NO_ERROR;
+
+        /// <summary>Not yet decided.</summary>
+        public const int RESULT_ERROR = CIPE_ERROR;
+
+        /// <summary>Request dictionary lacks its key.</summary>
+        public const int RESULT_INVALID_ARGUMENT = CIPE_ERR_PARAMETER;
+
+        /// <summary>Ticket or capabilities missing, as CERR_ERROR.</summary>
+        public const int RESULT_NO_CONNECTED_DEVICE_ERROR = CIPE_ERR_SEQUENCE;
+
+        /// <summary>Item or feature not served.</summary>
+        public const int RESULT_UNSUPPORTED_OPTION_ID = CIPE_ERR_SUPPORT;
+
+        /// <summary>No unconstrained option, as PE_RES_NO_AVAILABLE_FEATURE.</summary>
+        public const int RESULT_NO_OPTION_ARRAY = CIPE_ERR_AVAILABLE;
+
+        /// <summary>
+        /// Set, but the device keeps another current value: 4, the setter result for which
+        /// CyroVexPTPCStrategy.SetItemValue stores the value and invalidates it for a re-read.
+        /// </summary>
+        public const int RESULT_STATUS_ALARM = CIPE_UPDATE_CURRENTDATA;
+
+        /// <summary>Success (preview and helper objects).</summary>
+        public const int kCIPEXPS_OK = CIPE_NO_ERROR;
+
+        /// <summary>Ticket or capabilities missing, as CERR_ERROR.</summary>
+        public const int kCIPEXPS_E_INVALID_PTPC_OBJECT = CIPE_ERR_SEQUENCE;
+
+        /// <summary>Stored printer info missing.</summary>
+        public const int kCIPEXPS_E_NO_PRINTINFO = CIPE_ERROR;
+
+        /// <summary>Ticket refused by the queue's validation.</summary>
+        public const int kCIPEXPS_E_PTPC_INVALID_PRINTTICKET = CIPE_ERR_SUPPORTVALUE;
+
+        /// <summary>Success (printing and ticket helpers).</summary>
+        public const int ECIPE_PT_E_SUCCESS = CIPE_NO_ERROR;
+
+        /// <summary>No queue, device data or ticket.</summary>
+        public const int ECIPE_PT_E_ERROR = CIPE_ERROR;
+
+        /// <summary>Null ticket given.</summary>
+        public const int ECIPE_PT_E_INVALID_ARGUMENT_PARAM = CIPE_ERR_PARAMETER;
+
+        /// <summary>Out of memory: CIPE_ERR_MEMORY, which CIPEPrinterFactory tests for.</summary>
+        public const int ECIPE_PT_E_OUT_OF_MEMORY = CIPE_ERR_MEMORY;
+
+        /// <summary>Printing canceled by the user.</summary>
+        public const int ECIPE_PT_E_JOB_CANCELED = CIPE_ERR_USERSTOP;
+
+        /// <summary>Ticket refused on commit, as kCIPEXPS_E_PTPC_INVALID_PRINTTICKET.</summary>
+        public const int ECIPE_PT_E_JOB_REJECTED = CIPE_ERR_SUPPORTVALUE;
+
         
         /// <summary>
         /// The protected constructor stops the class from being created directly while still

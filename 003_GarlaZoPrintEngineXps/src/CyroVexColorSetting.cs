@@ -82,13 +82,13 @@ namespace GarlaZo.PrintEngine.Xps
                 // Extended options have no fixed enum member, so their ID is issued by the
                 // CIPEValue itself. This happens before the Constrained test, so a constrained
                 // extended option is still appended to value even though it never reaches IDArray.
-                if (item.Option == HalftoneOption.OPTION_ext)
+                if (item.Option == HalftoneOption.Unknown)
                 {
                     offset = value.AppendExtentedOption(item.OptionName);
                 }
                 else
                 {
-                    // Fixed options take their ID from ConvertHalftone; for example OPTION_resume
+                    // Fixed options take their ID from ConvertHalftone; for example Dither
                     // becomes 2, and an option with no case keeps its own enum number.
                     offset = ConvertHalftone(deviceData, item.Option);
                 }
@@ -173,8 +173,8 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// Maps a fixed halftone option to its ID: OPTION_user gives 0, OPTION_resume gives 2,
-        /// OPTION_vm gives 3, and any other option gives its enum number cast to uint.
+        /// Maps a fixed halftone option to its ID: Automatic gives 0, Dither gives 2,
+        /// ErrorDiffusion gives 3, and any other option gives its enum number cast to uint.
         /// ConvertBackHalftone has to stay its exact inverse, or an ID read by GetHalftone would
         /// select a different option in SetHalftone.
         /// </summary>
@@ -182,11 +182,11 @@ namespace GarlaZo.PrintEngine.Xps
         {
             switch (option)
             {
-                case HalftoneOption.OPTION_user:
+                case HalftoneOption.Automatic:
                     return 0;
-                case HalftoneOption.OPTION_resume:
+                case HalftoneOption.Dither:
                     return 2;
-                case HalftoneOption.OPTION_vm:
+                case HalftoneOption.ErrorDiffusion:
                     return 3;
                 default:
                     return (uint)option;
@@ -202,11 +202,11 @@ namespace GarlaZo.PrintEngine.Xps
             switch (optionId)
             {
                 case 0:
-                    return HalftoneOption.OPTION_user;
+                    return HalftoneOption.Automatic;
                 case 2:
-                    return HalftoneOption.OPTION_resume;
+                    return HalftoneOption.Dither;
                 case 3:
-                    return HalftoneOption.OPTION_vm;
+                    return HalftoneOption.ErrorDiffusion;
                 default:
                     return (HalftoneOption)optionId;
             }
@@ -215,7 +215,7 @@ namespace GarlaZo.PrintEngine.Xps
 
         #region ICCProfileType
         /// <summary>
-        /// Follows the same path as GetHalftone for the ticket's ICC profile type. OPTION_ext
+        /// Follows the same path as GetHalftone for the ticket's ICC profile type. Unknown
         /// entries get IDs from AppendExtentedOption and the others get IDs from
         /// ConvertICCProfileType. Unconstrained entries fill IDArray, and the entry whose
         /// OptionName equals the ticket's sets CurrentID.
@@ -254,7 +254,7 @@ namespace GarlaZo.PrintEngine.Xps
 
                 // An extended entry is appended to value whether or not it is constrained; only
                 // the check below decides whether it is listed.
-                if (item.Option == OperationOfICCProfileTypeOption.OPTION_ext)
+                if (item.Option == OperationOfICCProfileTypeOption.Unknown)
                 {
                     offset = value.AppendExtentedOption(item.OptionName);
                 }
@@ -411,7 +411,7 @@ namespace GarlaZo.PrintEngine.Xps
 
         #region Vivid
         /// <summary>
-        /// Reports vivid mode as a BOOLEAN CIPEValue whose CurrentFlag is 1 for OPTION_ON and 0
+        /// Reports vivid mode as a BOOLEAN CIPEValue whose CurrentFlag is 1 for On and 0
         /// otherwise. The checks run in order: ticket and capabilities present, vivid data on both,
         /// ON and OFF offered, at least two entries unconstrained, and a ticket option other than
         /// OPTION_notSetVivid. The first check that fails sets the status, and CurrentFlag is then
@@ -444,7 +444,7 @@ namespace GarlaZo.PrintEngine.Xps
 
             // Counts capability entries that are ON or OFF. Fewer than two, for example a list
             // offering only ON, is reported as DEVICE_RESPONSE_ERROR.
-            if (capabilities.PageVividCapability.Where(item => item.Option == VividOption.OPTION_ON || item.Option == VividOption.OPTION_OFF).Count() < 2)
+            if (capabilities.PageVividCapability.Where(item => item.Option == VividOption.On || item.Option == VividOption.Off).Count() < 2)
             {
                 resultStatus = (int)CyroVex.Result.DEVICE_RESPONSE_ERROR;
                 goto FINAL;
@@ -467,9 +467,9 @@ namespace GarlaZo.PrintEngine.Xps
                 resultStatus = (int)CyroVex.Result.DEVICE_RESPONSE_ERROR;
                 goto FINAL;
             }
-            // Every option except OPTION_ON becomes 0. The flag is boxed as a uint, the type
+            // Every option except On becomes 0. The flag is boxed as a uint, the type
             // SetVivid unboxes.
-            value.ValueDictionary["CurrentFlag"] = pageVivid.Option == VividOption.OPTION_ON ? 1u : 0u;
+            value.ValueDictionary["CurrentFlag"] = pageVivid.Option == VividOption.On ? 1u : 0u;
 
         FINAL:
             if (value != null)
@@ -506,7 +506,7 @@ namespace GarlaZo.PrintEngine.Xps
 
             // The option is written without consulting the capabilities, so constraint checks are
             // left to the device side of Commit.
-            ticket.PageVivid.Option = value == 1 ? VividOption.OPTION_ON : VividOption.OPTION_OFF;
+            ticket.PageVivid.Option = value == 1 ? VividOption.On : VividOption.Off;
             result = deviceData.Commit<PrintTicket>(ticket);
             return result;
         }
@@ -514,7 +514,7 @@ namespace GarlaZo.PrintEngine.Xps
 
         #region Grayscale
         /// <summary>
-        /// Lists the output colour options with OPTION_color as ID 0 and OPTION_gray as ID 1,
+        /// Lists the output colour options with Color as ID 0 and Grayscale as ID 1,
         /// following the GetHalftone steps. Extended options take IDs from value, unconstrained
         /// entries are listed, and the entry matching the ticket's OptionName becomes CurrentID.
         /// </summary>
@@ -551,7 +551,7 @@ namespace GarlaZo.PrintEngine.Xps
             {
                 uint offset = 0;
 
-                if (item.Option == OutputColorOption.OPTION_ext)
+                if (item.Option == OutputColorOption.Unknown)
                 {
                     offset = value.AppendExtentedOption(item.OptionName);
                 }
@@ -593,7 +593,7 @@ namespace GarlaZo.PrintEngine.Xps
         /// <summary>
         /// Sets the output colour from CurrentID and commits. Extended IDs are looked up in
         /// currentValue, which has to be the object GetGrayscale returned. Other IDs go through
-        /// ConvertBackGrayscale, so 1 becomes OPTION_gray.
+        /// ConvertBackGrayscale, so 1 becomes Grayscale.
         /// </summary>
         public static int SetGrayscale(DeviceData deviceData, CIPEValue currentValue, Dictionary<string, object> dictionary)
         {
@@ -629,15 +629,15 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// OPTION_color maps to 0 and OPTION_gray to 1; any other option is cast to uint unchanged.
+        /// Color maps to 0 and Grayscale to 1; any other option is cast to uint unchanged.
         /// </summary>
         private static uint ConvertGrayscale(DeviceData deviceData, OutputColorOption option)
         {
             switch (option)
             {
-                case OutputColorOption.OPTION_color:
+                case OutputColorOption.Color:
                     return 0;
-                case OutputColorOption.OPTION_gray:
+                case OutputColorOption.Grayscale:
                     return 1;
                 default:
                     return (uint)option;
@@ -652,9 +652,9 @@ namespace GarlaZo.PrintEngine.Xps
             switch (optionId)
             {
                 case 0:
-                    return OutputColorOption.OPTION_color;
+                    return OutputColorOption.Color;
                 case 1:
-                    return OutputColorOption.OPTION_gray;
+                    return OutputColorOption.Grayscale;
                 default:
                     return (OutputColorOption)optionId;
             }
@@ -696,7 +696,7 @@ namespace GarlaZo.PrintEngine.Xps
             // Fewer than two ON or OFF entries gives DEVICE_RESPONSE_ERROR, checked before the
             // constrained count so that a missing option is not reported as
             // ResultNoAvailableOption.
-            if (capabilities.PageDirectGrayscaleModeCapability.Where(item => item.Option == DirectGrayscaleModeOption.OPTION_ON || item.Option == DirectGrayscaleModeOption.OPTION_OFF).Count() < 2)
+            if (capabilities.PageDirectGrayscaleModeCapability.Where(item => item.Option == DirectGrayscaleModeOption.ON || item.Option == DirectGrayscaleModeOption.OFF).Count() < 2)
             {
                 resultStatus = (int)CyroVex.Result.DEVICE_RESPONSE_ERROR;
                 goto FINAL;
@@ -716,7 +716,7 @@ namespace GarlaZo.PrintEngine.Xps
                 resultStatus = (int)CyroVex.Result.DEVICE_RESPONSE_ERROR;
                 goto FINAL;
             }
-            value.ValueDictionary["CurrentFlag"] = pageDirectGrayscaleMode.Option == DirectGrayscaleModeOption.OPTION_ON ? 1u : 0u;
+            value.ValueDictionary["CurrentFlag"] = pageDirectGrayscaleMode.Option == DirectGrayscaleModeOption.ON ? 1u : 0u;
 
         FINAL:
             if (value != null)
@@ -729,7 +729,7 @@ namespace GarlaZo.PrintEngine.Xps
 
         /// <summary>
         /// Sets direct grayscale mode from CurrentFlag and returns the Commit status: 1 gives
-        /// OPTION_ON and any other value gives OPTION_OFF.
+        /// ON and any other value gives OFF.
         /// </summary>
         public static int SetDirectGrayscale(DeviceData deviceData, Dictionary<string, object> dictionary)
         {
@@ -749,7 +749,7 @@ namespace GarlaZo.PrintEngine.Xps
                 return (int)CyroVex.Result.CLIENT_ERROR;
             }
 
-            ticket.PageDirectGrayscaleMode.Option = value == 1 ? DirectGrayscaleModeOption.OPTION_ON : DirectGrayscaleModeOption.OPTION_OFF;
+            ticket.PageDirectGrayscaleMode.Option = value == 1 ? DirectGrayscaleModeOption.ON : DirectGrayscaleModeOption.OFF;
             result = deviceData.Commit<PrintTicket>(ticket);
             return result;
         }
@@ -757,8 +757,8 @@ namespace GarlaZo.PrintEngine.Xps
 
         #region ColorCorrection
         /// <summary>
-        /// Lists colour correction options with IDs 0 for OPTION_icm, 1 for OPTION_autoColorAdjust
-        /// and 2 for OPTION_none, or an extended ID from value. Only unconstrained entries are
+        /// Lists colour correction options with IDs 0 for Driver, 1 for Icm
+        /// and 2 for None, or an extended ID from value. Only unconstrained entries are
         /// listed, and the entry whose OptionName equals the ticket's becomes CurrentID.
         /// </summary>
         public static CIPEValue GetColorCorrection(DeviceData deviceData, out int result)
@@ -793,7 +793,7 @@ namespace GarlaZo.PrintEngine.Xps
             {
                 uint offset = 0;
 
-                if (item.Option == ColorCorrectionOption.OPTION_ext)
+                if (item.Option == ColorCorrectionOption.Unknown)
                 {
                     offset = value.AppendExtentedOption(item.OptionName);
                 }
@@ -872,25 +872,25 @@ namespace GarlaZo.PrintEngine.Xps
 
 
         /// <summary>
-        /// OPTION_icm maps to 0, OPTION_autoColorAdjust to 1 and OPTION_none to 2; other options
+        /// Driver maps to 0, Icm to 1 and None to 2; other options
         /// keep their enum number.
         /// </summary>
         private static uint ConvertColorCorrection(DeviceData deviceData, ColorCorrectionOption option)
         {
             switch (option)
             {
-                case ColorCorrectionOption.OPTION_icm:
+                case ColorCorrectionOption.Driver:
                     return 0;
-                case ColorCorrectionOption.OPTION_autoColorAdjust:
+                case ColorCorrectionOption.Icm:
                     return 1;
-                case ColorCorrectionOption.OPTION_none:
+                case ColorCorrectionOption.None:
                     return 2;
                 default:
                     return (uint)option;
             }
         }
         /// <summary>
-        /// Inverse of ConvertColorCorrection; for example ID 2 gives OPTION_none, and an ID other
+        /// Inverse of ConvertColorCorrection; for example ID 2 gives None, and an ID other
         /// than 0, 1 or 2 is cast directly.
         /// </summary>
         private static ColorCorrectionOption ConvertBackColorCorrection(DeviceData deviceData, uint optionId)
@@ -898,11 +898,11 @@ namespace GarlaZo.PrintEngine.Xps
             switch (optionId)
             {
                 case 0:
-                    return ColorCorrectionOption.OPTION_icm;
+                    return ColorCorrectionOption.Driver;
                 case 1:
-                    return ColorCorrectionOption.OPTION_autoColorAdjust;
+                    return ColorCorrectionOption.Icm;
                 case 2:
-                    return ColorCorrectionOption.OPTION_none;
+                    return ColorCorrectionOption.None;
                 default:
                     return (ColorCorrectionOption)optionId;
             }
@@ -947,7 +947,7 @@ namespace GarlaZo.PrintEngine.Xps
             {
                 uint offset = 0;
 
-                if (item.Option == DriverMatchingModeOption.OPTION_ext)
+                if (item.Option == DriverMatchingModeOption.Unknown)
                 {
                     offset = value.AppendExtentedOption(item.OptionName);
                 }
@@ -1023,28 +1023,28 @@ namespace GarlaZo.PrintEngine.Xps
 
         /// <summary>
         /// Gives the eight named options the IDs 0, 2, 3, 5, 1, 6, 7 and 8 in case order;
-        /// OPTION_heavy_duty_print is 1 although it is listed fifth. Options without a case keep
+        /// Photo is 1 although it is listed fifth. Options without a case keep
         /// their enum number. Any change here must be mirrored in ConvertBackColorMode.
         /// </summary>
         private static uint ConvertColorMode(DeviceData deviceData, DriverMatchingModeOption option)
         {
             switch (option)
             {
-                case DriverMatchingModeOption.OPTION_printToolExpertSettings:
+                case DriverMatchingModeOption.Automatic:
                     return 0;
-                case DriverMatchingModeOption.OPTION_walkUpCopySettings:
+                case DriverMatchingModeOption.Graphics:
                     return 2;
-                case DriverMatchingModeOption.OPTION_ScanPrintSettings:
+                case DriverMatchingModeOption.LinearTone:
                     return 3;
-                case DriverMatchingModeOption.OPTION_photolab:
+                case DriverMatchingModeOption.None:
                     return 5;
-                case DriverMatchingModeOption.OPTION_heavy_duty_print:
+                case DriverMatchingModeOption.Photo:
                     return 1;
-                case DriverMatchingModeOption.OPTION_pw_copy:
+                case DriverMatchingModeOption.ProMode:
                     return 6;
-                case DriverMatchingModeOption.OPTION_bkprn_o:
+                case DriverMatchingModeOption.PerceptualPhoto:
                     return 7;
-                case DriverMatchingModeOption.OPTION_gl_print:
+                case DriverMatchingModeOption.SaturationPoster:
                     return 8;
                 default:
                     return (uint)option;
@@ -1059,21 +1059,21 @@ namespace GarlaZo.PrintEngine.Xps
             switch (optionId)
             {
                 case 0:
-                    return DriverMatchingModeOption.OPTION_printToolExpertSettings;
+                    return DriverMatchingModeOption.Automatic;
                 case 2:
-                    return DriverMatchingModeOption.OPTION_walkUpCopySettings;
+                    return DriverMatchingModeOption.Graphics;
                 case 3:
-                    return DriverMatchingModeOption.OPTION_ScanPrintSettings;
+                    return DriverMatchingModeOption.LinearTone;
                 case 5:
-                    return DriverMatchingModeOption.OPTION_photolab;
+                    return DriverMatchingModeOption.None;
                 case 1:
-                    return DriverMatchingModeOption.OPTION_heavy_duty_print;
+                    return DriverMatchingModeOption.Photo;
                 case 6:
-                    return DriverMatchingModeOption.OPTION_pw_copy;
+                    return DriverMatchingModeOption.ProMode;
                 case 7:
-                    return DriverMatchingModeOption.OPTION_bkprn_o;
+                    return DriverMatchingModeOption.PerceptualPhoto;
                 case 8:
-                    return DriverMatchingModeOption.OPTION_gl_print;
+                    return DriverMatchingModeOption.SaturationPoster;
                 default:
                     return (DriverMatchingModeOption)optionId;
             }
@@ -1337,7 +1337,7 @@ namespace GarlaZo.PrintEngine.Xps
         /// <summary>
         /// Reports the two tone coordinates PageToneX and PageToneY as CurrentValue1 and
         /// CurrentValue2 with their ranges, but only when the capabilities offer
-        /// OPTION_selectableToned as an unconstrained tone type; otherwise the status is
+        /// ToneXY as an unconstrained tone type; otherwise the status is
         /// DEVICE_RESPONSE_ERROR. Whether the ticket has selected that tone type is not checked,
         /// only that it is available.
         /// </summary>
@@ -1360,11 +1360,11 @@ namespace GarlaZo.PrintEngine.Xps
             }
 
             bool selectableTonedEnabled = false;
-            // Stops at the first unconstrained OPTION_selectableToned entry. A constrained one is
+            // Stops at the first unconstrained ToneXY entry. A constrained one is
             // passed over, so a list that holds it only as constrained leaves the flag false.
             foreach (IPageToneType item in capabilities.PageToneTypeCapability)
             {
-                if (item.Option == ToneTypeOption.OPTION_selectableToned && item.Constrained == false)
+                if (item.Option == ToneTypeOption.ToneXY && item.Constrained == false)
                 {
                     selectableTonedEnabled = true;
                     break;
@@ -1444,8 +1444,8 @@ namespace GarlaZo.PrintEngine.Xps
 
         #region ColorManagement
         /// <summary>
-        /// Lists the colour management options with IDs 0 for OPTION_off, 1 for OPTION_auto and 3
-        /// for OPTION_cmyk, or extended IDs from value. It also returns the ticket's destination
+        /// Lists the colour management options with IDs 0 for None, 1 for System and 3
+        /// for Driver, or extended IDs from value. It also returns the ticket's destination
         /// profile URI under ProfilePath, which lets SetColorManagement receive both keys in one
         /// dictionary.
         /// </summary>
@@ -1480,7 +1480,7 @@ namespace GarlaZo.PrintEngine.Xps
             {
                 uint offset = 0;
 
-                if (item.Option == ColorManagementOption.OPTION_ext)
+                if (item.Option == ColorManagementOption.Unknown)
                 {
                     offset = value.AppendExtentedOption(item.OptionName);
                 }
@@ -1556,16 +1556,16 @@ namespace GarlaZo.PrintEngine.Xps
                 ColorManagementOption option = ConvertBackColorManagement(deviceData, value);
                 ticket.PageColorManagement.Option = option;
 
-                // Choosing OPTION_off also turns the destination colour profile off, and choosing
-                // OPTION_cmyk switches it to the calibrated profile. OPTION_auto and every other
+                // Choosing None also sets the destination colour profile to Application, and
+                // choosing Driver sets it to DriverConfiguration. System and every other
                 // fixed option leave the destination profile unchanged.
                 switch (option)
                 {
-                    case ColorManagementOption.OPTION_off:
-                        ticket.PageDestinationColorProfile.Option = DestinationColorProfileOption.OPTION_off;
+                    case ColorManagementOption.None:
+                        ticket.PageDestinationColorProfile.Option = DestinationColorProfileOption.Application;
                         break;
-                    case ColorManagementOption.OPTION_cmyk:
-                        ticket.PageDestinationColorProfile.Option = DestinationColorProfileOption.OPTION_useCalibratedProfile;
+                    case ColorManagementOption.Driver:
+                        ticket.PageDestinationColorProfile.Option = DestinationColorProfileOption.DriverConfiguration;
                         break;
                     default:
                         break;
@@ -1585,25 +1585,25 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// OPTION_off maps to 0, OPTION_auto to 1 and OPTION_cmyk to 3; any other option keeps its
+        /// None maps to 0, System to 1 and Driver to 3; any other option keeps its
         /// enum number.
         /// </summary>
         private static uint ConvertColorManagement(DeviceData deviceData, ColorManagementOption option)
         {
             switch (option)
             {
-                case ColorManagementOption.OPTION_off:
+                case ColorManagementOption.None:
                     return 0;
-                case ColorManagementOption.OPTION_auto:
+                case ColorManagementOption.System:
                     return 1;
-                case ColorManagementOption.OPTION_cmyk:
+                case ColorManagementOption.Driver:
                     return 3;
                 default:
                     return (uint)option;
             }
         }
         /// <summary>
-        /// Inverse of ConvertColorManagement. ID 3 gives OPTION_cmyk, which in SetColorManagement
+        /// Inverse of ConvertColorManagement. ID 3 gives Driver, which in SetColorManagement
         /// also selects the calibrated destination profile.
         /// </summary>
         private static ColorManagementOption ConvertBackColorManagement(DeviceData deviceData, uint optionId)
@@ -1611,11 +1611,11 @@ namespace GarlaZo.PrintEngine.Xps
             switch (optionId)
             {
                 case 0:
-                    return ColorManagementOption.OPTION_off;
+                    return ColorManagementOption.None;
                 case 1:
-                    return ColorManagementOption.OPTION_auto;
+                    return ColorManagementOption.System;
                 case 3:
-                    return ColorManagementOption.OPTION_cmyk;
+                    return ColorManagementOption.Driver;
                 default:
                     return (ColorManagementOption)optionId;
             }

@@ -179,8 +179,8 @@ namespace GarlaZo.PrintEngine.Xps
         public static readonly Dictionary<BinTypeScoredProperty, uint> ConvertOutputType =
             new Dictionary<BinTypeScoredProperty, uint>
                 {
-                    {BinTypeScoredProperty.ScoredPageAfterProcess, 0x00000002},
-                    {BinTypeScoredProperty.UnscoredPageType, 0x00000001}
+                    {BinTypeScoredProperty.ContinuousFeed, 0x00000002},
+                    {BinTypeScoredProperty.SheetFeed, 0x00000001}
                 };
 
         /// <summary>
@@ -632,7 +632,7 @@ namespace GarlaZo.PrintEngine.Xps
                         item =>
                             {
                                 uint id;
-                                // ScoredPageAfterProcess becomes 2 and UnscoredPageType becomes 1;
+                                // ContinuousFeed becomes 2 and SheetFeed becomes 1;
                                 // any other bin type falls through to DefaultOutputType.
                                 if(!ConvertOutputType.TryGetValue(item.HasBinType, out id))
                                 {

@@ -334,7 +334,7 @@ namespace GarlaZo.PrintEngine.Xps
                 return false;
             }
 
-            return (CyroVex.OrientationOption.LANDSCAPE == this.PrintTicket.PageOrientation.Option);
+            return (CyroVex.OrientationOption.Landscape == this.PrintTicket.PageOrientation.Option);
         }
 
         public bool IsE2EPrinting()
@@ -343,7 +343,7 @@ namespace GarlaZo.PrintEngine.Xps
             {
                 return false;
             }
-            return (CyroVex.BorderlessOption.ON == this.PrintTicket.PageBorderless.Option);
+            return (CyroVex.BorderlessOption.Borderless == this.PrintTicket.PageBorderless.Option);
         }
 
         /// <summary>

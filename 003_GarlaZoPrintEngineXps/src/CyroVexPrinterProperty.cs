@@ -81,7 +81,7 @@ namespace GarlaZo.PrintEngine.Xps
             if (ptOrg.PageBorderless.ExpandLevel != null)
             {
                 // Stores the default expand level under the same number GetEdgeOver lists for it
-                // (None 0, Low 1, Middle 2, High 3). SetEdgeOver uses it in place of the extra
+                // (Level_0 0, Level_1 1, Level_2 2, Level_3 3). SetEdgeOver uses it in place of the extra
                 // 9999 item. When the ticket has no expand level, EdgeOverDefaultId is not written
                 // here.
                 uint edgeOverDefaultId = ConvertEdgeOver(deviceData, ptOrg.PageBorderless.ExpandLevel.Option);
@@ -142,11 +142,11 @@ namespace GarlaZo.PrintEngine.Xps
                 // found above.
                 if (canDuplex)
                 {
-                    if (pcDev.JobDuplexModeCapability.Any(item => item.Option == DuplexModeOption.ShortEdge))
+                    if (pcDev.JobDuplexModeCapability.Any(item => item.Option == DuplexModeOption.Manual))
                     {
                         deviceData.SetSupportStatus(SupportStatus.Duplex_ShortEdge);
                     }
-                    if (pcDev.JobDuplexModeCapability.Any(item => item.Option == DuplexModeOption.LongEdge))
+                    if (pcDev.JobDuplexModeCapability.Any(item => item.Option == DuplexModeOption.Automatic))
                     {
                         deviceData.SetSupportStatus(SupportStatus.Duplex_LongEdge);
                     }
@@ -334,26 +334,26 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// Maps cartridge options to the UI numbering: Matte 1, Normal 2, Glossy 3,
-        /// PlatinumPhotoPro 4, PhotoPro 5, Pigment_Big 6. Any other option passes through as its
-        /// numeric enum value. ConvertBackCartridge reverses each pair, so for example Normal
-        /// becomes 2 here and 2 returns Normal.
+        /// Maps cartridge options to the UI numbering: Color 1, Black 2, Photo 3,
+        /// BlackAndColor 4, BlackAndPhoto 5, PhotoAndColor 6. Any other option passes through as its
+        /// numeric enum value. ConvertBackCartridge reverses each pair, so for example Black
+        /// becomes 2 here and 2 returns Black.
         /// </summary>
         private static uint ConvertCartridge(DeviceData deviceData, CartridgeOption option)
         {
             switch (option)
             {
-            case CartridgeOption.Normal:
+            case CartridgeOption.Black:
                 return 2;
-            case CartridgeOption.PlatinumPhotoPro:
+            case CartridgeOption.BlackAndColor:
                 return 4;
-            case CartridgeOption.PhotoPro:
+            case CartridgeOption.BlackAndPhoto:
                 return 5;
-            case CartridgeOption.MatteCartridge:
+            case CartridgeOption.Color:
                 return 1;
-            case CartridgeOption.GlossyCartridge:
+            case CartridgeOption.Photo:
                 return 3;
-            case CartridgeOption.Pigment_Big:
+            case CartridgeOption.PhotoAndColor:
                 return 6;
             default:
 				return (uint)option;
@@ -368,17 +368,17 @@ namespace GarlaZo.PrintEngine.Xps
         {
             switch (optionId) {
 			case 2:
-				return CartridgeOption.Normal;
+				return CartridgeOption.Black;
 			case 4:
-				return CartridgeOption.PlatinumPhotoPro;
+				return CartridgeOption.BlackAndColor;
 			case 5:
-				return CartridgeOption.PhotoPro;
+				return CartridgeOption.BlackAndPhoto;
 			case 1:
-				return CartridgeOption.MatteCartridge;
+				return CartridgeOption.Color;
 			case 3:
-				return CartridgeOption.GlossyCartridge;
+				return CartridgeOption.Photo;
 			case 6:
-				return CartridgeOption.Pigment_Big;
+				return CartridgeOption.PhotoAndColor;
 			default:
 				return (CartridgeOption)optionId;
 			}
@@ -559,7 +559,7 @@ namespace GarlaZo.PrintEngine.Xps
         /// <summary>
         /// Reports borderless as a 0/1 CurrentFlag rather than as a list. The feature counts as
         /// supported only when the capability has at least two entries that are Borderless or
-        /// NotBorderless. It counts as available only when at least two entries are unconstrained.
+        /// None. It counts as available only when at least two entries are unconstrained.
         /// Otherwise UNSUPPORTED_FEATURE or NO_AVAILABLE_FEATURE is returned without a flag.
         /// </summary>
         public static CIPEValue GetE2E(DeviceData deviceData, out int result)
@@ -588,7 +588,7 @@ namespace GarlaZo.PrintEngine.Xps
             {
                 stat  = (int)(CIPEXPSResult.PE_RES_UNSUPPORTED_FEATURE);
             }            
-            else if (pc.PageBorderlessCapability.Where(item => item.Option == BorderlessOption.Borderless || item.Option == BorderlessOption.NotBorderless).Count() < 2)
+            else if (pc.PageBorderlessCapability.Where(item => item.Option == BorderlessOption.Borderless || item.Option == BorderlessOption.None).Count() < 2)
             {
                 // A device offering only one of the two states has nothing to toggle, so it is
                 // reported as unsupported.
@@ -608,7 +608,7 @@ namespace GarlaZo.PrintEngine.Xps
                 if ((int)current.Option == 0xff) {
                     stat = CIPEXPSResult.PE_RES_UNSUPPORTED_FEATURE;
                 } else {
-                    // Any option other than Borderless maps to 0, so NotBorderless and any other
+                    // Any option other than Borderless maps to 0, so None and any other
                     // enum value both read as off.
                     ret.ValueDictionary["CurrentFlag"] = (current.Option == BorderlessOption.Borderless)?((uint)1):((uint)0);
                 }
@@ -625,7 +625,7 @@ namespace GarlaZo.PrintEngine.Xps
 
         /// <summary>
         /// Writes the borderless flag and commits it. Only a flag of exactly 1 selects Borderless;
-        /// 0 and any other number select NotBorderless. No CIPEValue is needed because a flag has
+        /// 0 and any other number select None. No CIPEValue is needed because a flag has
         /// no extended options.
         /// </summary>
         public static int SetE2E(DeviceData deviceData, Dictionary<string, object> dictionary)
@@ -648,7 +648,7 @@ namespace GarlaZo.PrintEngine.Xps
 
             // Writes into the borderless feature object already held by the ticket; the ticket is
             // committed next.
-            pt.PageBorderless.Option = (flag==1)?(BorderlessOption.Borderless):(BorderlessOption.NotBorderless);
+            pt.PageBorderless.Option = (flag==1)?(BorderlessOption.Borderless):(BorderlessOption.None);
 
             result = deviceData.Commit(pt);
 
@@ -1120,7 +1120,7 @@ namespace GarlaZo.PrintEngine.Xps
                         // HasBindingState is a ticket state rather than a side, so the side is
                         // taken from the HasBindingState property of the matching capability
                         // entry. Example: a ticket on HasBindingState whose entry reports
-                        // TopBinding gives long edge.
+                        // a Shortside binding gives long edge.
                         if(bindingStatus == BindingOption.HasBindingState)
                         {
                             IJobBindAllDocuments item  = pc.JobBindAllDocumentsCapability.First(item2 => item2.Option == BindingOption.HasBindingState);
@@ -1130,24 +1130,24 @@ namespace GarlaZo.PrintEngine.Xps
                             }
                         }
 
-                        // Right and RightTop bindings select short edge, Top and TopLeft select
+                        // Longside bindings select short edge, Shortside bindings select
                         // long edge, and any other binding keeps the default. SetDuplex and
                         // SetBindDirect apply the same rule, so all three agree.
                         switch (bindingStatus)
                         {
-                            case BindingOption.RightBinding:
-                            case BindingOption.RightTopBinding:
+                            case BindingOption.Longside_Right_or_Bottom:
+                            case BindingOption.Longside_Left_or_Top:
                                 twowayType = DuplexingOption.TwoSidedShortEdge;
                                 break;
-                            case BindingOption.TopBinding:
-                            case BindingOption.TopLeftBinding:
+                            case BindingOption.Shortside_Right_or_Bottom:
+                            case BindingOption.Shortside_Left_or_Top:
                                 twowayType = DuplexingOption.TwoSidedLongEdge;
                                 break;
                         }
                     }
                 }
 
-                // Items are added in capability order, so NoDuplex and the chosen edge appear in
+                // Items are added in capability order, so OneSided and the chosen edge appear in
                 // whatever order the device lists them.
                 List<Dictionary<string, object>> idArray = new List<Dictionary<string, object>>();
                 foreach (IJobDuplexAllDocumentsContiguously item in pc.JobDuplexAllDocumentsContiguouslyCapability)
@@ -1163,11 +1163,11 @@ namespace GarlaZo.PrintEngine.Xps
                         if (!item.Constrained)
                         {
                             var dict = new Dictionary<string, object>();
-                            // Only NoDuplex and the chosen edge are listed; the other edge is
+                            // Only OneSided and the chosen edge are listed; the other edge is
                             // dropped even when the device supports it. Example: capability
-                            // NoDuplex, TwoSidedShortEdge, TwoSidedLongEdge with TopBinding gives
-                            // NoDuplex as ID 0 and TwoSidedLongEdge as ID 1.
-                            if (item.Option == DuplexingOption.NoDuplex || item.Option == twowayType)
+                            // OneSided, TwoSidedShortEdge, TwoSidedLongEdge with a Shortside binding gives
+                            // OneSided as ID 0 and TwoSidedLongEdge as ID 1.
+                            if (item.Option == DuplexingOption.OneSided || item.Option == twowayType)
                             {
                                 dict["ItemID"] = optionCode;
                                 dict["ItemName"] = item.DisplayName;
@@ -1220,7 +1220,7 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// Turns ID 0 into NoDuplex and any two-sided choice into the edge GetDuplex would have
+        /// Turns ID 0 into OneSided and any two-sided choice into the edge GetDuplex would have
         /// listed. It re-derives that edge from IsDuplexTwoWay and the ticket's binding, so the UI
         /// never picks the edge itself. Returns INVALID_PARAM without CurrentID, and the commit
         /// result otherwise.
@@ -1248,8 +1248,8 @@ namespace GarlaZo.PrintEngine.Xps
             // edge.
             DuplexingOption option = ConvertBackDuplex(deviceData, duplexId);
 
-            // The edge logic runs only for two-sided choices; NoDuplex is written as it is.
-            if (option != DuplexingOption.NoDuplex)
+            // The edge logic runs only for two-sided choices; OneSided is written as it is.
+            if (option != DuplexingOption.OneSided)
             {
                 // Without two-way duplex only short edge exists, so every two-sided choice becomes
                 // short edge regardless of binding.
@@ -1284,12 +1284,12 @@ namespace GarlaZo.PrintEngine.Xps
 
                         switch (bindingStatus)
                         {
-                            case BindingOption.RightBinding:
-                            case BindingOption.RightTopBinding:
+                            case BindingOption.Longside_Right_or_Bottom:
+                            case BindingOption.Longside_Left_or_Top:
                                 option = DuplexingOption.TwoSidedShortEdge;
                                 break;
-                            case BindingOption.TopBinding:
-                            case BindingOption.TopLeftBinding:
+                            case BindingOption.Shortside_Right_or_Bottom:
+                            case BindingOption.Shortside_Left_or_Top:
                                 option = DuplexingOption.TwoSidedLongEdge;
                                 break;
                         }
@@ -1307,14 +1307,14 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// Both edges map to ID 1 because GetDuplex lists at most one of them. NoDuplex is 0 and
+        /// Both edges map to ID 1 because GetDuplex lists at most one of them. OneSided is 0 and
         /// anything else passes through.
         /// </summary>
         private static uint ConvertDuplex(DeviceData deviceData, DuplexingOption option)
         {
             switch (option)
             {
-            case DuplexingOption.NoDuplex:
+            case DuplexingOption.OneSided:
                 return 0;
             case DuplexingOption.TwoSidedShortEdge:
                 return 1;
@@ -1333,7 +1333,7 @@ namespace GarlaZo.PrintEngine.Xps
             switch (optionId)
             {
             case 0:
-                return DuplexingOption.NoDuplex;
+                return DuplexingOption.OneSided;
             case 1:
                 return DuplexingOption.TwoSidedShortEdge;
             default:
@@ -1583,7 +1583,7 @@ namespace GarlaZo.PrintEngine.Xps
                                 uint optionCode = 0;
                                 if (((int)item.Option != 0xff) 
                                  && (item.Option != OrientationExOption.Portrait) 
-                                 && (item.Option != OrientationExOption.Landscape)) {
+                                 && (item.Option != OrientationExOption.LandscapeNotSpecified)) {
                                     optionCode = ConvertOrientationEx(deviceData, item.Option);
                                     if (!item.Constrained)
                                     {
@@ -1595,7 +1595,7 @@ namespace GarlaZo.PrintEngine.Xps
                                         // This match runs after the base loop, so a directional
                                         // current value overrides a base match. Example: ticket
                                         // orientation Landscape (ID 2) with PageOrientationEx
-                                        // LandscapeLong_Clockwise ends with CurrentID 5.
+                                        // LandscapeR90 ends with CurrentID 5.
                                         if (item.Option == pt.PageOrientationEx) {
                                             ret.ValueDictionary["CurrentID"] = optionCode;
                                         }
@@ -1706,11 +1706,11 @@ namespace GarlaZo.PrintEngine.Xps
 			{
 			case OrientationExOption.Portrait:
 				return 1u;
-			case OrientationExOption.Landscape:
+			case OrientationExOption.LandscapeNotSpecified:
 				return 2u;
-			case OrientationExOption.LandscapeLong_CCClockwise:
+			case OrientationExOption.LandscapeL90:
 				return 6u;
-			case OrientationExOption.LandscapeLong_Clockwise:
+			case OrientationExOption.LandscapeR90:
 				return 5u;
 			default:
 				return (uint)option;
@@ -1719,9 +1719,9 @@ namespace GarlaZo.PrintEngine.Xps
 
         /// <summary>
         /// For ID 2 the capability decides. A plain Landscape entry is returned at once. Otherwise
-        /// the last LandscapeLong variant in the list is used, and LandscapeLong_CCClockwise when
+        /// the last LandscapeR90 or LandscapeL90 entry in the list is used, and LandscapeL90 when
         /// there is none or no capabilities. Example: a list of Portrait and
-        /// LandscapeLong_Clockwise gives LandscapeLong_Clockwise.
+        /// LandscapeR90 gives LandscapeR90.
         /// </summary>
         private static OrientationExOption ConvertBackOrientationEx(DeviceData deviceData, uint optionId)
         {
@@ -1730,20 +1730,20 @@ namespace GarlaZo.PrintEngine.Xps
 			case 1u:
 				return OrientationExOption.Portrait;
 			case 2u:
-				OrientationExOption orientation = OrientationExOption.LandscapeLong_CCClockwise;
+				OrientationExOption orientation = OrientationExOption.LandscapeL90;
 				PrintCapabilities pc = deviceData.GetPrintCapabilities<PrintCapabilities>();
 
 				if ((null != pc) && (null != pc.PageOrientationExCapability))
 				{
 					foreach (var item in pc.PageOrientationExCapability)
 					{
-						// The loop does not stop on a LandscapeLong variant, so a later plain
+						// The loop does not stop on a LandscapeR90 or LandscapeL90 entry, so a later plain
 						// Landscape entry still wins.
 						switch (item.Option) {
-						case OrientationExOption.Landscape:
+						case OrientationExOption.LandscapeNotSpecified:
 							return item.Option;
-						case OrientationExOption.LandscapeLong_CCClockwise:
-						case OrientationExOption.LandscapeLong_Clockwise:
+						case OrientationExOption.LandscapeL90:
+						case OrientationExOption.LandscapeR90:
 							orientation = item.Option;
 							break;
 						}
@@ -1751,9 +1751,9 @@ namespace GarlaZo.PrintEngine.Xps
 				}
 				return orientation;
 			case 6u:
-				return OrientationExOption.LandscapeLong_CCClockwise;
+				return OrientationExOption.LandscapeL90;
 			case 5u:
-				return OrientationExOption.LandscapeLong_Clockwise;
+				return OrientationExOption.LandscapeR90;
 			default:
 				return (OrientationExOption)optionId;
 			}
@@ -1967,19 +1967,19 @@ namespace GarlaZo.PrintEngine.Xps
             if (deviceData.GetPrintInfoValue<bool>("IsDuplexTwoWay") && pt.JobDuplexAllDocumentsContiguously != null)
             {
                 DuplexingOption dupOption = pt.JobDuplexAllDocumentsContiguously.Option;
-                if (dupOption != DuplexingOption.NoDuplex)
+                if (dupOption != DuplexingOption.OneSided)
                 {
-                    // Same side-to-edge rule as GetDuplex: Right and RightTop give short edge, Top
+                    // Same side-to-edge rule as GetDuplex: Longside bindings give short edge, Shortside
                     // and TopLeft give long edge, and any other side keeps the current duplex
                     // option.
                     switch (option)
                     {
-                        case BindingOption.RightBinding:
-                        case BindingOption.RightTopBinding:
+                        case BindingOption.Longside_Right_or_Bottom:
+                        case BindingOption.Longside_Left_or_Top:
                             dupOption = DuplexingOption.TwoSidedShortEdge;
                             break;
-                        case BindingOption.TopBinding:
-                        case BindingOption.TopLeftBinding:
+                        case BindingOption.Shortside_Right_or_Bottom:
+                        case BindingOption.Shortside_Left_or_Top:
                             dupOption = DuplexingOption.TwoSidedLongEdge;
                             break;
                     }
@@ -2000,20 +2000,20 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// RightTop 0, Right 1, TopLeft 2, Top 3; other options, HasBindingState included, pass
+        /// Longside_Left_or_Top 0, Longside_Right_or_Bottom 1, Shortside_Left_or_Top 2, Shortside_Right_or_Bottom 3; other options, HasBindingState included, pass
         /// through as their numeric value.
         /// </summary>
         private static uint ConvertBindDirect(DeviceData deviceData, BindingOption option)
         {
 			switch (option)
 			{
-			case BindingOption.RightTopBinding:
+			case BindingOption.Longside_Left_or_Top:
 				return 0u;
-			case BindingOption.RightBinding:
+			case BindingOption.Longside_Right_or_Bottom:
 				return 1u;
-			case BindingOption.TopLeftBinding:
+			case BindingOption.Shortside_Left_or_Top:
 				return 2u;
-			case BindingOption.TopBinding:
+			case BindingOption.Shortside_Right_or_Bottom:
 				return 3u;
 			default:
 				return (uint)option;
@@ -2029,13 +2029,13 @@ namespace GarlaZo.PrintEngine.Xps
 			switch (optionId)
 			{
 			case 0u:
-				return BindingOption.RightTopBinding;
+				return BindingOption.Longside_Left_or_Top;
 			case 1u:
-				return BindingOption.RightBinding;
+				return BindingOption.Longside_Right_or_Bottom;
 			case 2u:
-				return BindingOption.TopLeftBinding;
+				return BindingOption.Shortside_Left_or_Top;
 			case 3u:
-				return BindingOption.TopBinding;
+				return BindingOption.Shortside_Right_or_Bottom;
 			default:
 				return (BindingOption)optionId;
 			}
@@ -2267,7 +2267,7 @@ namespace GarlaZo.PrintEngine.Xps
         #region Edge Over
 
         /// <summary>
-        /// Lists the borderless expand levels (None 0, Low 1, Middle 2, High 3, plus extended
+        /// Lists the borderless expand levels (Level_0 0, Level_1 1, Level_2 2, Level_3 3, plus extended
         /// entries), then appends one extra item with ItemID 9999 and an empty name. currentValue
         /// is the caller's previous result; it is used only to keep 9999 selected across refreshes
         /// and may be null.
@@ -2414,20 +2414,20 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// None 0, Low 1, Middle 2, High 3. The same numbers are stored as EdgeOverDefaultId, so
+        /// Level_0 0, Level_1 1, Level_2 2, Level_3 3. The same numbers are stored as EdgeOverDefaultId, so
         /// the default matches a listed ID.
         /// </summary>
         private static uint ConvertEdgeOver(DeviceData deviceData, BorderlessExpandLevelOption option)
         {
 			switch (option)
 			{
-			case BorderlessExpandLevelOption.None:
+			case BorderlessExpandLevelOption.Level_0:
 				return 0;
-			case BorderlessExpandLevelOption.Low:
+			case BorderlessExpandLevelOption.Level_1:
 				return 1;
-			case BorderlessExpandLevelOption.Middle:
+			case BorderlessExpandLevelOption.Level_2:
 				return 2;
-			case BorderlessExpandLevelOption.High:
+			case BorderlessExpandLevelOption.Level_3:
 				return 3;
 			default:
 				return (uint)option;
@@ -2442,13 +2442,13 @@ namespace GarlaZo.PrintEngine.Xps
 			switch (optionId)
 			{
 			case 0:
-				return BorderlessExpandLevelOption.None;
+				return BorderlessExpandLevelOption.Level_0;
 			case 1:
-				return BorderlessExpandLevelOption.Low;
+				return BorderlessExpandLevelOption.Level_1;
 			case 2:
-				return BorderlessExpandLevelOption.Middle;
+				return BorderlessExpandLevelOption.Level_2;
 			case 3:
-				return BorderlessExpandLevelOption.High;
+				return BorderlessExpandLevelOption.Level_3;
 			default:
 				return (BorderlessExpandLevelOption)optionId;
 			}
@@ -2654,7 +2654,7 @@ namespace GarlaZo.PrintEngine.Xps
         #region Duplex Unit
 
         /// <summary>
-        /// Lists the duplex edge choices (ShortEdge 0, LongEdge 1) from JobDuplexModeCapability,
+        /// Lists the duplex unit choices (Manual 0, Automatic 1) from JobDuplexModeCapability,
         /// but only while the ticket has duplex turned on. CurrentID is matched on the ticket's
         /// DuplexModeOption rather than by name.
         /// </summary>
@@ -2688,7 +2688,7 @@ namespace GarlaZo.PrintEngine.Xps
                     // addition to the duplex list.
                     stat = CIPEXPSResult.PE_RES_UNSUPPORTED_FEATURE;
                 }
-                else if (pt.JobDuplexAllDocumentsContiguously.Option == DuplexingOption.NoDuplex)
+                else if (pt.JobDuplexAllDocumentsContiguously.Option == DuplexingOption.OneSided)
                 {
                     // With duplex off the edge choice has no effect. The result is
                     // NO_AVAILABLE_FEATURE when the device offers any duplex options, and
@@ -2747,8 +2747,8 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// Writes the edge choice into the duplex feature's DuplexModeOption: 0 is short edge, 1 is
-        /// long edge, and other numbers are cast through. No CIPEValue is needed because
+        /// Writes the unit choice into the duplex feature's DuplexModeOption: 0 is manual, 1 is
+        /// automatic, and other numbers are cast through. No CIPEValue is needed because
         /// GetDuplexUnit skips 0xff entries.
         /// </summary>
         public static int SetDuplexUnit(DeviceData deviceData, Dictionary<string, object> dictionary)
@@ -2778,15 +2778,15 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// ShortEdge 0, LongEdge 1; other options pass through.
+        /// Manual 0, Automatic 1; other options pass through.
         /// </summary>
         private static uint ConvertDuplexUnit(DeviceData deviceData, DuplexModeOption option)
         {
 			switch (option)
 			{
-			case DuplexModeOption.ShortEdge:
+			case DuplexModeOption.Manual:
 				return 0u;
-			case DuplexModeOption.LongEdge:
+			case DuplexModeOption.Automatic:
 				return 1u;
 			default:
 				return (uint)option;
@@ -2801,9 +2801,9 @@ namespace GarlaZo.PrintEngine.Xps
 			switch (optionId)
 			{
 			case 0u:
-				return DuplexModeOption.ShortEdge;
+				return DuplexModeOption.Manual;
 			case 1u:
-				return DuplexModeOption.LongEdge;
+				return DuplexModeOption.Automatic;
 			default:
 				return (DuplexModeOption)optionId;
 			}
@@ -2814,7 +2814,7 @@ namespace GarlaZo.PrintEngine.Xps
         #region Separation
        
         /// <summary>
-        /// Flag pattern for collation. It needs Collated and UnCollated entries and at least two
+        /// Flag pattern for collation. It needs Collated and Uncollated entries and at least two
         /// unconstrained ones; CurrentFlag is 1 for Collated.
         /// </summary>
         public static CIPEValue GetCollated(DeviceData deviceData, out int result)
@@ -2841,7 +2841,7 @@ namespace GarlaZo.PrintEngine.Xps
                 {
                     stat = CIPEXPSResult.PE_RES_UNSUPPORTED_FEATURE;
                 }
-                else if (pc.DocumentCollateCapability.Where(item => item.Option == CollateOption.Collated || item.Option == CollateOption.UnCollated).Count() < 2)
+                else if (pc.DocumentCollateCapability.Where(item => item.Option == CollateOption.Collated || item.Option == CollateOption.Uncollated).Count() < 2)
                 {
                     stat = CIPEXPSResult.PE_RES_UNSUPPORTED_FEATURE;
                 }
@@ -2891,8 +2891,8 @@ namespace GarlaZo.PrintEngine.Xps
                 return CIPEXPSResult.PE_RES_ILLEGAL_POINTER;
             }
 
-            // 1 selects Collated; anything else selects UnCollated.
-            pt.DocumentCollate.Option = (flag==1)?(CollateOption.Collated):(CollateOption.UnCollated);
+            // 1 selects Collated; anything else selects Uncollated.
+            pt.DocumentCollate.Option = (flag==1)?(CollateOption.Collated):(CollateOption.Uncollated);
 
             result = deviceData.Commit(pt);
 
@@ -3011,20 +3011,20 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// On_All 0, On_Part 1, Off 2, RemainSpaceOnly 3; other options pass through, and
+        /// Auto 0, All 1, MakeForm 2, Composite 3; other options pass through, and
         /// ConvertBackClearCoating reverses each.
         /// </summary>
         private static uint ConvertClearCoating(DeviceData deviceData, ClearCoatOption option)
         {
 			switch (option)
 			{
-			case ClearCoatOption.On_All:
+			case ClearCoatOption.Auto:
 				return 0U;
-			case ClearCoatOption.On_Part:
+			case ClearCoatOption.All:
 				return 1U;
-			case ClearCoatOption.RemainSpaceOnly:
+			case ClearCoatOption.Composite:
 				return 3U;
-			case ClearCoatOption.Off:
+			case ClearCoatOption.MakeForm:
 				return 2U;
 			default:
 				return (uint)option;
@@ -3039,13 +3039,13 @@ namespace GarlaZo.PrintEngine.Xps
 			switch (optionId)
 			{
 			case 0U:
-				return ClearCoatOption.On_All;
+				return ClearCoatOption.Auto;
 			case 1U:
-				return ClearCoatOption.On_Part;
+				return ClearCoatOption.All;
 			case 3U:
-				return ClearCoatOption.RemainSpaceOnly;
+				return ClearCoatOption.Composite;
 			case 2U:
-				return ClearCoatOption.Off;
+				return ClearCoatOption.MakeForm;
 			default:
 				return (ClearCoatOption)optionId;
 			}
@@ -3882,7 +3882,7 @@ namespace GarlaZo.PrintEngine.Xps
                     }
                     else
                     {
-                        ret.ValueDictionary["CurrentFlag"] = (uint)((current.Option == CancelSafetyPaperMarginOption.On) ? 1 : 0);
+                        ret.ValueDictionary["CurrentFlag"] = (uint)((current.Option == CancelSafetyPaperMarginOption.ON) ? 1 : 0);
                     }
                 }
             }
@@ -3914,7 +3914,7 @@ namespace GarlaZo.PrintEngine.Xps
 
             // 1 selects On; anything else selects Off. There is no result variable; the commit
             // result is returned directly.
-            pt.PageCancelSafetyPaperMargin.Option = ((uint)dictionary["CurrentFlag"] == 1) ? (CancelSafetyPaperMarginOption.On) : (CancelSafetyPaperMarginOption.Off);
+            pt.PageCancelSafetyPaperMargin.Option = ((uint)dictionary["CurrentFlag"] == 1) ? (CancelSafetyPaperMarginOption.ON) : (CancelSafetyPaperMarginOption.OFF);
             return deviceData.Commit(pt);
         }
 

@@ -59,6 +59,7 @@ namespace CyroVex
         Shortside_Right_or_Bottom = 3,
         Longside_Right_or_Bottom = 4,
         None = 5,
+        HasBindingState = 6,
         Unknown = 255,
     }
     
@@ -253,6 +254,7 @@ namespace CyroVex
     {
         OFF = 0,
         ON = 1,
+        OPTION_notSetGrayscaleMode = 2,
         Unknown = 255,
     }
 
