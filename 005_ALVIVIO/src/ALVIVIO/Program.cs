@@ -40,8 +40,8 @@ namespace ALVIVIO
     {
       PrintTicket printTicket = null;
 
-      // Starts from null and returns whatever the printer writes through the ref argument.
-      __GetPrinter().GetPrintTicket(ref printTicket);
+      // Starts from null and returns whatever the printer writes through the out argument.
+      __GetPrinter().GetPrintTicket(out printTicket);
 
       return printTicket;
     }
