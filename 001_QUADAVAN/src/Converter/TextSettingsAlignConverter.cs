@@ -2,7 +2,6 @@ using System;
 using System.Windows.Data;
 using System.Globalization;
 
-using CNPSPCNT;
 
 namespace QUADAVAN.Converter
 {

@@ -8,7 +8,6 @@
  */
 using System;
 using System.Collections.Generic;
-using TALRETO_Design.Control;
 using System.Globalization;
 using System.Text;
 using System.Threading;

@@ -7,7 +7,6 @@
  * set for each channel. UpdateToneCurvePoints is the way in for a curve coming from outside, and
  * Dispose releases the items this context holds.
  */
-using CNPSPAPP.CTS;
 using BRILEBEX;
 using System;
 using System.Collections.ObjectModel;

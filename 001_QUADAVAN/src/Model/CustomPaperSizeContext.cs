@@ -3,7 +3,6 @@
  * raising a property change notification named after the property. Width and height are plain
  * integers with no range check or unit conversion here.
  */
-using QUADAVAN.Core;
 
 namespace QUADAVAN.Model
 {

@@ -2,7 +2,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using QUADAVAN.Model.ListItem;
-using CNPSPAPP;
 
 namespace QUADAVAN.Model
 {

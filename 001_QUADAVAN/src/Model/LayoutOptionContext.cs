@@ -5,7 +5,6 @@
  */
 using System.Collections.ObjectModel;
 
-using CNPSPCNT;
 
 namespace QUADAVAN.Model
 {

@@ -10,15 +10,8 @@
  */
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using CNPSPAPP;
-using CNPSPAPP.AppTypeHandler;
 using BRILEBEX;
-using CNPSPCNT;
-using CNPSPSRV;
-using QUADAVAN.Core;
-using QUADAVAN.Lang;
 using QUADAVAN.Model.ListItem;
-using FENLEMEX_SDE_CLNT_API;
 using System.Windows;
 using System.Windows.Threading;
 

@@ -7,8 +7,6 @@
  * fixed order, and drops the controller reference without disposing it.
  */
 using System;
-using CNMLLIB;
-using CNPSPLIB;
 using QUADAVAN.Model;
 
 namespace QUADAVAN.Model

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using CNPSPAPP;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.Model

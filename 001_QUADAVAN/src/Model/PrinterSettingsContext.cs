@@ -11,8 +11,6 @@ using System;
 using System.Collections.ObjectModel;
 
 using QUADAVAN.Model.ListItem;
-using SELNEVEL.CNDE.CE;
-using SELNEVEL.CNDE.UI;
 
 namespace QUADAVAN.Model
 {

@@ -4,11 +4,7 @@
  * PropertyChanged without checking for a change. Dispose disposes the list's items and the current
  * item, then clears both through their properties.
  */
-using CNPSPLIB;
-using CNMLLIB;
-using QUADAVAN.Config;
 using Microsoft.Practices.Prism.Commands;
-using CNPSPAPP;
 using System.Collections.ObjectModel;
 
 namespace QUADAVAN.Model

@@ -6,12 +6,8 @@
  * items, and Dispose does the same before dropping the reference.
  */
 using System;
-using CNPSPLIB;
 using System.Collections.Specialized;
-using CNMLLIB;
-using QUADAVAN.Config;
 using Microsoft.Practices.Prism.Commands;
-using CNPSPAPP;
 using QUADAVAN.Model.ListItem;
 
 namespace QUADAVAN.Model

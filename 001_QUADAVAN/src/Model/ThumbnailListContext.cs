@@ -8,7 +8,6 @@ using System;
 
 using System.Linq;
 
-using CNPSPAPP.CTS;
 
 namespace QUADAVAN.Model
 {

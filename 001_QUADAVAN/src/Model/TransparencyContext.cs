@@ -4,7 +4,6 @@
  * and raise PropertyChanged every time, even when the value has not changed, and no range is
  * enforced on the rate.
  */
-using SELNEVEL.CNDE.UI;
 
 namespace QUADAVAN.Model
 {

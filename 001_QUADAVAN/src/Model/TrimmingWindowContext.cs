@@ -9,7 +9,6 @@
 using System.Windows;
 using System.Windows.Media;
 using QUADAVAN.Utility;
-using CNPSPCNT.Ctrl;
 
 namespace QUADAVAN.Model
 {

@@ -12,8 +12,6 @@ using System;
 using System.Collections.Generic;
 using BRILEBEX;
 using System.ComponentModel;
-using QUADAVAN.Controller;
-using QUADAVAN.Args;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.Model

@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 
-namespace QUADAVAN.UIData
+namespace QUADAVAN.Model
 {
     public class TextSettingsCopyrightContext : TextSettingsContextBase
     {
@@ -12,19 +12,19 @@ namespace QUADAVAN.UIData
         {
             // The state wrapper is created in the constructor, so a binding to TransparencyUIState
             // has an object from the start rather than null.
-            TransparencyUIState = new UIStateWrapper(CNPSPCNT.CS_UISTATE.CS_UISTATE_READY);
+            TransparencyUIState = new UIStateWrapper(CS_UISTATE.NORMAL);
         }
 
         public ObservableCollection<object> PositionItemsSource
         {
             get { return _PositionItemsSource; }
-            set { _PositionItemsSource = value; OnPropertyChanged("PositionItemsSource"); }
+            set { _PositionItemsSource = value; RaisePropertyChanged("PositionItemsSource"); }
         }
 
         public UIStateWrapper TransparencyUIState
         {
             get { return _TransparencyUIState; }
-            set { _TransparencyUIState = value; OnPropertyChanged("TransparencyUIState"); }
+            set { _TransparencyUIState = value; RaisePropertyChanged("TransparencyUIState"); }
         }
 
         public int Transparency
@@ -34,7 +34,7 @@ namespace QUADAVAN.UIData
             {
                 // No range check is made; any integer is stored and announced.
                 _Transparency = value;
-                OnPropertyChanged("Transparency");
+                RaisePropertyChanged("Transparency");
             }
         }
 

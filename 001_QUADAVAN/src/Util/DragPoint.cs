@@ -1,4 +1,3 @@
-using CNPSPCNT;
 
 namespace QUADAVAN.Util
 {

@@ -3,7 +3,6 @@
  * entries for print, paper and colour information, all fixed at construction.
  */
 using System.Collections.ObjectModel;
-using CNPSPLIB;
 using QUADAVAN.Model.ListItem;
 
 namespace QUADAVAN.Model.ListItem

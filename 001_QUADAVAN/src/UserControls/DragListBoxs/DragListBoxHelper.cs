@@ -51,7 +51,7 @@ namespace QUADAVAN.UserControls.DragListBoxs
         #endregion
     }
 
-    internal class IBeamAdorner : Adorner
+    public class IBeamAdorner : Adorner
     {
         #region property
 

@@ -9,10 +9,6 @@
  * start of that slide until the storyboard completes.
  */
 using System;
-using CP.GeLib;
-using CF;
-using CP.Ge2d;
-using CP.Ge2d.Internal;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -21,7 +17,6 @@ using System.Windows.Media.Animation;
 
 using QUADAVAN.Model;
 using QUADAVAN.ViewModel.UserControls;
-using QUADAVAN.View.Windows.SubWindow;
 
 namespace QUADAVAN.View.UserControls
 {

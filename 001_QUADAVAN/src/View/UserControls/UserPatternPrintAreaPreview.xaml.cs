@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using QUADAVAN.ViewModel;
 using QUADAVAN.ViewModel.UserControls;
 using QUADAVAN.Utility;
-using CNPSPCNT.LIB;
 
 namespace QUADAVAN.View.UserControls
 {

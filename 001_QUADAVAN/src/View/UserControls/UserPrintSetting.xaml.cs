@@ -10,7 +10,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using CNPSPCNT;
 using QUADAVAN.View.Windows;
 using QUADAVAN.ViewModel.UserControls;
 

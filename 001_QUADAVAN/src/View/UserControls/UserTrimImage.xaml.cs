@@ -19,8 +19,6 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using QUADAVAN.Utility;
 using QUADAVAN.ViewModel;
-using CNPSPCNT;
-using CNPSPAPP;
 namespace QUADAVAN.View.UserControls
 {
     /// <summary>

@@ -11,8 +11,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using QUADAVAN.Utility;
-using QUADAVAN.Controller;
-using QUADAVAN.Setting;
 
 namespace QUADAVAN.View.Windows
 {

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using QUADAVAN.Controller;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.View.Windows

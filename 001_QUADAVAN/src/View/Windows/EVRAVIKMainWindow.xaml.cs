@@ -39,7 +39,6 @@ namespace QUADAVAN.View.Windows
     using QUADAVAN.View.UserControls;
     using QUADAVAN.ViewModel.Windows;
     using BRILEBEX;
-    using CNPSPCNT;
 
     /// <summary>
     /// EVRAVIK main window.

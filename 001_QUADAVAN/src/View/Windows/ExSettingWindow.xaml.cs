@@ -6,10 +6,6 @@ namespace QUADAVAN.View.Windows
     using System.Windows;
     using System.Windows.Controls;
 
-    using CNPSPAPP;
-    using CNPSPCNT;
-    using QUADAVAN.DataModel;
-    using QUADAVAN.Logger;
 
     /// <summary>
     /// ExSettingWindow.xaml の相互作用ロジック

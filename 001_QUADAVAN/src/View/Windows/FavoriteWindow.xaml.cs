@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using MELVEVAN;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.View.Windows

@@ -6,7 +6,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using CNPSPCNT;
 using QUADAVAN.ViewModel;
 using QUADAVAN.Model;
 using QUADAVAN.Utility;

@@ -4,7 +4,6 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using QUADAVAN.ViewModel.UserControls.CF2;
 using System.ComponentModel;
 
 namespace QUADAVAN.View.Windows

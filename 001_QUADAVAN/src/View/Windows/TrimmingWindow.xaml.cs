@@ -13,15 +13,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.ComponentModel;
-using QUADAVAN.Controller;
 using QUADAVAN.Utility;
-using QUADAVAN.Setting;
-using CNPSPCNT;
 using QUADAVAN.View.Styles.CustomTitle;
-using CNPSPAPP;
 using QUADAVAN.ViewModel;
 using QUADAVAN.Model;
-using QUADAVAN.ViewModel.Controls;
 using QUADAVAN.ViewModel.Windows;
 using QUADAVAN.View.UserControls;
 

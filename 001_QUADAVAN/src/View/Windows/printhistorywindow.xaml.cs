@@ -14,7 +14,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
-using BRILEBEX.Adorner;
+using QUADAVAN.UserControls.DragListBoxs;
 using QUADAVAN.ViewModel.Windows;
 using QUADAVAN.Model.ListItem;
 using QUADAVAN.Utility;

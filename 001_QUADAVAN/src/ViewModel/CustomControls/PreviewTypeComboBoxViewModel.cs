@@ -12,7 +12,6 @@ using System.Windows;
 using QUADAVAN.Command;
 using QUADAVAN.Model;
 using QUADAVAN.Properties;
-using QUADAVAN.View.Interactions.Events;
 
 namespace QUADAVAN.ViewModel.CustomControls
 {

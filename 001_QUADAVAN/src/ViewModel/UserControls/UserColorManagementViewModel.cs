@@ -3,8 +3,6 @@
  * reads and writes straight through to DataModel, so only assignments made through this setter
  * raise a ColorManagementSetting change notification.
  */
-using CNPSPAPP;
-using CNPSPCNT;
 using QUADAVAN.Model;
 
 namespace QUADAVAN.ViewModel.UserControls

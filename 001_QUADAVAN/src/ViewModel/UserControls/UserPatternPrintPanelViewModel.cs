@@ -3,7 +3,6 @@
  * and pattern print) from the same data context and UI controller. It exposes them as properties
  * for binding and disposes them together when it is disposed.
  */
-using BRILEBEX.Common;
 
 namespace QUADAVAN.ViewModel.UserControls {
 	#region ViewModel本体

@@ -4,13 +4,8 @@
  */
 using System.Windows;
 using QUADAVAN.Model;
-using CNPSPAPP;
 
-using QUADAVAN.Service;
 using QUADAVAN.ViewModel.CustomControls;
-using CNPSPAPP.Component;
-using CNPSPAPP.View;
-using QUADAVAN.ViewModel.UserControls.LayoutSettingResource;
 
 namespace QUADAVAN.ViewModel.UserControls
 {

@@ -7,10 +7,8 @@
  */
 using System.Windows;
 using QUADAVAN.Model;
-using CNPSPCNT;
 using System.Windows.Threading;
 using QUADAVAN.View.Windows;
-using CNPSPAPP;
 
 namespace QUADAVAN.ViewModel.UserControls
 {

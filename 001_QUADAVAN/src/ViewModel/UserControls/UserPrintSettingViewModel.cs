@@ -11,9 +11,7 @@ using System.Windows.Input;
 using QUADAVAN.Model;
 using QUADAVAN.Command;
 using QUADAVAN.Utility;
-using QUADAVAN.View.Common;
 using QUADAVAN.View.Interactions.Commands;
-using QUADAVANCOM.Interface;
 using QUADAVAN.View;
 
 

@@ -17,8 +17,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using BRILEBEX;
 using QUADAVAN.Model;
-using QUADAVAN.Resources;
-using QUADAVAN.Resx;
 using QUADAVAN.Utility;
 using QUADAVAN.View.Interactions.Commands;
 using QUADAVAN.ViewModel.CustomControls;

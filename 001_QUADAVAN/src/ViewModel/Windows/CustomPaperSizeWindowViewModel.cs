@@ -13,7 +13,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using QUADAVAN.Model;
 using QUADAVAN.Model.ListItem;
-using QUADAVAN.Model.Enums;
 using QUADAVAN.Utility;
 using QUADAVAN.View;
 using QUADAVAN.View.Windows;

@@ -4,7 +4,6 @@
  */
 using System.Collections.Generic;
 using QUADAVAN.Model;
-using CNPSPCNT;
 using QUADAVAN.View.Windows;
 using System.Diagnostics.CodeAnalysis;
 

@@ -11,7 +11,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 
-using SELNEVEL.CNDE.CE;
 
 using QUADAVAN.Model;
 using QUADAVAN.View.Windows;

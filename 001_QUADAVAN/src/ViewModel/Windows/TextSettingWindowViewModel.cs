@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using QUADAVAN.Model;
 using QUADAVAN.View.Windows;
 using QUADAVAN.ViewModel.UserControls.TextSettingResource;
-using QUADAVAN.ViewModel.Interactions;
 
 namespace QUADAVAN.ViewModel.Windows
 {

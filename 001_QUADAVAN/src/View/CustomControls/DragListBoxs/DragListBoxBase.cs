@@ -10,7 +10,7 @@ using System.Windows;
 using QUADAVAN.Utility;
 using System.Windows.Media;
 using System.Windows.Controls;
-using BRILEBEX.Adorner;
+using QUADAVAN.UserControls.DragListBoxs;
 using System.Windows.Media.Effects;
 
 namespace QUADAVAN.View.CustomControls.DragListBoxs {

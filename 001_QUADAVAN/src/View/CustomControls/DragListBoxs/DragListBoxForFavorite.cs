@@ -15,6 +15,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using QUADAVAN.Utility;
 using QUADAVAN.ViewModel.CustomControls.DragListBoxs;
+using QUADAVAN.UserControls.DragListBoxs;
 
 namespace QUADAVAN.View.CustomControls.DragListBoxs
 {
@@ -223,7 +224,7 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
         /// </summary>
         protected override void AddIBeamAdorner()
         {
-            _beamGhost = new BRILEBEX.Adorner.IBeamAdorner(this, 0, 0, 0,	//top,right,bottom
+            _beamGhost = new IBeamAdorner(this, 0, 0, 0,	//top,right,bottom
                                                   0, 4, 0,	// inLeft, inWidth, inHeight,
                                                   1, new SolidColorBrush(Colors.White));
             // The beam starts fully transparent and only becomes visible while a drag runs; its
@@ -554,7 +555,7 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
             // マウスがListBoxItemの中心になるように
             Point mouseAdjustPos = new Point(borderDragGhost.Width / 2, borderDragGhost.Height / 2);
             // The adjust point is half the ghost's size, so the cursor sits at the ghost's center.
-            _dragGhost = new BRILEBEX.Adorner.DragAdorner(this, borderDragGhost, 0.75, mouseAdjustPos);
+            _dragGhost = new DragAdorner(this, borderDragGhost, 0.75, mouseAdjustPos);
             DragListBoxBase.SetMovingListDropShadow(_dragGhost);
 
             // The beam is shown at the list's ActualWidth minus 8 for the length of the drag.

@@ -14,14 +14,13 @@ using System.Windows;
 using System.Windows.Controls;
 using QUADAVAN.Utility;
 using System.Windows.Media;
-using BRILEBEX.Adorner;
+using QUADAVAN.UserControls.DragListBoxs;
 using System.Windows.Input;
 using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Media.Effects;
 using System.Windows.Controls.Primitives;
 using System.Windows.Shapes;
-using BRILEBEX.Common;
 using System.Collections.ObjectModel;
 using QUADAVAN.Model.ListItem;
 

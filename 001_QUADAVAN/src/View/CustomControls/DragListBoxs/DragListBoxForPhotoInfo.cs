@@ -14,7 +14,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 
-using BRILEBEX.Adorner;
+using QUADAVAN.UserControls.DragListBoxs;
 using QUADAVAN.Utility;
 using QUADAVAN.ViewModel.CustomControls.DragListBoxs;
 

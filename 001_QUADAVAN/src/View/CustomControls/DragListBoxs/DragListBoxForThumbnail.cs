@@ -18,7 +18,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using BRILEBEX;
-using BRILEBEX.Adorner;
+using QUADAVAN.UserControls.DragListBoxs;
 using QUADAVAN.Utility;
 using QUADAVAN.ViewModel.CustomControls.DragListBoxs;
 

@@ -1,4 +1,3 @@
-using CNPSPAPP.CTS;
 using System;
 using System.Windows.Data;
 

@@ -9,7 +9,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Threading;
 
-using CNPSPAPP.Controller;
 
 namespace QUADAVAN.View.UserControls.TextSettingResource
 {

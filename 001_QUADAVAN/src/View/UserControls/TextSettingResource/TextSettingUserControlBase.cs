@@ -6,7 +6,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using QUADAVAN.View.Windows.TextSettingWindow;
 using QUADAVAN.Model;
 using QUADAVAN.ViewModel.UserControls.TextSettingResource;
 

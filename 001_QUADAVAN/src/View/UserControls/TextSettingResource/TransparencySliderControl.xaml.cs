@@ -5,7 +5,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using CNPSPAPP.Controller;
 
 namespace QUADAVAN.View.UserControls.TextSettingResource
 {

@@ -11,12 +11,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using Microsoft.Practices.Prism.Commands;
-using CNPSPLIB;
-using QUADAVAN.Config;
-using QUADAVAN.Logging;
 using QUADAVAN.Model;
 using QUADAVAN.View.CustomControls;
-using CNMLLIB;
 using QUADAVAN.Model.ListItem;
 
 namespace QUADAVAN.ViewModel.CustomControls.DragListBoxs

@@ -3,7 +3,6 @@
  * settings passed to the base panel, and owns that view model's disposal.
  */
 using QUADAVAN.Model;
-using QUADAVAN.ViewModel.CustomControls.TextSettingResource;
 
 namespace QUADAVAN.ViewModel.UserControls.TextSettingResource
 {

@@ -5,7 +5,6 @@
  */
 using System.Windows;
 
-using CNPSPCNT;
 using QUADAVAN.Model;
 
 namespace QUADAVAN.ViewModel.UserControls.TextSettingResource

@@ -5,7 +5,6 @@
  */
 using System;
 using QUADAVAN.Model;
-using CNPSPCNT;
 
 namespace QUADAVAN.ViewModel.UserControls.TextSettingResource
 {
