@@ -4,7 +4,6 @@
  * PropertyChanged without checking for a change. Dispose disposes the list's items and the current
  * item, then clears both through their properties.
  */
-using Microsoft.Practices.Prism.Commands;
 using System.Collections.ObjectModel;
 
 namespace QUADAVAN.Model

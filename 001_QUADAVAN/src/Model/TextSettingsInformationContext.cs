@@ -7,7 +7,6 @@
  */
 using System;
 using System.Collections.Specialized;
-using Microsoft.Practices.Prism.Commands;
 using QUADAVAN.Model.ListItem;
 
 namespace QUADAVAN.Model

@@ -3,7 +3,6 @@
  * PropertyChanged when set. Entries can be shallow-copied, compared on name and size, and
  * overwritten field by field from another entry.
  */
-using Microsoft.Practices.Prism.Commands;
 using System;
 using System.Windows;
 

@@ -17,6 +17,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
 using QUADAVAN.ViewModel;
 namespace QUADAVAN.View.UserControls

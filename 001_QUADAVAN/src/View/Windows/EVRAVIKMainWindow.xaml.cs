@@ -30,9 +30,11 @@ namespace QUADAVAN.View.Windows
     using System.Windows.Threading;
     using System.Globalization;
     using QUADAVAN.CallbackReceivers;
+    using QUADAVAN.CustomTitle;
     using QUADAVAN.Model;
     using QUADAVAN.Model.ListItem;
     using QUADAVAN.MUI;
+    using QUADAVAN.Util;
     using QUADAVAN.Utility;
     using QUADAVAN.View.Interactions.Commands;
     using QUADAVAN.View.Styles.CustomTitle;

@@ -17,6 +17,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
+using QUADAVAN.CustomTitle;
 using QUADAVAN.Model;
 using QUADAVAN.View.Styles.CustomTitle;
 using QUADAVAN.View.UserControls;

@@ -13,6 +13,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.ComponentModel;
+using QUADAVAN.CustomTitle;
 using QUADAVAN.Utility;
 using QUADAVAN.View.Styles.CustomTitle;
 using QUADAVAN.ViewModel;

@@ -2,9 +2,7 @@
  * A toolbar combo-box item that pairs one preview type, fixed when the item is built, with the
  * enabled state its base class holds through the given UIStateWrapper.
  */
-using QUADAVAN.Command;
 using QUADAVAN.Model;
-using Microsoft.Practices.Prism.Commands;
 
 namespace QUADAVAN.ViewModel.CustomControls
 {

@@ -9,7 +9,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
-using QUADAVAN.Command;
 using QUADAVAN.Model;
 using QUADAVAN.Properties;
 

@@ -9,7 +9,6 @@ using System;
 using System.Windows.Input;
 
 using QUADAVAN.Model;
-using QUADAVAN.Command;
 using QUADAVAN.Utility;
 using QUADAVAN.View.Interactions.Commands;
 using QUADAVAN.View;

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
-using Microsoft.Practices.Prism.Commands;
 using QUADAVAN.Model;
 using QUADAVAN.View.CustomControls;
 using QUADAVAN.Model.ListItem;
