@@ -164,23 +164,23 @@ namespace QUADAVAN.CallbackReceivers
             switch ((CS_ERROR)inErrorCode)
             {
                 // Six general failure codes share one generic message, shown with the Error icon.
-                case CS_ERROR.CS_ERROR_SYSTEM:
+                case CS_ERROR.CS_ERROR:
                 case CS_ERROR.CS_ERROR_RESOURCE:
                 case CS_ERROR.CS_ERROR_DATAUPDATE:
-                case CS_ERROR.CS_ERROR_ILLEGAL:
+                case CS_ERROR.PARAMERROR:
                 case CS_ERROR.CS_ERROR_UNMATCH_VERSION:
                 case CS_ERROR.CS_ERROR_GRAPHICS:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_ERROR_OCCURRED");
                     image = System.Windows.MessageBoxImage.Error;
                     break;
-                case CS_ERROR.CS_ERROR_NOMEMORY:
+                case CS_ERROR.MEMFULLERROR:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_MEMORY");
                     image = System.Windows.MessageBoxImage.Error;
                     break;
                 // An absent printer and an offline printer are reported with the same message.
-                case CS_ERROR.CS_ERROR_NOPRINTER:
+                case CS_ERROR.ERR_NOPRINTER:
                 case CS_ERROR.CS_ERROR_OFFLINE_PRINTER:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_NO_PRINTER");
@@ -192,83 +192,83 @@ namespace QUADAVAN.CallbackReceivers
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_PRINT_DELETED_PRINTER");
                     break;
-                case CS_ERROR.CS_ERROR_NOCONTENTS:
+                case CS_ERROR.ERR_NOIMAGECOUNT:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_NO_IMAGE");
                     image = System.Windows.MessageBoxImage.Error;
                     break;
-                case CS_ERROR.CS_ERROR_OVERFILES_TRANSFER:
+                case CS_ERROR.ERR_OVERIMAGECOUNT:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_OVER_FILE_COUNT");
                     image = System.Windows.MessageBoxImage.Error;
                     break;
                 // img#023
-                case CS_ERROR.CS_ERROR_THUMB_DISK_WRITE_FAILED:
+                case CS_ERROR.ERR_DISKWRITE:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_DISK_WRITE");
                     image = System.Windows.MessageBoxImage.Error;
                     break;
-                case CS_ERROR.CS_ERROR_THUMB_DISK_ACCESS_FAILED:
+                case CS_ERROR.ERR_DISKACCESS:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_DISK_ACCESS");
                     image = System.Windows.MessageBoxImage.Error;
                     break;
-                case CS_ERROR.CS_ERROR_THUMB_DISK_FULL:
+                case CS_ERROR.ERR_DISKFULL:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_DISK_FULL");
                     image = System.Windows.MessageBoxImage.Error;
                     break;
                 // img#023
-                case CS_ERROR.CS_ERROR_PRINT_LIMIT_FAVORITES_NAME_LENGTH:
+                case CS_ERROR.FAVORITE_NAME_STRING_OVER:
                     // From here down, the favourites and pattern name checks keep the Exclamation
                     // icon and do not switch to Error.
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_FAVORITES_LIMIT_NAME_LENGTH");
                     break;
-                case CS_ERROR.CS_ERROR_PRINT_UNUSABLE_FAVORITES_NAME:
+                case CS_ERROR.FAVORITE_SPACE_ONLY_NAME:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_FAVORITES_NAME");
                     break;
                 // Only the two duplicate-name cases pass inArgument to String.Format, where it
                 // fills the resource string's placeholder. String.Format throws FormatException if
                 // the template refers to more than one argument.
-                case CS_ERROR.CS_ERROR_PRINT_SAME_FAVORITES_NAME:
+                case CS_ERROR.FAVORITE_EXIST_SAME_NAME:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_FAVORITES_SAME_NAME");
                     message = String.Format(message, inArgument);
                     break;
-                case CS_ERROR.CS_ERROR_PRINT_OVER_FAVORITES_COUNT:
+                case CS_ERROR.FAVORITE_NUMBER_OF_DATA_OVER:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_FAVORITES_COUNT");
                     break;
-                case CS_ERROR.CS_ERROR_PRINT_UNUSABLE_TEMPLATE_NAME:
+                case CS_ERROR.FAVORITE_DEFAULT_OR_CUSTOM_NAME:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_FAVORITES_DEFAULT_NAME");
                     break;
                 // The pattern-name errors reuse the favourites resource strings. The one exception
                 // is the count limit, which uses the template-count message.
-                case CS_ERROR.CS_ERROR_PRINT_LIMIT_PATTERN_NAME_LENGTH:
+                case CS_ERROR.LAYOUT_NAME_STRING_OVER:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_FAVORITES_LIMIT_NAME_LENGTH");
                     break;
-                case CS_ERROR.CS_ERROR_PRINT_UNUSABLE_PATTERN_NAME:
+                case CS_ERROR.LAYOUT_SPACE_ONLY_NAME:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_FAVORITES_NAME");
                     break;
-                case CS_ERROR.CS_ERROR_PRINT_SAME_PATTERN_NAME:
+                case CS_ERROR.LAYOUT_EXIST_SAME_NAME:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_FAVORITES_SAME_NAME");
                     message = String.Format(message, inArgument);
                     break;
-                case CS_ERROR.CS_ERROR_PRINT_OVER_PATTERN_COUNT:
+                case CS_ERROR.LAYOUT_NUMBER_OF_DATA_OVER:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_TEMPLATE_COUNT");
                     break;
-                case CS_ERROR.CS_ERROR_PRINT_UNUSABLE_CUSTOM_NAME:
+                case CS_ERROR.LAYOUT_CUSTOM_NAME:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_WARNING_FAVORITES_CUSTOM_NAME");
                     break;
-                case CS_ERROR.CS_ERROR_NOXPS:
+                case CS_ERROR.ERR_NOXPSEP:
                     message = _stringManager.GetString(
                         "IDS_MESSAGE_ERR_NO_XPS");
                     //「ドライバーのインストールが正しくありません」とは分かりにくいので、エラー追加
@@ -290,7 +290,7 @@ namespace QUADAVAN.CallbackReceivers
             if (inNeedsTerminate){
                 // CloseWindow closes the main window whenever one is set, whatever window type it
                 // is given.
-                CloseWindow(CS_WINDOWTYPE.CS_MAIN);
+                CloseWindow(CS_WINDOWTYPE.MAIN);
             }
         }
 
@@ -437,16 +437,16 @@ namespace QUADAVAN.CallbackReceivers
                 // default and leave all four slots unchanged.
                 switch (inAppID)
                 {
-                    case CS_APPID.CS_APPID_DPP:
+                    case CS_APPID.DPP:
                         _dataModel.ExSettings.MatchingTypeDPP = inMatchingType;
                         break;
-                    case CS_APPID.CS_APPID_PSCS:
+                    case CS_APPID.PSCS:
                         _dataModel.ExSettings.MatchingTypePSCS = inMatchingType;
                         break;
-                    case CS_APPID.CS_APPID_PSE:
+                    case CS_APPID.PSE:
                         _dataModel.ExSettings.MatchingTypePSE = inMatchingType;
                         break;
-                    case CS_APPID.CS_APPID_PSLR:
+                    case CS_APPID.PSLR:
                         _dataModel.ExSettings.MatchingTypePSLR = inMatchingType;
                         break;
                     default:
@@ -474,19 +474,19 @@ namespace QUADAVAN.CallbackReceivers
                 // exactly as received, including null or empty. IDs without a case change nothing.
                 switch (inAppID)
                 {
-                    case CS_APPID.CS_APPID_DPP:
+                    case CS_APPID.DPP:
                         _dataModel.ExSettings.CustomProfilePathDPP
                             = inCustomProfilePath;
                         break;
-                    case CS_APPID.CS_APPID_PSCS:
+                    case CS_APPID.PSCS:
                         _dataModel.ExSettings.CustomProfilePathPSCS
                             = inCustomProfilePath;
                         break;
-                    case CS_APPID.CS_APPID_PSE:
+                    case CS_APPID.PSE:
                         _dataModel.ExSettings.CustomProfilePathPSE
                             = inCustomProfilePath;
                         break;
-                    case CS_APPID.CS_APPID_PSLR:
+                    case CS_APPID.PSLR:
                         _dataModel.ExSettings.CustomProfilePathPSLR
                             = inCustomProfilePath;
                         break;
@@ -949,15 +949,15 @@ namespace QUADAVAN.CallbackReceivers
                 // maximum. Any other value matches no case and is ignored.
                 switch (inMarginType) 
                 {
-                    case CS_LAYOUT_MARGIN_TYPE.CS_LAYOUT_MARGIN_CURRENT:
+                    case CS_LAYOUT_MARGIN_TYPE.CURRENT:
                         _dataModel.LayoutSetting.LayoutPositionLeft = inLeftPosition;
                         _dataModel.LayoutSetting.LayoutPositionTop = inTopPosition;
                         break;
-                    case CS_LAYOUT_MARGIN_TYPE.CS_LAYOUT_MARGIN_MIN:
+                    case CS_LAYOUT_MARGIN_TYPE.MIN:
                         _dataModel.LayoutSetting.MinLayoutPositionLeft = inLeftPosition;
                         _dataModel.LayoutSetting.MinLayoutPositionTop = inTopPosition;
                         break;
-                    case CS_LAYOUT_MARGIN_TYPE.CS_LAYOUT_MARGIN_MAX:
+                    case CS_LAYOUT_MARGIN_TYPE.MAX:
                         _dataModel.LayoutSetting.MaxLayoutPositionLeft = inLeftPosition;
                         _dataModel.LayoutSetting.MaxLayoutPositionTop = inTopPosition;
                         break;
@@ -985,15 +985,15 @@ namespace QUADAVAN.CallbackReceivers
                 // between placed images.
                 switch (inMarginType)
                 {
-                    case CS_LAYOUT_MARGIN_TYPE.CS_LAYOUT_MARGIN_CURRENT:
+                    case CS_LAYOUT_MARGIN_TYPE.CURRENT:
                         _dataModel.LayoutSetting.ImagePositionLeft = inLeftPosition;
                         _dataModel.LayoutSetting.ImagePositionTop = inTopPosition;
                         break;
-                    case CS_LAYOUT_MARGIN_TYPE.CS_LAYOUT_MARGIN_MIN:
+                    case CS_LAYOUT_MARGIN_TYPE.MIN:
                         _dataModel.LayoutSetting.MinImagePositionLeft = inLeftPosition;
                         _dataModel.LayoutSetting.MinImagePositionTop = inTopPosition;
                         break;
-                    case CS_LAYOUT_MARGIN_TYPE.CS_LAYOUT_MARGIN_MAX:
+                    case CS_LAYOUT_MARGIN_TYPE.MAX:
                         _dataModel.LayoutSetting.MaxImagePositionLeft = inLeftPosition;
                         _dataModel.LayoutSetting.MaxImagePositionTop = inTopPosition;
                         break;
@@ -1047,22 +1047,22 @@ namespace QUADAVAN.CallbackReceivers
                 System.Windows.Input.Cursor cursorType = null;
                 switch (inDragType)
                 {
-                    case CS_DRAGMOVETYPE.CS_DRAGMOVE_NW:
+                    case CS_DRAGMOVETYPE.SIZE_NWSE:
                         cursorType = Cursors.SizeNWSE;
                         break;
-                    case CS_DRAGMOVETYPE.CS_DRAGMOVE_N:
+                    case CS_DRAGMOVETYPE.SIZE_NS:
                         cursorType = Cursors.SizeNS;
                         break;
-                    case CS_DRAGMOVETYPE.CS_DRAGMOVE_NE:
+                    case CS_DRAGMOVETYPE.SIZE_NESW:
                         cursorType = Cursors.SizeNESW;
                         break;
-                    case CS_DRAGMOVETYPE.CS_DRAGMOVE_SE:
+                    case CS_DRAGMOVETYPE.SIZE_WE:
                         cursorType = Cursors.SizeWE;
                         break;
-                    case CS_DRAGMOVETYPE.CS_DRAGMOVE_C:
+                    case CS_DRAGMOVETYPE.SIZE_ALL:
                         cursorType = Cursors.SizeAll;
                         break;
-                    case CS_DRAGMOVETYPE.CS_DRAGMOVE_NONE:
+                    case CS_DRAGMOVETYPE.NONE:
                     default:
                         // 不正な値の場合は Arrow にして表示しておく。
                         cursorType = Cursors.Arrow;
@@ -1460,7 +1460,7 @@ namespace QUADAVAN.CallbackReceivers
                 {
                     _dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PreviewContextWidth = 0;
                     _dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PreviewContextHeight = 0;
-                    _dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PageAnimationFlag = CS_ANIMTYPE.CS_ANIMTYPE_NONE;
+                    _dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PageAnimationFlag = CS_ANIMTYPE.NONE;
                 }
                 else {
                     // Otherwise the image's WPF width and height are truncated to int, so 612.7
@@ -1699,17 +1699,17 @@ namespace QUADAVAN.CallbackReceivers
                 Thickness layoutMargine = (Thickness)inMarginThickness;
                 switch (inMarginType)
                 {
-                    case CS_LAYOUT_MARGIN_TYPE.CS_LAYOUT_MARGIN_CURRENT:
+                    case CS_LAYOUT_MARGIN_TYPE.CURRENT:
 
                         _dataModel.LayoutSetting.MarginCurrentTop = layoutMargine.Top;
                         _dataModel.LayoutSetting.MarginCurrentBottom = layoutMargine.Bottom;
                         _dataModel.LayoutSetting.MarginCurrentLeft = layoutMargine.Left;
                         _dataModel.LayoutSetting.MarginCurrentRight = layoutMargine.Right;
                         break;
-                    case CS_LAYOUT_MARGIN_TYPE.CS_LAYOUT_MARGIN_MAX:
+                    case CS_LAYOUT_MARGIN_TYPE.MAX:
                         _dataModel.LayoutSetting.MarginMax = layoutMargine;
                         break;
-                    case CS_LAYOUT_MARGIN_TYPE.CS_LAYOUT_MARGIN_MIN:
+                    case CS_LAYOUT_MARGIN_TYPE.MIN:
                         _dataModel.LayoutSetting.MarginMin = layoutMargine;
                         break;
                     default:
@@ -1746,19 +1746,19 @@ namespace QUADAVAN.CallbackReceivers
                 // reached only through CallbackUseLayoutUpdateWithWindowType with CS_MAIN.
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_HEADER:
+                    case CS_TEXTSETTINGSTYPE.HEADER:
                         _dataModel.TextSettings.FontPanelSettings.HeaderCheck = useLayout;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_FOOTER:
+                    case CS_TEXTSETTINGSTYPE.FOOTER:
                         _dataModel.TextSettings.FontPanelSettings.FooterCheck = useLayout;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_PAGE:
+                    case CS_TEXTSETTINGSTYPE.PAGE:
                         _dataModel.TextSettings.FontPanelSettings.PageCheck = useLayout;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
                         _dataModel.TextSettings.FontPanelSettings.CopyrightCheck = useLayout;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_INFORMATION:
+                    case CS_TEXTSETTINGSTYPE.INFORMATION:
                         _dataModel.TextSettings.FontPanelSettings.PhotoInfoCheck = useLayout;
                         break;
                     default:
@@ -1784,10 +1784,10 @@ namespace QUADAVAN.CallbackReceivers
         {
             LockAR();
             try {
-                // Only CS_UNKNOWABLE_BOOL.yes counts as rotated; no and the unknown state both
+                // Only CS_UNKNOWABLE_BOOL.UNKNOWABLE_BOOL_TRUE counts as rotated; no and the unknown state both
                 // give false.
                 var layoutSettings = _dataModel.RollPaperLayoutSettingData;
-                layoutSettings.IsRotate90Angle = (isRotate90Angle == CS_UNKNOWABLE_BOOL.yes);
+                layoutSettings.IsRotate90Angle = (isRotate90Angle == CS_UNKNOWABLE_BOOL.UNKNOWABLE_BOOL_TRUE);
                 layoutSettings.IsScale = isPrintScale;
                 layoutSettings.PrintScaleType = isScaleType;
                 var margin = layoutSettings.MarginRollPaperCenteringList;
@@ -1796,7 +1796,7 @@ namespace QUADAVAN.CallbackReceivers
                 // alignment is left unchanged. Any exception in this block is caught and
                 // discarded.
                 var selectedMargin = margin.FirstOrDefault(item => item.GetID() == (int)isCentering)
-                                       ?? margin.FirstOrDefault(item => item.GetID() == (int)CS_UNKNOWABLE_BOOL.no);
+                                       ?? margin.FirstOrDefault(item => item.GetID() == (int)CS_UNKNOWABLE_BOOL.UNKNOWABLE_BOOL_FALSE);
                 if (selectedMargin != null) layoutSettings.CurrentRollPaperMarginAlignment = selectedMargin;
             }
             catch (Exception) {
@@ -2130,8 +2130,8 @@ namespace QUADAVAN.CallbackReceivers
 
             // Goes through UpdateUIState, which calls LockAR again while the calling callback
             // still holds the lock.
-            UpdateUIState(CS_UISTATE_KEY.CS_UISTATE_MAIN_SELECT_ALL_THUMBNAILS, allSelected ? CS_UISTATE.CS_UISTATE_ENABLE_CHECK : CS_UISTATE.CS_UISTATE_ENABLE);
-            UpdateUIState(CS_UISTATE_KEY.CS_UISTATE_MAIN_CANCEL_SELECT_ALL_THUMBNAILS, allUnSelected ? CS_UISTATE.CS_UISTATE_ENABLE_CHECK : CS_UISTATE.CS_UISTATE_ENABLE);
+            UpdateUIState(CS_UISTATE_KEY.MENU_SELECTALLIMAGE, allSelected ? CS_UISTATE.TOGGLE : CS_UISTATE.NORMAL);
+            UpdateUIState(CS_UISTATE_KEY.MENU_UNSELECTALLIMAGE, allUnSelected ? CS_UISTATE.TOGGLE : CS_UISTATE.NORMAL);
 
         }
 
@@ -2165,19 +2165,19 @@ namespace QUADAVAN.CallbackReceivers
             {
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_HEADER:
+                    case CS_TEXTSETTINGSTYPE.HEADER:
                         _dataModel.TextSettings.HeaderSettings.UseText = useLayout;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_FOOTER:
+                    case CS_TEXTSETTINGSTYPE.FOOTER:
                         _dataModel.TextSettings.FooterSettings.UseText = useLayout;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_PAGE:
+                    case CS_TEXTSETTINGSTYPE.PAGE:
                         _dataModel.TextSettings.PageSettings.UseText = useLayout;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
                         _dataModel.TextSettings.CopyrightSettings.UseText = useLayout;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_INFORMATION:
+                    case CS_TEXTSETTINGSTYPE.INFORMATION:
                         _dataModel.TextSettings.InformationSettings.UseText = useLayout;
                         break;
                     default:
@@ -2204,19 +2204,19 @@ namespace QUADAVAN.CallbackReceivers
             {
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_HEADER:
+                    case CS_TEXTSETTINGSTYPE.HEADER:
                         _dataModel.TextSettings.HeaderSettings.FontFamilyName = fontFamilyName;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_FOOTER:
+                    case CS_TEXTSETTINGSTYPE.FOOTER:
                         _dataModel.TextSettings.FooterSettings.FontFamilyName = fontFamilyName;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_PAGE:
+                    case CS_TEXTSETTINGSTYPE.PAGE:
                         _dataModel.TextSettings.PageSettings.FontFamilyName = fontFamilyName;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
                         _dataModel.TextSettings.CopyrightSettings.FontFamilyName = fontFamilyName;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_INFORMATION:
+                    case CS_TEXTSETTINGSTYPE.INFORMATION:
                         _dataModel.TextSettings.InformationSettings.FontFamilyName = fontFamilyName;
                         break;
                     default:
@@ -2243,19 +2243,19 @@ namespace QUADAVAN.CallbackReceivers
             {
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_HEADER:
+                    case CS_TEXTSETTINGSTYPE.HEADER:
                         _dataModel.TextSettings.HeaderSettings.FontSize = fontSize;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_FOOTER:
+                    case CS_TEXTSETTINGSTYPE.FOOTER:
                         _dataModel.TextSettings.FooterSettings.FontSize = fontSize;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_PAGE:
+                    case CS_TEXTSETTINGSTYPE.PAGE:
                         _dataModel.TextSettings.PageSettings.FontSize = fontSize;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
                         _dataModel.TextSettings.CopyrightSettings.FontSize = fontSize;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_INFORMATION:
+                    case CS_TEXTSETTINGSTYPE.INFORMATION:
                         _dataModel.TextSettings.InformationSettings.FontSize = fontSize;
                         break;
                     default:
@@ -2289,19 +2289,19 @@ namespace QUADAVAN.CallbackReceivers
                 
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_HEADER:
+                    case CS_TEXTSETTINGSTYPE.HEADER:
                         _dataModel.TextSettings.HeaderSettings.TextColor = brush;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_FOOTER:
+                    case CS_TEXTSETTINGSTYPE.FOOTER:
                         _dataModel.TextSettings.FooterSettings.TextColor = brush;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_PAGE:
+                    case CS_TEXTSETTINGSTYPE.PAGE:
                         _dataModel.TextSettings.PageSettings.TextColor = brush;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
                         _dataModel.TextSettings.CopyrightSettings.TextColor = brush;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_INFORMATION:
+                    case CS_TEXTSETTINGSTYPE.INFORMATION:
                         _dataModel.TextSettings.InformationSettings.TextColor = brush;
                         break;
                     default:
@@ -2326,7 +2326,7 @@ namespace QUADAVAN.CallbackReceivers
             {
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
                         _dataModel.TextSettings.CopyrightSettings.Transparency.PermeationRate = (int)inPermeationRate;
                         break;
                     default:
@@ -2352,19 +2352,19 @@ namespace QUADAVAN.CallbackReceivers
             {
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_HEADER:
+                    case CS_TEXTSETTINGSTYPE.HEADER:
                         _dataModel.TextSettings.HeaderSettings.AlignStyle = inStyle;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_FOOTER:
+                    case CS_TEXTSETTINGSTYPE.FOOTER:
                         _dataModel.TextSettings.FooterSettings.AlignStyle = inStyle;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_PAGE:
+                    case CS_TEXTSETTINGSTYPE.PAGE:
                         _dataModel.TextSettings.PageSettings.AlignStyle = inStyle;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
                         _dataModel.TextSettings.CopyrightSettings.AlignStyle = inStyle;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_INFORMATION:
+                    case CS_TEXTSETTINGSTYPE.INFORMATION:
                         _dataModel.TextSettings.InformationSettings.AlignStyle = inStyle;
                         break;
                     default:
@@ -2390,19 +2390,19 @@ namespace QUADAVAN.CallbackReceivers
             {
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_HEADER:
+                    case CS_TEXTSETTINGSTYPE.HEADER:
                         _dataModel.TextSettings.HeaderSettings.FontStyle = inStyle;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_FOOTER:
+                    case CS_TEXTSETTINGSTYPE.FOOTER:
                         _dataModel.TextSettings.FooterSettings.FontStyle = inStyle;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_PAGE:
+                    case CS_TEXTSETTINGSTYPE.PAGE:
                         _dataModel.TextSettings.PageSettings.FontStyle = inStyle;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
                         _dataModel.TextSettings.CopyrightSettings.FontStyle = inStyle;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_INFORMATION:
+                    case CS_TEXTSETTINGSTYPE.INFORMATION:
                         _dataModel.TextSettings.InformationSettings.FontStyle = inStyle;
                         break;
                     default:
@@ -2432,47 +2432,47 @@ namespace QUADAVAN.CallbackReceivers
                 // information type has no text field and is left untouched.
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_HEADER:
-                        if (inWindowType == CS_WINDOWTYPE.CS_TEXTSETTING)
+                    case CS_TEXTSETTINGSTYPE.HEADER:
+                        if (inWindowType == CS_WINDOWTYPE.TEXTSETTINGS)
                         {
                             _dataModel.TextSettings.HeaderSettings.Text = inText;
                         }
-                        else if (inWindowType == CS_WINDOWTYPE.CS_MAIN)
+                        else if (inWindowType == CS_WINDOWTYPE.MAIN)
                         {
                             _dataModel.TextSettings.FontPanelSettings.HeaderText = inText;
                         }
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_FOOTER:
-                        if (inWindowType == CS_WINDOWTYPE.CS_TEXTSETTING)
+                    case CS_TEXTSETTINGSTYPE.FOOTER:
+                        if (inWindowType == CS_WINDOWTYPE.TEXTSETTINGS)
                         {
                             _dataModel.TextSettings.FooterSettings.Text = inText;
                         }
-                        else if (inWindowType == CS_WINDOWTYPE.CS_MAIN)
+                        else if (inWindowType == CS_WINDOWTYPE.MAIN)
                         {
                             _dataModel.TextSettings.FontPanelSettings.FooterText = inText;
                         }
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_PAGE:
-                        if (inWindowType == CS_WINDOWTYPE.CS_TEXTSETTING)
+                    case CS_TEXTSETTINGSTYPE.PAGE:
+                        if (inWindowType == CS_WINDOWTYPE.TEXTSETTINGS)
                         {
                             _dataModel.TextSettings.PageSettings.Text = inText;
                         }
-                        else if (inWindowType == CS_WINDOWTYPE.CS_MAIN)
+                        else if (inWindowType == CS_WINDOWTYPE.MAIN)
                         {
                             _dataModel.TextSettings.FontPanelSettings.PageText = inText;
                         }
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
-                        if (inWindowType == CS_WINDOWTYPE.CS_TEXTSETTING)
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
+                        if (inWindowType == CS_WINDOWTYPE.TEXTSETTINGS)
                         {
                             _dataModel.TextSettings.CopyrightSettings.Text = inText;
                         }
-                        else if (inWindowType == CS_WINDOWTYPE.CS_MAIN)
+                        else if (inWindowType == CS_WINDOWTYPE.MAIN)
                         {
                             _dataModel.TextSettings.FontPanelSettings.CopyrightText = inText;
                         }
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_INFORMATION:
+                    case CS_TEXTSETTINGSTYPE.INFORMATION:
                         break;
                     default:
                         break;
@@ -2480,7 +2480,7 @@ namespace QUADAVAN.CallbackReceivers
 
                 // Only main-window updates refresh the text boxes in the font expander from their
                 // sources.
-                if (inWindowType == CS_WINDOWTYPE.CS_MAIN)
+                if (inWindowType == CS_WINDOWTYPE.MAIN)
                 {
                     // TextBoxのUpdateを強制する(ValidatesOnDataErrors[入力時に更新]ではなく、LostFocus[カーソル離脱時]に更新したい)
                     DependencyObject root = _mainWindow;
@@ -2507,19 +2507,19 @@ namespace QUADAVAN.CallbackReceivers
             {
                 switch (inType)
                 {
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_HEADER:
+                    case CS_TEXTSETTINGSTYPE.HEADER:
                         _dataModel.TextSettings.HeaderSettings.VerticalPos = inVPos;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_FOOTER:
+                    case CS_TEXTSETTINGSTYPE.FOOTER:
                         _dataModel.TextSettings.FooterSettings.VerticalPos = inVPos;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_PAGE:
+                    case CS_TEXTSETTINGSTYPE.PAGE:
                         _dataModel.TextSettings.PageSettings.VerticalPos = inVPos;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_COPYRIGHT:
+                    case CS_TEXTSETTINGSTYPE.COPYRIGHT:
                         _dataModel.TextSettings.CopyrightSettings.VerticalPos = inVPos;
                         break;
-                    case CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGS_INFORMATION:
+                    case CS_TEXTSETTINGSTYPE.INFORMATION:
                         _dataModel.TextSettings.InformationSettings.VerticalPos = inVPos;
                         break;
                     default:
@@ -2547,11 +2547,11 @@ namespace QUADAVAN.CallbackReceivers
                 // dialog to the footer's print-info flag. Other windows are ignored.
                 switch (inWindowType)
                 {
-                case CS_WINDOWTYPE.CS_MAIN:          
+                case CS_WINDOWTYPE.MAIN:          
                     _dataModel.TextSettings.FontPanelSettings.UsePrintPhotoInfo
                         = usePrintInfo;
                     break;
-                case CS_WINDOWTYPE.CS_TEXTSETTING:     
+                case CS_WINDOWTYPE.TEXTSETTINGS:     
                     _dataModel.TextSettings.FooterSettings.UsePrintInfo
                         = usePrintInfo;
                     break;
@@ -2580,11 +2580,11 @@ namespace QUADAVAN.CallbackReceivers
                 // dialog to the page block's flag. Other windows are ignored.
                 switch (inWindowType)
                 {
-                    case CS_WINDOWTYPE.CS_MAIN:        
+                    case CS_WINDOWTYPE.MAIN:        
                         _dataModel.TextSettings.FontPanelSettings.UseTotalPage
                             = useTotalPage;
                         break;
-                    case CS_WINDOWTYPE.CS_TEXTSETTING:     
+                    case CS_WINDOWTYPE.TEXTSETTINGS:     
                         _dataModel.TextSettings.PageSettings.UseTotalPage
                             = useTotalPage;
                         break;
@@ -2629,8 +2629,8 @@ namespace QUADAVAN.CallbackReceivers
             // without locking.
             switch (inWindowType)
             {
-                case CS_WINDOWTYPE.CS_MAIN:            // メインウィンドウ
-                case CS_WINDOWTYPE.CS_TEXTSETTING:     // 文字設定ウィンドウ
+                case CS_WINDOWTYPE.MAIN:            // メインウィンドウ
+                case CS_WINDOWTYPE.TEXTSETTINGS:     // 文字設定ウィンドウ
                     {
                         LockAR();
                         try
@@ -2641,31 +2641,31 @@ namespace QUADAVAN.CallbackReceivers
                             // The photo-info list is built only for the text-setting dialog. For
                             // the main window, list stays null and only the file-name flag is
                             // kept.
-                            if (inWindowType == CS_WINDOWTYPE.CS_TEXTSETTING) 
+                            if (inWindowType == CS_WINDOWTYPE.TEXTSETTINGS) 
                             {
                                 list = new NotifiableCollection<PhotoInformation>();
                             }
                             foreach (WinPhotoInfoFlags item in inList)
                             {
-                                if (inWindowType == CS_WINDOWTYPE.CS_TEXTSETTING) 
+                                if (inWindowType == CS_WINDOWTYPE.TEXTSETTINGS) 
                                 {
                                     list.Add(new PhotoInformation(
                                         item.GetName(), item.IsChecked(), item.GetPhotoInfoType()));
                                 }
                                 // The file-name flag takes IsChecked from the last item of the
                                 // file-name type. If there is no such item, it stays false.
-                                if (item.GetPhotoInfoType() == CS_PHOTOINFOTYPE.CS_PHOTOINFOTYPE_FILENAME)
+                                if (item.GetPhotoInfoType() == CS_PHOTOINFOTYPE.FILENAME)
                                 {
                                     useFileName = item.IsChecked();
                                 }
                             }
                             switch (inWindowType)
                             {
-                                case CS_WINDOWTYPE.CS_MAIN:
+                                case CS_WINDOWTYPE.MAIN:
                                     _dataModel.TextSettings.FontPanelSettings.UseFileName
                                         = useFileName;
                                     break;
-                                case CS_WINDOWTYPE.CS_TEXTSETTING:
+                                case CS_WINDOWTYPE.TEXTSETTINGS:
                                     _dataModel.TextSettings.InformationSettings.PhotoInfoFlagItems
                                         = list;
                                     break;
@@ -2833,10 +2833,10 @@ namespace QUADAVAN.CallbackReceivers
 
                 // thirdPoint must contain all four corner keys. A missing key throws
                 // KeyNotFoundException after the earlier values have already been stored.
-                _dataModel.TrimmingWindowSettings.ThirdPointTopLeft = thirdPoint[CS_SLOTDRAGGINGTYPE.CS_SLOTDRAGGING_TOP_LEFT];
-                _dataModel.TrimmingWindowSettings.ThirdPointBottomLeft = thirdPoint[CS_SLOTDRAGGINGTYPE.CS_SLOTDRAGGING_BTM_LEFT];
-                _dataModel.TrimmingWindowSettings.ThirdPointTopRight = thirdPoint[CS_SLOTDRAGGINGTYPE.CS_SLOTDRAGGING_TOP_RIGHT];
-                _dataModel.TrimmingWindowSettings.ThirdPointBottomRight = thirdPoint[CS_SLOTDRAGGINGTYPE.CS_SLOTDRAGGING_BTM_RIGHT];
+                _dataModel.TrimmingWindowSettings.ThirdPointTopLeft = thirdPoint[CS_SLOTDRAGGINGTYPE.TOPLEFT];
+                _dataModel.TrimmingWindowSettings.ThirdPointBottomLeft = thirdPoint[CS_SLOTDRAGGINGTYPE.BOTTOMLEFT];
+                _dataModel.TrimmingWindowSettings.ThirdPointTopRight = thirdPoint[CS_SLOTDRAGGINGTYPE.TOPRIGHT];
+                _dataModel.TrimmingWindowSettings.ThirdPointBottomRight = thirdPoint[CS_SLOTDRAGGINGTYPE.BOTTOMRIGHT];
             }
             finally
             {
@@ -2914,21 +2914,21 @@ namespace QUADAVAN.CallbackReceivers
             double height = 0;
             switch (inWindowType)
             {
-                case CS_WINDOWTYPE.CS_NONE: // img#023
-                case CS_WINDOWTYPE.CS_MAIN:            // メインウィンドウ
-                case CS_WINDOWTYPE.CS_TEXTSETTING:     // 文字設定
-                case CS_WINDOWTYPE.CS_EXSETTING:       // 詳細設定
+                case CS_WINDOWTYPE.NONE: // img#023
+                case CS_WINDOWTYPE.MAIN:            // メインウィンドウ
+                case CS_WINDOWTYPE.TEXTSETTINGS:     // 文字設定
+                case CS_WINDOWTYPE.EXSETTINGS:       // 詳細設定
                 case CS_WINDOWTYPE.CS_COLORDATA:       // 色データ
                 case CS_WINDOWTYPE.CS_COLORINFDETAIL:  // 色情報詳細
-                case CS_WINDOWTYPE.CS_FAVORITEINFO:    // よく使う印刷情報
+                case CS_WINDOWTYPE.FAVORITES:    // よく使う印刷情報
                     width = _dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PreviewImageAreaWidth;
                     height = _dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PreviewImageAreaHeight;
                     break;
-                case CS_WINDOWTYPE.CS_PATTERNPRINT:    // 模様印刷
+                case CS_WINDOWTYPE.SAMPLEPRINT:    // 模様印刷
                     width = _dataModel.PatternPrintSetting.PreviewImageAreaWidth;
                     height = _dataModel.PatternPrintSetting.PreviewImageAreaHeight;
                     break;
-                case CS_WINDOWTYPE.CS_TRIMMING:        // トリミング
+                case CS_WINDOWTYPE.TRIMMING:        // トリミング
                     width = _dataModel.TrimmingWindowSettings.PreviewImageAreaWidth;
                     height = _dataModel.TrimmingWindowSettings.PreviewImageAreaHeight;
                     break;
@@ -2959,13 +2959,13 @@ namespace QUADAVAN.CallbackReceivers
             areaSize = new Rect();
             switch (inWindowType)
             {
-                case CS_WINDOWTYPE.CS_NONE: // img#023
-                case CS_WINDOWTYPE.CS_MAIN:            // メインウィンドウ
-                case CS_WINDOWTYPE.CS_TEXTSETTING:     // 文字設定
-                case CS_WINDOWTYPE.CS_EXSETTING:       // 詳細設定
+                case CS_WINDOWTYPE.NONE: // img#023
+                case CS_WINDOWTYPE.MAIN:            // メインウィンドウ
+                case CS_WINDOWTYPE.TEXTSETTINGS:     // 文字設定
+                case CS_WINDOWTYPE.EXSETTINGS:       // 詳細設定
                 case CS_WINDOWTYPE.CS_COLORDATA:       // 色データ
                 case CS_WINDOWTYPE.CS_COLORINFDETAIL:  // 色情報詳細
-                case CS_WINDOWTYPE.CS_FAVORITEINFO:    // よく使う印刷情報
+                case CS_WINDOWTYPE.FAVORITES:    // よく使う印刷情報
                     // The full-area sizes are assigned without clamping, so they must already be
                     // non-negative or the Rect setters throw.
                     areaSize.Width = 
@@ -2973,13 +2973,13 @@ namespace QUADAVAN.CallbackReceivers
                      areaSize.Height = 
                         _dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PreviewAreaHeight;
                      break;
-                 case CS_WINDOWTYPE.CS_PATTERNPRINT:    // 模様印刷
+                 case CS_WINDOWTYPE.SAMPLEPRINT:    // 模様印刷
                      areaSize.Width =
                          _dataModel.PatternPrintSetting.PreviewAreaWidth;
                      areaSize.Height =
                         _dataModel.PatternPrintSetting.PreviewAreaHeight;
                      break;
-                 case CS_WINDOWTYPE.CS_TRIMMING:        // トリミング
+                 case CS_WINDOWTYPE.TRIMMING:        // トリミング
                      areaSize.Width =
                         _dataModel.TrimmingWindowSettings.PreviewAreaWidth;
                      areaSize.Height =
@@ -3010,15 +3010,15 @@ namespace QUADAVAN.CallbackReceivers
                 switch (in_WindowType)
                 {
                     // The main window is moved whenever it is set.
-                    case CS_WINDOWTYPE.CS_MAIN:
+                    case CS_WINDOWTYPE.MAIN:
                         if (_mainWindow != null) {
                             targetWindow = _mainWindow;
                         }
                         break;
-                    case CS_WINDOWTYPE.CS_NONE: // img#023
-                    case CS_WINDOWTYPE.CS_PATTERNPRINT:
-                    case CS_WINDOWTYPE.CS_TRIMMING:
-                    case CS_WINDOWTYPE.CS_TEXTSETTING:
+                    case CS_WINDOWTYPE.NONE: // img#023
+                    case CS_WINDOWTYPE.SAMPLEPRINT:
+                    case CS_WINDOWTYPE.TRIMMING:
+                    case CS_WINDOWTYPE.TEXTSETTINGS:
                     case CS_WINDOWTYPE.CS_COLORDATA:
                     case CS_WINDOWTYPE.CS_COLORINFDETAIL:
                     case CS_WINDOWTYPE.CS_PAPERMARGIN:
@@ -3055,12 +3055,12 @@ namespace QUADAVAN.CallbackReceivers
                     // Only CS_WINDOWSTATE_NOMAL gives Normal; every other state maximizes the
                     // window.
                     targetWindow.WindowState =
-                        (inWindowState == CS_WINDOWSTATE.CS_WINDOWSTATE_NOMAL) ?
+                        (inWindowState == CS_WINDOWSTATE.NORMAL) ?
                         WindowState.Normal : WindowState.Maximized;
                 }
 
                 // After the main window has been positioned, its progress dialog is shown.
-                if ((in_WindowType == CS_WINDOWTYPE.CS_MAIN)&&(_mainWindow!=null))
+                if ((in_WindowType == CS_WINDOWTYPE.MAIN)&&(_mainWindow!=null))
                 {
                     _mainWindow.ShowProgressDialog();
                 }
@@ -3166,20 +3166,20 @@ namespace QUADAVAN.CallbackReceivers
                 // pane width whatever the key is. Other windows are ignored.
                 switch (inWindowType)
                 {
-                case CS_WINDOWTYPE.CS_MAIN:
+                case CS_WINDOWTYPE.MAIN:
                     switch (inKey)
                     {
-                    case CS_UIAREAKEY.CS_AREAKEY_RIGHTPANEWIDTH:  // 右ペイン
+                    case CS_UIAREAKEY.RIGHTPANE:  // 右ペイン
                         _dataModel.MainWindowSetting.RightPaneWidth = inSpan;
                         break;
-                    case CS_UIAREAKEY.CS_AREAKEY_FAVORITELISTLOGH:  // お気に入りリスト
+                    case CS_UIAREAKEY.FAVORITE_AREA:  // お気に入りリスト
                         _dataModel.MainWindowSetting.FavoriteAreaHeight = inSpan;
                         break;
                     default:
                         break;
                     }
                     break;
-                case CS_WINDOWTYPE.CS_PATTERNPRINT:    // 模様印刷
+                case CS_WINDOWTYPE.SAMPLEPRINT:    // 模様印刷
                     _dataModel.PatternPrintSetting.RightPaneWidth = inSpan;
                     break;
                 default:
@@ -3202,7 +3202,7 @@ namespace QUADAVAN.CallbackReceivers
                 // Only the printer-profile key has a tooltip target; any other key is ignored.
                 switch (inStateKey)
                 {
-                    case CS_UISTATE_KEY.CS_UISTATE_MAIN_COLOR_PROFILELIST_DISPLAY:
+                    case CS_UISTATE_KEY.PRINTERPROFILE:
                         _dataModel.ColorManagementSetting.ToolTipPrinterProfile
                             = inToolTipString;
                         break;
@@ -3228,136 +3228,136 @@ namespace QUADAVAN.CallbackReceivers
             switch (inStateKey)
             {
                 #region コピーライト
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_ALSTYLE:
                     uiState = _dataModel.TextSettings.CopyrightSettings.ALStyleUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_BOLD:
                     uiState = _dataModel.TextSettings.CopyrightSettings.BoldUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_FONTFAMILY:
                     uiState = _dataModel.TextSettings.CopyrightSettings.FontFamilyUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_FONTSIZE:
                     uiState = _dataModel.TextSettings.CopyrightSettings.FontSizeUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_ITALIC:
                     uiState = _dataModel.TextSettings.CopyrightSettings.ItalicUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_TEXT:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_TEXT:
                     uiState = _dataModel.TextSettings.CopyrightSettings.TextUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_TEXTCOLOR:
                     uiState = _dataModel.TextSettings.CopyrightSettings.TextColorUIState;
                     break;
                 #endregion
 
                 #region フッター
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_ALSTYLE:
                     uiState = _dataModel.TextSettings.FooterSettings.ALStyleUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_BOLD:
                     uiState = _dataModel.TextSettings.FooterSettings.BoldUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_FONTFAMILY:
                     uiState = _dataModel.TextSettings.FooterSettings.FontFamilyUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_FONTSIZE:
                     uiState = _dataModel.TextSettings.FooterSettings.FontSizeUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_ITALIC:
                     uiState = _dataModel.TextSettings.FooterSettings.ItalicUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_TEXT:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_TEXT:
                     uiState = _dataModel.TextSettings.FooterSettings.TextUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_TEXTCOLOR:
                     uiState = _dataModel.TextSettings.FooterSettings.TextColorUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_USEFILEINFO:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_USEPRINTINFO:
                     uiState = _dataModel.TextSettings.FooterSettings.UsePrintInfoUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_VPOS:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_VPOS:
                     uiState = _dataModel.TextSettings.FooterSettings.VPosUIState;
                     break;
                 #endregion
 
                 #region ヘッダー
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_ALSTYLE:
                     uiState = _dataModel.TextSettings.HeaderSettings.ALStyleUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_BOLD:
                     uiState = _dataModel.TextSettings.HeaderSettings.BoldUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_FONTFAMILY:
                     uiState = _dataModel.TextSettings.HeaderSettings.FontFamilyUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_FONTSIZE:
                     uiState = _dataModel.TextSettings.HeaderSettings.FontSizeUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_ITALIC:
                     uiState = _dataModel.TextSettings.HeaderSettings.ItalicUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_TEXT:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_TEXT:
                     uiState = _dataModel.TextSettings.HeaderSettings.TextUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_TEXTCOLOR:
                     uiState = _dataModel.TextSettings.HeaderSettings.TextColorUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_VPOS:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_VPOS:
                     uiState = _dataModel.TextSettings.HeaderSettings.VPosUIState;
                     break;
                 #endregion
 
                 #region ページ印刷
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_ALSTYLE:
                     uiState = _dataModel.TextSettings.PageSettings.ALStyleUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_BOLD:
                     uiState = _dataModel.TextSettings.PageSettings.BoldUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_FONTFAMILY:
                     uiState = _dataModel.TextSettings.PageSettings.FontFamilyUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_FONTSIZE:
                     uiState = _dataModel.TextSettings.PageSettings.FontSizeUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_ITALIC:
                     uiState = _dataModel.TextSettings.PageSettings.ItalicUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_TEXTCOLOR:
                     uiState = _dataModel.TextSettings.PageSettings.TextColorUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_USETOTALPAGE:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_USETOTALPAGE:
                     uiState = _dataModel.TextSettings.PageSettings.UseTotalPageUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_VPOS:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_VPOS:
                     uiState = _dataModel.TextSettings.PageSettings.VPosUIState;
                     break;
                 #endregion
 
                 #region 撮影情報
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_ALSTYLE:
                     uiState = _dataModel.TextSettings.InformationSettings.ALStyleUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_BOLD:
                     uiState = _dataModel.TextSettings.InformationSettings.BoldUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_FONTFAMILY:
                     uiState = _dataModel.TextSettings.InformationSettings.FontFamilyUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_FONTSIZE:
                     uiState = _dataModel.TextSettings.InformationSettings.FontSizeUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_ITALIC:
                     uiState = _dataModel.TextSettings.InformationSettings.ItalicUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_PHOTOINFOFLAG:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_PHOTOINFOFLAGLIST:
                     uiState = _dataModel.TextSettings.InformationSettings.PhotoInfoFlagListUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_RELATETOORIENTATION:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_RELATETOORIENTATION:
                     uiState = _dataModel.TextSettings.InformationSettings.RelateToOrientationUIState;
                     break;
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_TEXTCOLOR:
                     uiState = _dataModel.TextSettings.InformationSettings.TextColorUIState;
                     break;
                 #endregion
@@ -3381,50 +3381,50 @@ namespace QUADAVAN.CallbackReceivers
             bool blIsKey = false;
             switch (inStateKey)
             {
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_ALSTYLE:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_BOLD:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_ITALIC:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_TEXT:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_TEXTCOLOR:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_VPOS:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_FONTFAMILY:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_HEADER_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_TEXT:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_VPOS:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_HEADER_FONTSIZE:
 
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_ALSTYLE:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_BOLD:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_ITALIC:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_TEXT:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_TEXTCOLOR:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_VPOS:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_FONTFAMILY:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_FONTSIZE:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_FOOTER_USEFILEINFO:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_TEXT:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_VPOS:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_FOOTER_USEPRINTINFO:
 
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_ALSTYLE:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_BOLD:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_ITALIC:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_TEXTCOLOR:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_USETOTALPAGE:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_VPOS:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_FONTFAMILY:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_PAGE_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_USETOTALPAGE:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_VPOS:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_PAGE_FONTSIZE:
 
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_ALSTYLE:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_BOLD:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_ITALIC:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_TEXT:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_TEXTCOLOR:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_FONTFAMILY:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_COPYRIGHT_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_TEXT:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_COPYRIGHT_FONTSIZE:
 
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_ALSTYLE:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_BOLD:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_ITALIC:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_PHOTOINFOFLAG:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_RELATETOORIENTATION:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_TEXTCOLOR:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_FONTFAMILY:
-                case CS_UISTATE_KEY.CS_UISTATE_TEXTSETTING_INFORMATION_FONTSIZE:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_ALSTYLE:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_BOLD:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_ITALIC:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_PHOTOINFOFLAGLIST:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_RELATETOORIENTATION:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_TEXTCOLOR:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_FONTFAMILY:
+                case CS_UISTATE_KEY.TEXTDLG_PHOTOINFO_FONTSIZE:
                     blIsKey = true;
                     break;
                 default:
@@ -3447,9 +3447,9 @@ namespace QUADAVAN.CallbackReceivers
             // Sends the update to the main-window check box or to the dialog's UseText, depending
             // on the window type; other windows are ignored. The chosen method takes the lock
             // itself.
-            if (inWindowType == CS_WINDOWTYPE.CS_MAIN)
+            if (inWindowType == CS_WINDOWTYPE.MAIN)
                 CallbackMainWindowUseLayoutUpdate(useLayout, inType);
-            else if (inWindowType == CS_WINDOWTYPE.CS_TEXTSETTING)
+            else if (inWindowType == CS_WINDOWTYPE.TEXTSETTINGS)
                 CallbackTextSettingsWindowUseLayoutUpdate(useLayout, inType);
         }
 #endregion
@@ -4296,10 +4296,10 @@ namespace QUADAVAN.CallbackReceivers
             CS_SIMPLEDLGTYPE dlgType, object argument, object outdata)
         {
             // Starts as INVALID, which is what any dialog type without a case returns.
-            CS_SIMPLEDLG_RETURNCODE ret = CS_SIMPLEDLG_RETURNCODE.INVALID;
+            CS_SIMPLEDLG_RETURNCODE ret = CS_SIMPLEDLG_RETURNCODE.UNKNOWN;
 
             switch (dlgType) {
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ASKPRINT:
+                case CS_SIMPLEDLGTYPE.ASK_PRINT:
                     {
                         // For ASKPRINT, argument is an object[] holding the dictionary, isHlf,
                         // isGdi and the XPS printer name, in that order. outdata is an object[]
@@ -4317,7 +4317,7 @@ namespace QUADAVAN.CallbackReceivers
                         data[0] = isSkipAskDialog;
                     }
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ASK_GUIDE:
+                case CS_SIMPLEDLGTYPE.ASK_GUIDEPAGE:
                     {
                         // outdata must be an object[]. The skip check state is written to index 0
                         // whatever the dialog result is.
@@ -4328,35 +4328,35 @@ namespace QUADAVAN.CallbackReceivers
                     }
                     break;
                 // outdata is a StringBuilder that receives the chosen path.
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_OPEN_COLORSETTING:
+                case CS_SIMPLEDLGTYPE.ICC_OPENPANEL:
                     ret = this.ShowFileSelectDialog(dlgType, argument, outdata);
                     break;
 
                 #region 同じパターンのダイアログ（フォーマットなし）
                 // These types show a fixed message with no format arguments.
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_BORDERLESS:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_BACKGROUND_BLACK:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_PORTIONS:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_MARGIN:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_CONFIRM_CHANGE_MEDIA:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ALERT_CHANGE_ROLLMEDIA:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_HEADER_OVERCOUNT:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_FOOTER_OVERCOUNT:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_OVERCHARACTER:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_PROFILE_NOTFOUND:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_CONFIRM_CHANGE_TEMPLATE:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_NOMEMORY:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_CANNOT_PATTERNPRINT_MEDIATYPE:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_DELETED_PRINTER_FAVORITES:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ERR_DISABLED_ERROR:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ERR_CANNOT_SELECT_PAPERSIZE:
+                case CS_SIMPLEDLGTYPE.MESSAGE_E2EPLAIN:
+                case CS_SIMPLEDLGTYPE.MESSAGE_BLACKBACKPLAIN:
+                case CS_SIMPLEDLGTYPE.MESSAGE_OVERPRINTABLE:
+                case CS_SIMPLEDLGTYPE.MESSAGE_MARGINALERT:
+                case CS_SIMPLEDLGTYPE.MESSAGE_FORCELAYOUTCHANGE_OKCANCEL:
+                case CS_SIMPLEDLGTYPE.MESSAGE_INVALID_ROLLPAPER_SETTING:
+                case CS_SIMPLEDLGTYPE.MESSAGE_HEADERTEXTCOUNTOVER:
+                case CS_SIMPLEDLGTYPE.MESSAGE_FOOTERTEXTCOUNTOVER:
+                case CS_SIMPLEDLGTYPE.MESSAGE_COPYRIGHTTEXTCOUNTOVER:
+                case CS_SIMPLEDLGTYPE.MESSAGE_COLORMODECHANGE:
+                case CS_SIMPLEDLGTYPE.MESSAGE_FORCELAYOUTCHANGE:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PRINT_MEMORY:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PATTERNPRINT_INVALIDMEDIA:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PRINTERDELETED_FAVORITES:
+                case CS_SIMPLEDLGTYPE.MESSAGE_EXCEED_PAPERSIZELIMIT_HLF:
+                case CS_SIMPLEDLGTYPE.MESSAGE_CANNOT_SELECT_PAPERSIZE:
                     ret = this.ShowAlertDialog(dlgType, new object[] { });
                     break;
                 #endregion
                 #region 同じパターンのダイアログ（フォーマットの引数が1つ）
                 // argument fills a single placeholder in the message.
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ERR_DELETED_PRINTER:
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ERR_DELETED_PRINTER_SETTINGS:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PRINTERDELETED:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PRINTERDELETED_PRINTERSELECT:
                     ret = this.ShowAlertDialog(dlgType, new object[] { argument });
                     break;
                 #endregion
@@ -4369,20 +4369,20 @@ namespace QUADAVAN.CallbackReceivers
                 #endregion
                 // Roll-paper width input reads its list and preselected ID from argument and
                 // writes the chosen ID into outdata.
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ASK_INPUT_ROLLPERPAPERWIDTH:
+                case CS_SIMPLEDLGTYPE.ASK_ROLLPAPERWIDTH:
                     ret = this.ShowAskRollPaperWidthDialog(dlgType, argument, outdata);
                     break;
                 // The favourites dialog opens as a sub window and the result is OK without waiting
                 // for it to close.
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ADD_FAVORITE:
+                case CS_SIMPLEDLGTYPE.FAVORITE:
                     ret = this.ShowFavoriteInfoDialog(argument);
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_EDIT_TEXTSETTING:
+                case CS_SIMPLEDLGTYPE.OPEN_TEXTSETTINGS:
                     ret = this.ShowTextSettingDialog(argument);
                     break;
                 // argument is the warning text as a string; outdata is an object[] that receives
                 // the skip flag.
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_IMAGE_SIZE:
+                case CS_SIMPLEDLGTYPE.MESSAGE_IMAGESIZEWARNING:
                     {
                         object[] data = (object[])outdata;
                         string warningMessage = (string)argument;
@@ -4457,7 +4457,7 @@ namespace QUADAVAN.CallbackReceivers
             if (ret != true) {
                 return CS_SIMPLEDLG_RETURNCODE.CANCEL;
             }
-            return CS_SIMPLEDLG_RETURNCODE.OK;
+            return CS_SIMPLEDLG_RETURNCODE.YES;
         }
 
         /// <summary>
@@ -4492,7 +4492,7 @@ namespace QUADAVAN.CallbackReceivers
             {
                 return CS_SIMPLEDLG_RETURNCODE.CANCEL;
             }
-            return CS_SIMPLEDLG_RETURNCODE.OK;
+            return CS_SIMPLEDLG_RETURNCODE.YES;
         }
 
         /// <summary>
@@ -4517,7 +4517,7 @@ namespace QUADAVAN.CallbackReceivers
             {
                 return CS_SIMPLEDLG_RETURNCODE.CANCEL;
             }
-            return CS_SIMPLEDLG_RETURNCODE.OK;
+            return CS_SIMPLEDLG_RETURNCODE.YES;
         }
 
 
@@ -4545,7 +4545,7 @@ namespace QUADAVAN.CallbackReceivers
             {
                 return CS_SIMPLEDLG_RETURNCODE.CANCEL;
             }
-            return CS_SIMPLEDLG_RETURNCODE.OK;
+            return CS_SIMPLEDLG_RETURNCODE.YES;
         }
 
         /// <summary>
@@ -4563,33 +4563,33 @@ namespace QUADAVAN.CallbackReceivers
 
             switch (dlgType)
             {
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_BORDERLESS:
+                case CS_SIMPLEDLGTYPE.MESSAGE_E2EPLAIN:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_WARNING_PRINT_BORDERLESS");
                     button = MessageBoxButton.OKCancel;
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_BACKGROUND_BLACK:
+                case CS_SIMPLEDLGTYPE.MESSAGE_BLACKBACKPLAIN:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_WARNING_PRINT_BACKGROUND_BLACK");
                     button = MessageBoxButton.OKCancel;
                     break;
                 // CONFIRM_CHANGE_MEDIA offers Yes, No and Cancel, while the roll-media alert shows
                 // the same message with OK and Cancel.
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_CONFIRM_CHANGE_MEDIA:
+                case CS_SIMPLEDLGTYPE.MESSAGE_FORCELAYOUTCHANGE_OKCANCEL:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_QUESTION_CHANGE_MEDIA");
                     button = MessageBoxButton.YesNoCancel;
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ALERT_CHANGE_ROLLMEDIA:
+                case CS_SIMPLEDLGTYPE.MESSAGE_INVALID_ROLLPAPER_SETTING:
                     message = _stringManager.GetString("IDS_MESSAGE_QUESTION_CHANGE_MEDIA");
                     button = MessageBoxButton.OKCancel;
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_PORTIONS:
+                case CS_SIMPLEDLGTYPE.MESSAGE_OVERPRINTABLE:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_WARNING_PRINT_PORTIONS");
                     button = MessageBoxButton.OKCancel;
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_MARGIN:
+                case CS_SIMPLEDLGTYPE.MESSAGE_MARGINALERT:
                     {
                         String message1
                                     = _stringManager.GetString("IDS_MESSAGE_WARNING_PRINT_MARGIN_1");
@@ -4600,51 +4600,51 @@ namespace QUADAVAN.CallbackReceivers
                     }
                     button = MessageBoxButton.OKCancel;
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_HEADER_OVERCOUNT:
+                case CS_SIMPLEDLGTYPE.MESSAGE_HEADERTEXTCOUNTOVER:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_ERR_PRINT_HEADER_LIMIT_COUNT");
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_FOOTER_OVERCOUNT:
+                case CS_SIMPLEDLGTYPE.MESSAGE_FOOTERTEXTCOUNTOVER:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_ERR_PRINT_FOOTER_LIMIT_COUNT");
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_OVERCHARACTER:
+                case CS_SIMPLEDLGTYPE.MESSAGE_COPYRIGHTTEXTCOUNTOVER:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_ERR_LIMITS_CHARACTER");
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_PROFILE_NOTFOUND:
+                case CS_SIMPLEDLGTYPE.MESSAGE_COLORMODECHANGE:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_ERR_PRINT_COLORMODE");
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_CONFIRM_CHANGE_TEMPLATE:
+                case CS_SIMPLEDLGTYPE.MESSAGE_FORCELAYOUTCHANGE:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_WARNING_TEMPLATE_NOT_SETTING");
                     button = MessageBoxButton.YesNo;
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_NOMEMORY:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PRINT_MEMORY:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_ERR_PRINT_MEMORY");
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_CANNOT_PATTERNPRINT_MEDIATYPE:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PATTERNPRINT_INVALIDMEDIA:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_ERR_CANNOT_PATTERNPRINT_MEDIATYPE");
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_WARNING_PRINT_DELETED_PRINTER_FAVORITES:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PRINTERDELETED_FAVORITES:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_WARNING_FAVORITES_DELETED_PRINTER");
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ERR_DISABLED_ERROR:
+                case CS_SIMPLEDLGTYPE.MESSAGE_EXCEED_PAPERSIZELIMIT_HLF:
                     message
                                 = _stringManager.GetString("IDS_MESSAGE_ERR_DISABLED_FUNCTION");
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ERR_DELETED_PRINTER:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PRINTERDELETED:
                     // args is the params array, so its elements fill the format placeholders in
                     // order.
                     message
                         = String.Format(_stringManager.GetString("IDS_MESSAGE_ERR_PRINT_DELETED_PRINTER"), args);
                     image = MessageBoxImage.Error;
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ERR_DELETED_PRINTER_SETTINGS:
+                case CS_SIMPLEDLGTYPE.MESSAGE_PRINTERDELETED_PRINTERSELECT:
                     message
                         = String.Format(_stringManager.GetString("IDS_MESSAGE_ERR_SETTINGS_DELETED_PRINTER"), args);
                     image = MessageBoxImage.Error;
@@ -4654,7 +4654,7 @@ namespace QUADAVAN.CallbackReceivers
                     message
                         = String.Format(_stringManager.GetString("IDS_MESSAGE_WARNING_CANNOT_CRP"), args);
                     break;
-                case CS_SIMPLEDLGTYPE.CS_SIMPLEDLG_ERR_CANNOT_SELECT_PAPERSIZE: // 用紙サイズ情報が無い場合に よく使う印刷登録が行えないことを通知
+                case CS_SIMPLEDLGTYPE.MESSAGE_CANNOT_SELECT_PAPERSIZE: // 用紙サイズ情報が無い場合に よく使う印刷登録が行えないことを通知
                     message
                                 = String.Format(_stringManager.GetString("IDS_MESSAGE_WARNING_CANNOT_SELECT_PAPERSIZE"), args);
                     break;
@@ -4680,11 +4680,11 @@ namespace QUADAVAN.CallbackReceivers
                 case MessageBoxResult.No:
                     return CS_SIMPLEDLG_RETURNCODE.NO;
                 case MessageBoxResult.OK:
-                    return CS_SIMPLEDLG_RETURNCODE.OK;
+                    return CS_SIMPLEDLG_RETURNCODE.YES;
                 case MessageBoxResult.Yes:
-                    return CS_SIMPLEDLG_RETURNCODE.OK;
+                    return CS_SIMPLEDLG_RETURNCODE.YES;
                 default:
-                    return CS_SIMPLEDLG_RETURNCODE.INVALID;
+                    return CS_SIMPLEDLG_RETURNCODE.UNKNOWN;
             }
         }
 
@@ -4699,9 +4699,9 @@ namespace QUADAVAN.CallbackReceivers
             {
                 // Opens the text-setting window and reports OK at once; the editing takes place in
                 // that window.
-                _mainWindow.OpenSubWindow(CS_WINDOWTYPE.CS_TEXTSETTING, null);
+                _mainWindow.OpenSubWindow(CS_WINDOWTYPE.TEXTSETTINGS, null);
             }
-            return CS_SIMPLEDLG_RETURNCODE.OK;
+            return CS_SIMPLEDLG_RETURNCODE.YES;
         }
         /// <summary>
         /// ファイルを選択するダイアログを表示する
@@ -4770,7 +4770,7 @@ namespace QUADAVAN.CallbackReceivers
 
             ((StringBuilder)outdata).Append(cFileName);
 
-            return CS_SIMPLEDLG_RETURNCODE.OK;
+            return CS_SIMPLEDLG_RETURNCODE.YES;
         }
 
         /// <summary>
@@ -4786,9 +4786,9 @@ namespace QUADAVAN.CallbackReceivers
             args.Add("InfoDict", inArgument);
             if (_mainWindow != null)
             {
-                _mainWindow.OpenSubWindow(CS_WINDOWTYPE.CS_FAVORITEINFO, args);
+                _mainWindow.OpenSubWindow(CS_WINDOWTYPE.FAVORITES, args);
             }
-            return CS_SIMPLEDLG_RETURNCODE.OK;
+            return CS_SIMPLEDLG_RETURNCODE.YES;
         }
 
 

@@ -18,19 +18,19 @@ namespace QUADAVAN.Converter
 			}
 
 			// Convert value to switch type
-			CS_ALSTYLE convertTarget = CS_ALSTYLE.ALSTYLE_NONE;
+			CS_ALSTYLE convertTarget = CS_ALSTYLE.UNKNOWN;
 			switch ((string)parameter)
 			{
 				case "Left":
-					convertTarget = CS_ALSTYLE.ALSTYLE_LEFT;
+					convertTarget = CS_ALSTYLE.LEFT;
 					break;
 
 				case "Right":
-					convertTarget = CS_ALSTYLE.ALSTYLE_RIGHT;
+					convertTarget = CS_ALSTYLE.RIGHT;
 					break;
 
 				case "Center":
-					convertTarget = CS_ALSTYLE.ALSTYLE_CENTER;
+					convertTarget = CS_ALSTYLE.HCENTER;
 					break;
 
 				default:

@@ -59,14 +59,14 @@ namespace QUADAVAN.MUI
 			{
 				// ロケール対応表
 				mSupportCultures = new Dictionary<CS_LOCALE, uint>();
-				mSupportCultures.Add(CS_LOCALE.CS_JPN, 1041); //日本語
-				mSupportCultures.Add(CS_LOCALE.CS_USA, 1033); //英語
-				mSupportCultures.Add(CS_LOCALE.CS_FRA, 1036); //フランス語
-				mSupportCultures.Add(CS_LOCALE.CS_DEU, 1031); //ドイツ語
-				mSupportCultures.Add(CS_LOCALE.CS_ITA, 1040); //イタリア語
-				mSupportCultures.Add(CS_LOCALE.CS_ESP, 3082); //スペイン語
-				mSupportCultures.Add(CS_LOCALE.CS_POR, 2052); //ポルトガル語
-				mSupportCultures.Add(CS_LOCALE.CS_RUS, 1049); //ロシア語
+				mSupportCultures.Add(CS_LOCALE.JAPANESE, 1041); //日本語
+				mSupportCultures.Add(CS_LOCALE.ENGLISH, 1033); //英語
+				mSupportCultures.Add(CS_LOCALE.FRENCH, 1036); //フランス語
+				mSupportCultures.Add(CS_LOCALE.GERMAN, 1031); //ドイツ語
+				mSupportCultures.Add(CS_LOCALE.ITALIAN, 1040); //イタリア語
+				mSupportCultures.Add(CS_LOCALE.SPANISH, 3082); //スペイン語
+				mSupportCultures.Add(CS_LOCALE.PORTUGUESE, 2052); //ポルトガル語
+				mSupportCultures.Add(CS_LOCALE.RUSSIAN, 1049); //ロシア語
 				mSupportCultures.Add(CS_LOCALE.CS_NLD, 1042); //オランダ語
 				mSupportCultures.Add(CS_LOCALE.CS_POL, 1046); //ポーランド語
 			}

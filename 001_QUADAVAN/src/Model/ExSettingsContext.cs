@@ -45,16 +45,16 @@ namespace QUADAVAN.Model
             ObservableCollection<KeyValuePair<CS_LOCALE, string>> temp;
             temp = new ObservableCollection<KeyValuePair<CS_LOCALE, string>>
 			{
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_JAPANESE,_stringManager.GetString("IDS_OTHERSETTINGS_LANG_JAPANESE")),
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_ENGLISH, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_ENGLISH")),
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_FRENCH, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_FRENCH")),
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_GERMAN, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_GERMAN")),
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_ITALIAN, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_ITALIAN")),
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_SPANISH, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_SPANISH")),
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_CHINESE, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_CHINESE")),
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_RUSSIAN, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_RUSSIAN")),
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_KOREAN, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_KOREAN")),
-				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.CS_LOCALE_PORTUGUESE, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_PORTUGUESE")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.JAPANESE,_stringManager.GetString("IDS_OTHERSETTINGS_LANG_JAPANESE")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.ENGLISH, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_ENGLISH")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.FRENCH, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_FRENCH")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.GERMAN, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_GERMAN")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.ITALIAN, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_ITALIAN")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.SPANISH, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_SPANISH")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.ZH_CN, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_CHINESE")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.RUSSIAN, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_RUSSIAN")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.KOREAN, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_KOREAN")),
+				new KeyValuePair<CS_LOCALE, string>(CS_LOCALE.PORTUGUESE, _stringManager.GetString("IDS_OTHERSETTINGS_LANG_PORTUGUESE")),
 			};
             _languageTypeItemsSource = temp;
         }
@@ -69,15 +69,15 @@ namespace QUADAVAN.Model
             ObservableCollection<KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>> temp;
             temp = new ObservableCollection<KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>>
 			{
-				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.CS_DMATCHING_SRGB,_stringManager.GetString("IDS_OTHERSETTINGS_SRGB")),
-				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.CS_DMATCHING_ADOBERGB, _stringManager.GetString("IDS_OTHERSETTINGS_ADOBERGB")),
-				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.CS_DMATCHING_OS, _stringManager.GetString("IDS_OTHERSETTINGS_OS_SETTINGS")),
-				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.CS_DMATCHING_MONITOR, _stringManager.GetString("IDS_OTHERSETTINGS_MONITOR_PROFILE")),
+				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.SRGB,_stringManager.GetString("IDS_OTHERSETTINGS_SRGB")),
+				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.ARGB, _stringManager.GetString("IDS_OTHERSETTINGS_ADOBERGB")),
+				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.SYSTEM, _stringManager.GetString("IDS_OTHERSETTINGS_OS_SETTINGS")),
+				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.CUSTOM, _stringManager.GetString("IDS_OTHERSETTINGS_MONITOR_PROFILE")),
 			};
             ObservableCollection<KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>> temp2;
             temp2 = new ObservableCollection<KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>>
 			{
-				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.CS_DMATCHING_AUTO,_stringManager.GetString("IDS_OTHERSETTINGS_AUTO_SETTING")),
+				new KeyValuePair<CS_DISPLAYMATCHINGTYPE, string>(CS_DISPLAYMATCHINGTYPE.AUTO,_stringManager.GetString("IDS_OTHERSETTINGS_AUTO_SETTING")),
 			};
             // KeyValuePair is a struct, so each Add stores a copy; adding, removing or reordering
             // in one collection later does not affect the other.

@@ -98,7 +98,7 @@ namespace QUADAVAN.Model
 		#region コンストラクタ
 		public PreviewAreaContext()
 		{
-			this._pageAnimationFlag = CS_ANIMTYPE.CS_ANIMTYPE_NOTHING;
+			this._pageAnimationFlag = CS_ANIMTYPE.NONE;
 			this._isEnableMouseEvent = false;
 		}
 		#endregion
@@ -466,7 +466,7 @@ namespace QUADAVAN.Model
 
 			// The adjustments below run only for the source-out preview type; other types stop
 			// after the sizes above.
-			if (PreviewType == CS_PREVIEW_TYPE.CS_PREVIEW_SHOWSOURCEOUT)
+			if (PreviewType == CS_PREVIEW_TYPE.ROLLPAPERPREVIEW)
 			{
 				if (OuterPreviewContextWidth == 0 && OuterPreviewContextHeight == 0)
 				{

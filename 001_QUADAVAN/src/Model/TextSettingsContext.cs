@@ -230,7 +230,7 @@ namespace QUADAVAN.Model
             {
                 // Set use text
                 case "UseText":
-                    this._uiController.SetUseTextTypeWithWindowType(CS_WINDOWTYPE.LAYOUT, settingType, context.UseText.Value);
+                    this._uiController.SetUseTextTypeWithWindowType(CS_WINDOWTYPE.MAIN, settingType, context.UseText.Value);
                     break;
 
                 // Set font
@@ -255,7 +255,7 @@ namespace QUADAVAN.Model
 
                 // Set text
                 case "Text":
-                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.LAYOUT, settingType, context.Text);
+                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.MAIN, settingType, context.Text);
                     break;
                         
                 // Set color
@@ -324,7 +324,7 @@ namespace QUADAVAN.Model
             // here with the LAYOUT window type.
             if (e.PropertyName == "UsePrintInfo")       // 印刷情報 使用する/しない
             {
-                this._uiController.SetUsePrintInfoWithWindowType(CS_WINDOWTYPE.LAYOUT, FooterSettings.UsePrintInfo);
+                this._uiController.SetUsePrintInfoWithWindowType(CS_WINDOWTYPE.MAIN, FooterSettings.UsePrintInfo);
             }
         }
 
@@ -343,7 +343,7 @@ namespace QUADAVAN.Model
             // forwarded here with the LAYOUT window type.
             if (e.PropertyName == "UseTotalPage")   // ページ番号 合計ページを使用する?
             {
-                this._uiController.SetUseTotalPageWithWindowType(CS_WINDOWTYPE.LAYOUT, PageSettings.UseTotalPage);
+                this._uiController.SetUseTotalPageWithWindowType(CS_WINDOWTYPE.MAIN, PageSettings.UseTotalPage);
             }
         }
 
@@ -400,7 +400,7 @@ namespace QUADAVAN.Model
                 {
                     foreach (PhotoInformation info in InformationSettings.PhotoInfoFlagItems)
                     {
-                        this._uiController.SetUsePhotoInfoWithWindowType(CS_WINDOWTYPE.LAYOUT, info.InfoType, info.IsChecked);
+                        this._uiController.SetUsePhotoInfoWithWindowType(CS_WINDOWTYPE.MAIN, info.InfoType, info.IsChecked);
                     }
                 }
             }
@@ -431,44 +431,44 @@ namespace QUADAVAN.Model
             {
                 // For Use layout panel
                 case "HeaderCheck":
-                    SetUseLayout(CS_WINDOWTYPE.FONT, CS_TEXTSETTINGSTYPE.HEADER, this.FontPanelSettings.HeaderCheck);
+                    SetUseLayout(CS_WINDOWTYPE.MAIN, CS_TEXTSETTINGSTYPE.HEADER, this.FontPanelSettings.HeaderCheck);
                     break;
                 case "FooterCheck":
-                    SetUseLayout(CS_WINDOWTYPE.FONT, CS_TEXTSETTINGSTYPE.FOOTER, this.FontPanelSettings.FooterCheck);
+                    SetUseLayout(CS_WINDOWTYPE.MAIN, CS_TEXTSETTINGSTYPE.FOOTER, this.FontPanelSettings.FooterCheck);
                     break;
                 case "PageCheck":
-                    SetUseLayout(CS_WINDOWTYPE.FONT, CS_TEXTSETTINGSTYPE.PAGE, this.FontPanelSettings.PageCheck);
+                    SetUseLayout(CS_WINDOWTYPE.MAIN, CS_TEXTSETTINGSTYPE.PAGE, this.FontPanelSettings.PageCheck);
                     break;
                 case "CopyrightCheck":
-                    SetUseLayout(CS_WINDOWTYPE.FONT, CS_TEXTSETTINGSTYPE.COPYRIGHT, this.FontPanelSettings.CopyrightCheck);
+                    SetUseLayout(CS_WINDOWTYPE.MAIN, CS_TEXTSETTINGSTYPE.COPYRIGHT, this.FontPanelSettings.CopyrightCheck);
                     break;
                 case "PhotoInfoCheck":
-                    SetUseLayout(CS_WINDOWTYPE.FONT, CS_TEXTSETTINGSTYPE.INFORMATION, this.FontPanelSettings.PhotoInfoCheck);
+                    SetUseLayout(CS_WINDOWTYPE.MAIN, CS_TEXTSETTINGSTYPE.INFORMATION, this.FontPanelSettings.PhotoInfoCheck);
                     break;
 
                 // For text
                 case "HeaderText":
-                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.FONT, CS_TEXTSETTINGSTYPE.HEADER, this.FontPanelSettings.HeaderText);
+                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.MAIN, CS_TEXTSETTINGSTYPE.HEADER, this.FontPanelSettings.HeaderText);
                     break;
                 case "FooterText":
-                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.FONT, CS_TEXTSETTINGSTYPE.FOOTER, this.FontPanelSettings.FooterText);
+                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.MAIN, CS_TEXTSETTINGSTYPE.FOOTER, this.FontPanelSettings.FooterText);
                     break;
                 case "PageText":
-                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.FONT, CS_TEXTSETTINGSTYPE.PAGE, this.FontPanelSettings.PageText);
+                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.MAIN, CS_TEXTSETTINGSTYPE.PAGE, this.FontPanelSettings.PageText);
                     break;
                 case "CopyrightText":
-                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.FONT, CS_TEXTSETTINGSTYPE.COPYRIGHT, this.FontPanelSettings.CopyrightText);
+                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.MAIN, CS_TEXTSETTINGSTYPE.COPYRIGHT, this.FontPanelSettings.CopyrightText);
                     break;
                 case "UsePrintPhotoInfo":
-                    this._uiController.SetUsePrintInfoWithWindowType(CS_WINDOWTYPE.FONT, this.FontPanelSettings.UsePrintPhotoInfo);
+                    this._uiController.SetUsePrintInfoWithWindowType(CS_WINDOWTYPE.MAIN, this.FontPanelSettings.UsePrintPhotoInfo);
                     break;
 
                 case "UseTotalPage":
-                    this._uiController.SetUseTotalPageWithWindowType(CS_WINDOWTYPE.FONT, this.FontPanelSettings.UseTotalPage);
+                    this._uiController.SetUseTotalPageWithWindowType(CS_WINDOWTYPE.MAIN, this.FontPanelSettings.UseTotalPage);
                     break;
 
                 case "UseFileName":
-                    this._uiController.SetUsePhotoInfoWithWindowType(CS_WINDOWTYPE.FONT, CS_PHOTOINFOTYPE.FILENAME, this.FontPanelSettings.UseFileName);
+                    this._uiController.SetUsePhotoInfoWithWindowType(CS_WINDOWTYPE.MAIN, CS_PHOTOINFOTYPE.FILENAME, this.FontPanelSettings.UseFileName);
                     break;
 
                 default:

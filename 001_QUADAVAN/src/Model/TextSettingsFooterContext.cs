@@ -26,7 +26,7 @@ namespace QUADAVAN.Model
         {
             // The option starts out unchecked, because the field defaults to false, and its UI
             // state starts at INITIALIZE, so the bound control begins in its initial state.
-            this._usePrintInfoUIState = new UIStateWrapper( CS_UISTATE.INITIALIZE );
+            this._usePrintInfoUIState = new UIStateWrapper( CS_UISTATE.NORMAL );
         }
 
         /// <summary>

@@ -68,8 +68,8 @@ namespace QUADAVAN.Model
 		public TextSettingsInformationContext()
 		{
 			// Both UI states start as CS_UISTATE_DISABLE until something replaces or updates them.
-			this.RelateToOrientationUIState = new UIStateWrapper(CS_UISTATE.CS_UISTATE_DISABLE);
-			this.PhotoInfoFlagListUIState = new UIStateWrapper(CS_UISTATE.CS_UISTATE_DISABLE);
+			this.RelateToOrientationUIState = new UIStateWrapper(CS_UISTATE.DISABLE);
+			this.PhotoInfoFlagListUIState = new UIStateWrapper(CS_UISTATE.DISABLE);
 
 			_photoinfoCollectionChangedEventHandler = new NotifyCollectionChangedEventHandler(PhotoInfoFlagItems_CollectionChanged);
 			// The handlers are created once and kept in fields, so the delegates attached in the

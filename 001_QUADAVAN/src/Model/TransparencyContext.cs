@@ -29,7 +29,7 @@ namespace QUADAVAN.Model
 		   /// </summary>
 		   public TransparencyContext()
 		   {
-		       this._transparencyUIState = new UIStateWrapper(CS_UISTATE.CS_UISTATE_UNKNOWN);
+		       this._transparencyUIState = new UIStateWrapper(CS_UISTATE.UNKNOWN);
 		   }
 
 		   #endregion

@@ -17,7 +17,7 @@ namespace QUADAVAN.Model
         /// 初期化する．
         /// </summary>
         /// <param name="state">状態．</param>
-        public UIAreaStateWrapper(CS_UIAREASTATE state = CS_UIAREASTATE.CS_UI_STATE_CLOSE)
+        public UIAreaStateWrapper(CS_UIAREASTATE state = CS_UIAREASTATE.CLOSE)
         {
             this.State = state;
         }
@@ -55,7 +55,7 @@ namespace QUADAVAN.Model
             set
             {
                 this._state = value;
-                this.IsOpened = (value == CS_UIAREASTATE.CS_UI_STATE_OPEN);
+                this.IsOpened = (value == CS_UIAREASTATE.OPEN);
                 this.RaisePropertyChanged("State");
             }
         }

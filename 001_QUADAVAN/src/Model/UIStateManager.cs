@@ -370,197 +370,197 @@ namespace QUADAVAN.Model
             // Each line both sets the property and registers the object, so the property and the
             // key point to one wrapper. RaisePropertyChanged runs here as well, but no handler can
             // be attached before the constructor returns, so it raises nothing.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER_SELECT, Printer = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER_MEDIA_TYPE, MediaUI = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER_PAPER_SIZE, PaperSizeUI = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER_PAPER_SOURCE, PaperSourceUI = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER_PAPER_PRINT_QUALITY, PrintQuality = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER_PAPER_PRINT_QUALITY_CUSTOM, CustomPrintQuality = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER_PAPER_CLEAR_COATING_MODE, ClearCoating = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER_PAPER_HIGH_LEVEL_NOISE_FILTER, HighLevelFilter = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER_PAPER_GRAY_SCALE, GrayScale = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTER, Printer = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MEDIA, MediaUI = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PAPERSIZE, PaperSizeUI = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PAPERSOURCE, PaperSourceUI = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTQUALITY, PrintQuality = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOMPRINTQUALITY, CustomPrintQuality = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CLEARCOATING, ClearCoating = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.HIGHQUALITY, HighLevelFilter = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.GRAYSCALE, GrayScale = new UIStateWrapper(CS_UISTATE.DISABLE));
             // Color-management controls start disabled like the printer controls above. A caller
             // enables them one at a time by key through SetState.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_MANAGEMENT_COLOR_MODE, ColorMode = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_MANAGEMENT_PRINTER_PROFILE, PrinterProfile = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_MANAGEMENT_RENDERING_INTENT, RenderingIntent = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_MANAGEMENT_CMM, ColorManagementModule = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_MANAGEMENT_BPC, BlackPoint = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_MANAGEMENT_PROOF_MODE, ProofMode = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.COLORMODE, ColorMode = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTERPROFILE, PrinterProfile = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.RENDERINGINTENT, RenderingIntent = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.COLORMANAGEMENTMODULE, ColorManagementModule = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.BLACKPOINT, BlackPoint = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PROOFMODE, ProofMode = new UIStateWrapper(CS_UISTATE.DISABLE));
             // The tone and correction keys are added in a different order from their field
             // declarations. Order has no effect, because every lookup is by key.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_TONE_TPYE, ToneType = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_XY_CONTROL, XYControll = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_COLOR_CAST_SWITCH, ColorCastSwitch = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_COLOR_CAST_LEVEL, ColorCastLevel = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_COLOR_BALANCE, ColorBalance = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_BRIGHTNESS, Brightness = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_CONTRAST, Contrast = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_MONO_CONTRASTY, MonoContrasty = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_TONE_CURVE_CONTROL, ToneCurveControll = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_TONE_CURVE_CHANNEL, ToneCurveChannel = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_HIGHLIGHT, Highlight = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_SHADOW, Shadow = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.TONETYPE, ToneType = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.XYCONTROLL, XYControll = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.COLORCASTSWITCH, ColorCastSwitch = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.COLORCASTLEVEL, ColorCastLevel = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.COLORBALANCE, ColorBalance = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.BRIGHTNESS, Brightness = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CONTRAST, Contrast = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MONOCONTRASTY, MonoContrasty = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.TONECURVE, ToneCurveControll = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.TONECURVECHANNEL, ToneCurveChannel = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.HIGHLIGHT, Highlight = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SHADOW, Shadow = new UIStateWrapper(CS_UISTATE.DISABLE));
             // These two COLOR_CORRECTION_ keys hold the PrintSetting and Print buttons, even
             // though their fields are declared with the preview-window printer controls.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_PRINT_SETTING, PrintSetting = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.COLOR_CORRECTION_PRINT, Print= new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_ROTATE_RIGHT, ImageRotateRight = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_ROTATE_LEFT, ImageRotateLeft = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_PREVIEWPORTRAIT, ImagePreviewPortrait = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_PREVIEWLANDSCAPE, ImagePreviewLandscape = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_PRINTINFOPOS, ImagePrintInfoPos = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_TRIM, ImageTrim = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_FIT, PreviewFit = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_ZOOM, PreviewZoom = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_ZOOMIN, PreviewZoomIn = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_ZOOMOUT, PreviewZoomOut = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_PREVPAGE, PreviewPrevPage = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_NEXTPAGE, PreviewNextPage = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_TYPE_PRINTAREA, PreviewTypePrintArea = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_TYPE_ROLLPAPER, PreviewTypeRollPaper = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTSETTING, PrintSetting = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINT, Print= new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_ROTATERIGHT, ImageRotateRight = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_ROTATELEFT, ImageRotateLeft = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_PORTRAIT, ImagePreviewPortrait = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_LANDSCAPE, ImagePreviewLandscape = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_PRINTINFOPOS, ImagePrintInfoPos = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.IMAGE_TRIM, ImageTrim = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_FIT, PreviewFit = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_ZOOM_PRESET, PreviewZoom = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_ZOOMIN, PreviewZoomIn = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_ZOOMOUT, PreviewZoomOut = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_PREVPAGE, PreviewPrevPage = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_NEXTPAGE, PreviewNextPage = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_PRINTAREA, PreviewTypePrintArea = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PREVIEW_ROLLPAPER, PreviewTypeRollPaper = new UIStateWrapper(CS_UISTATE.DISABLE));
             // Header and footer text controls, one key per use switch, text control and dialog
             // button.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_HEADER_USE, MainDlg_HeaderText_Use = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_HEADER_TEXT, MainDlg_HeaderText_Text = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_HEADER_OPEN, MainDlg_HeaderText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_FOOTER_USE, MainDlg_FooterText_Use = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_FOOTER_TEXT, MainDlg_FooterText_Text = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_FOOTER_PRINTINFO, MainDlg_FooterText_UsePrintInfo = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_FOOTER_OPEN, MainDlg_FooterText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_PAGE_USE, MainDlg_PageText_Use = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_PAGE_USESYMBOL, MainDlg_PageText_UseTotalPage = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_PAGE_OPEN, MainDlg_PageText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_COPYRIGHT_USE, MainDlg_CopyrightText_Use = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_COPYRIGHT_TEXT, MainDlg_CopyRightText_Text = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_COPYRIGHT_OPEN, MainDlg_CopyRightText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_PHOTOINFO_USE, MainDlg_PhotoInfoText_Use = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_PHOTOINFO_USEFILENAME, MainDlg_PhotoInfoText_UseFileName = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HT_PHOTOINFO_OPEN, MainDlg_PhotoInfoText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HEADERTEXT_USE, MainDlg_HeaderText_Use = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HEADERTEXT_TEXT, MainDlg_HeaderText_Text = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_HEADERTEXT_OPENDLG, MainDlg_HeaderText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_FOOTERTEXT_USE, MainDlg_FooterText_Use = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_FOOTERTEXT_TEXT, MainDlg_FooterText_Text = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_FOOTERTEXT_USEPRINTINFO, MainDlg_FooterText_UsePrintInfo = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_FOOTERTEXT_OPENDLG, MainDlg_FooterText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_PAGETEXT_USE, MainDlg_PageText_Use = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_PAGETEXT_USETOTALPAGE, MainDlg_PageText_UseTotalPage = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_PAGETEXT_OPENDLG, MainDlg_PageText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_COPYRIGHTTEXT_USE, MainDlg_CopyrightText_Use = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_COPYRIGHTTEXT_TEXT, MainDlg_CopyRightText_Text = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_COPYRIGHTTEXT_OPENDLG, MainDlg_CopyRightText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_PHOTOINFOTEXT_USE, MainDlg_PhotoInfoText_Use = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_PHOTOINFOTEXT_USEFILENAME, MainDlg_PhotoInfoText_UseFileName = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MAINDLG_PHOTOINFOTEXT_OPENDLG, MainDlg_PhotoInfoText_OpenDlg = new UIStateWrapper(CS_UISTATE.DISABLE));
             // Layout controls. Adding one of these keys again anywhere in this list would make
             // Dictionary.Add throw and abort construction.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_TYPE, LayoutType = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_ADD, LayoutAdd = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_DELETE, LayoutDelete = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_TYPE, LayoutType = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_ADD, LayoutAdd = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_DELETE, LayoutDelete = new UIStateWrapper(CS_UISTATE.DISABLE));
             
             // LAYOUT_ROLLSETTING sits between the add/delete keys and the margin keys. Its
             // position does not affect lookup.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_ROLLSETTING, LayoutRollSetting = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_ROLL_SETTING, LayoutRollSetting = new UIStateWrapper(CS_UISTATE.DISABLE));
             
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_PAPERSIZEFIT, LayoutPaperSizeFit = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_MARGIN_TOP, LayoutMarginTop = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_MARGIN_BOTTOM, LayoutMarginBottom = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_MARGIN_LEFT, LayoutMarginLeft = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_MARGIN_RIGHT, LayoutMarginRight = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_RELEATIVETOPAPER, LayoutReleativeToPaper = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_ROW, LayoutIndexRow = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_COLUMN, LayoutIndexColumn = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_SPACING_HORIZONTAL, LayoutIndexSpancingHorizontal = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_SPACING_VERTICAL, LayoutIndexSpancingVertical = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_CELL_WIDTH, LayoutCellWidth = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_CELL_HEIGHT, LayoutCellHeight = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_ORIENTATION, LayoutOrientation = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_LEFT, LayoutLeft = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_TOP, LayoutTop = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_IMAGEPOSITION_LEFT, LayoutImagePositionLeft = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_IMAGEPOSITION_TOP, LayoutImagePositionTop = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_OPTION_BACKGROUND_BLACK, LayoutOptionBackgroundBlack = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_ALIGNMENT, LayoutAlignment = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_PAPERSIZE_FIT, LayoutPaperSizeFit = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_MARGINTOP, LayoutMarginTop = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_MARGINBOTTOM, LayoutMarginBottom = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_MARGINLEFT, LayoutMarginLeft = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_MARGINRIGHT, LayoutMarginRight = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_RELATIVETOPAPER, LayoutReleativeToPaper = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_ROW, LayoutIndexRow = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_COLUMN, LayoutIndexColumn = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_SPANCING_HORIZONTAL, LayoutIndexSpancingHorizontal = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_SPANCING_VERTICAL, LayoutIndexSpancingVertical = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_CELLWIDTH, LayoutCellWidth = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_INDEX_CELLHEIGHT, LayoutCellHeight = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_ORIENTATION, LayoutOrientation = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_LEFT, LayoutLeft = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_TOP, LayoutTop = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_IMAGEPOSITION_LEFT, LayoutImagePositionLeft = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUT_IMAGEPOSITION_TOP, LayoutImagePositionTop = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUTOPTION_BACKGROUNDBLACK, LayoutOptionBackgroundBlack = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.LAYOUTOPTION_ALIGNMENT, LayoutAlignment = new UIStateWrapper(CS_UISTATE.DISABLE));
             // Sample-print settings. SAMPLEPRINT_COLORCASTLEVEL is a separate key from
             // COLOR_CORRECTION_COLOR_CAST_LEVEL and gets its own wrapper.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINT_PAPERSIZE, SamplePrintSetting_PaperSize = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINT_CORRECTIONCOLOR, SamplePrintSetting_CorrectionColor = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINT_CORRECTIONCONTRAST, SamplePrintSetting_CorrectionContrast = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINT_BALANCETYPE, SamplePrintSetting_BalanceType = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINT_PATTERNSIZE, SamplePrintSetting_PatternSize = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINT_PARAMETERSIZE, SamplePrintSetting_ParameterSize = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINT_COLORCASTLEVEL, SamplePrintSetting_ColorCastLevel = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_LANDSCAPE, SamplePrintSettingUsingArea_Landscape = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_PORTRAIT, SamplePrintSettingUsingArea_Portrait = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_SCALE, SamplePrintSettingUsingArea_Scale = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_SCALEPLUS, SamplePrintSettingUsingArea_ScalePlus = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_SCALEMINUS, SamplePrintSettingUsingArea_ScaleMinus = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTSETTING_PAPERSIZE, SamplePrintSetting_PaperSize = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTSETTING_CORRECTION_COLOR, SamplePrintSetting_CorrectionColor = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTSETTING_CORRECTION_CONTRAST, SamplePrintSetting_CorrectionContrast = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTSETTING_BALANCETYPE, SamplePrintSetting_BalanceType = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTSETTING_PATTERNSIZE, SamplePrintSetting_PatternSize = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTSETTING_PARAMETERSIZE, SamplePrintSetting_ParameterSize = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTSETTING_COLORCASTLEVEL, SamplePrintSetting_ColorCastLevel = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_LANDSCAPE, SamplePrintSettingUsingArea_Landscape = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_PORTRAIT, SamplePrintSettingUsingArea_Portrait = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_SCALE, SamplePrintSettingUsingArea_Scale = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_SCALEPLUS, SamplePrintSettingUsingArea_ScalePlus = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTUSINGAREA_SCALEMINUS, SamplePrintSettingUsingArea_ScaleMinus = new UIStateWrapper(CS_UISTATE.DISABLE));
             // Trimming and print-option keys, all starting DISENABLE until a caller enables them.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.TRIMMING_RULE_OF_THIRDS, TrimmingRuleOfThirds = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.TRIMMING_CLEAR, TrimmingClear = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_ONE_PAGE, PrintOption_OnePage = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_NUM_OF_COPY, PrintOption_NumOfCopy = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_COLLATE, PrintOption_Collate = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_EDGE_OVER_LEVEL, PrintOption_EdgeOverLevel = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_USE_PRINTMOST_QUALITY, PrintOption_UseMostPrintQuality = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_DISPLAY_ALL_DIALOGS, PrintOption_DisplayAllDialogs = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_PRINT_AFTER_RECEPTION_COMPLETED, PrintOption_PrintAfterReceptionCompleted = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.TRIMMING_RULEOFTHIRDS, TrimmingRuleOfThirds = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.TRIMMING_CLEAR, TrimmingClear = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_ONEPAGE, PrintOption_OnePage = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_NUMOFCOPY, PrintOption_NumOfCopy = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_COLLATE, PrintOption_Collate = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_EDGEOVERLEVEL, PrintOption_EdgeOverLevel = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_USEMOSTPRINTQUALITY, PrintOption_UseMostPrintQuality = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_DISPLAYALLDIALOGS, PrintOption_DisplayAllDialogs = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.PRINTOPTION_PRINTAFTERRECEPTIONCOMPLETED, PrintOption_PrintAfterReceptionCompleted = new UIStateWrapper(CS_UISTATE.DISABLE));
             // Extra-settings keys, including the four three-key sets for custom profile matching.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_SHOW_PRINTABLE_AREA, ExSettings_ShowPrintableArea = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_USE_TRUE_COLOR, ExSettings_UseTrueColor = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_USE_COLOR_ADJUST_PREVIEW, ExSettings_UseColorAdjustPreview = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_ONLY_CURRENT_IMAGE, ExSettings_OnlyCurrentImage = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_LANGUAGE_TYPE, ExSettings_LanguageType = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_APPLY_PROFILE_TO_THUMBNAIL, ExSettings_ApplyProfileToThumbnail = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_DPP_MATCHING_TYPE, ExSettings_DPP_MatchingType = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_DPP_MATCHING_CUSTOM_PATH, ExSettings_DPP_MatchingCustomPath = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_DPP_SELECT_CUSTOM_PATH, ExSettings_DPP_SelectCustomPath = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSCS_MATCHING_TYPE, ExSettings_PSCS_MatchingType = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSCS_MATCHING_CUSTOM_PATH, ExSettings_PSCS_MatchingCustomPath = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSCS_SELECT_CUSTOM_PATH, ExSettings_PSCS_SelectCustomPath = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSLR_MATCHING_TYPE, ExSettings_PSLR_MatchingType = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSLR_MATCHING_CUSTOM_PATH, ExSettings_PSLR_MatchingCustomPath = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSLR_SELECT_CUSTOM_PATH, ExSettings_PSLR_SelectCustomPath = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSE_MATCHING_TYPE, ExSettings_PSE_MatchingType = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSE_MATCHING_CUSTOM_PATH, ExSettings_PSE_MatchingCustomPath = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSE_SELECT_CUSTOM_PATH, ExSettings_PSE_SelectCustomPath = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_SHOWPRINTABLEAREA, ExSettings_ShowPrintableArea = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_USETRUECOLOR, ExSettings_UseTrueColor = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_USECOLORADJUSTPREVIEW, ExSettings_UseColorAdjustPreview = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_ONLYCURRENTIMAGE, ExSettings_OnlyCurrentImage = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_LANGUAGETYPE, ExSettings_LanguageType = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_APPLYPROFILETOTHUMBNAIL, ExSettings_ApplyProfileToThumbnail = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_DPP_MATCHINGTYPE, ExSettings_DPP_MatchingType = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_DPP_MATCHINGCUSTOMPATH, ExSettings_DPP_MatchingCustomPath = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_DPP_SELECTCUSTOMPATH, ExSettings_DPP_SelectCustomPath = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSCS_MATCHINGTYPE, ExSettings_PSCS_MatchingType = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSCS_MATCHINGCUSTOMPATH, ExSettings_PSCS_MatchingCustomPath = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSCS_SELECTCUSTOMPATH, ExSettings_PSCS_SelectCustomPath = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSLR_MATCHINGTYPE, ExSettings_PSLR_MatchingType = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSLR_MATCHINGCUSTOMPATH, ExSettings_PSLR_MatchingCustomPath = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSLR_SELECTCUSTOMPATH, ExSettings_PSLR_SelectCustomPath = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSE_MATCHINGTYPE, ExSettings_PSE_MatchingType = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSE_MATCHINGCUSTOMPATH, ExSettings_PSE_MatchingCustomPath = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.EXSETTINGS_PSE_SELECTCUSTOMPATH, ExSettings_PSE_SelectCustomPath = new UIStateWrapper(CS_UISTATE.DISABLE));
             // Favorites, the sample-print open button and the image menu items.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.FAVORITE_ADD, FavoriteAdd = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.FAVORITE_EDIT, FavoriteEdit = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.FAVORITE_APPLY, FavoriteApply = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINT_OPEN, SamplePrintOpen = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MENU_IMAGE_SELECEALLIMAGE, Menu_SelectAllImage = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.MENU_IMAGE_UNSELECTALLIMAGE, Menu_UnselectAllImage = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.FAVORITE_ADD, FavoriteAdd = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.FAVORITE_EDIT, FavoriteEdit = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.FAVORITE_APPLY, FavoriteApply = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.SAMPLEPRINTOPEN, SamplePrintOpen = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MENU_SELECTALLIMAGE, Menu_SelectAllImage = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.MENU_UNSELECTALLIMAGE, Menu_UnselectAllImage = new UIStateWrapper(CS_UISTATE.DISABLE));
             // Custom-paper dialog keys. CUSTOM_PAPER_DLG_SIZE, added last in this group, holds the
             // CustomPaperSize property.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOM_PAPER_DLG_ADD, CustomPaperDlg_Add = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOM_PAPER_DLG_MODIFY, CustomPaperDlg_Modify = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOM_PAPER_DLG_DELETE, CustomPaperDlg_Delete = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOM_PAPER_DLG_PAPERNAME, CustomPaperDlg_PaperName = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOM_PAPER_DLG_PAPERWIDTH, CustomPaperDlg_PaperWidth = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOM_PAPER_DLG_PAPERHEIGHT, CustomPaperDlg_PaperHeight = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOM_PAPER_DLG_SIZE, CustomPaperSize = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOMPAPERDLG_ADD, CustomPaperDlg_Add = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOMPAPERDLG_MODIFY, CustomPaperDlg_Modify = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOMPAPERDLG_DELETE, CustomPaperDlg_Delete = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOMPAPERDLG_PAPERNAME, CustomPaperDlg_PaperName = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOMPAPERDLG_PAPERWIDTH, CustomPaperDlg_PaperWidth = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOMPAPERDLG_PAPERHEIGHT, CustomPaperDlg_PaperHeight = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.CUSTOMPAPERDLG_PAPSERSIZELIST, CustomPaperSize = new UIStateWrapper(CS_UISTATE.DISABLE));
             // Roll-paper scaling keys.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_ROTATE_90ANGLE, RollPaperRotate90Angle = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_SCALING, RollPaperScaling = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_PRINTSCALETYPE, RollPaperPrintScaleType = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_ALIGNMENT, RollPaperAlignment = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_OPTION, RollPaperOption = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_ROTATE90ANGLE, RollPaperRotate90Angle = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_SCALING, RollPaperScaling = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_SCALETYPE, RollPaperPrintScaleType = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_ALIGNMENT, RollPaperAlignment = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPEROPTION, RollPaperOption = new UIStateWrapper(CS_UISTATE.DISABLE));
             // These three roll-paper option keys are separate from ROLLPAPER_OPTION above. Each
             // has its own wrapper and nothing here links them, so changing ROLLPAPER_OPTION leaves
             // them as they were.
-            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_OPTION_ROLLPAPERWIDTH, RollPaperOption_RollPaperWidth = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_OPTION_AUTOCUT, RollPaperOption_AutoCut = new UIStateWrapper(CS_UISTATE.DISENABLE));
-            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPER_OPTION_NOSPACETOPBOTTOM, RollPaperOption_NoSpaceTopBottom = new UIStateWrapper(CS_UISTATE.DISENABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPEROPTIONDLG_ROLLPAPERWIDTH, RollPaperOption_RollPaperWidth = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPEROPTIONDLG_AUTOCUT, RollPaperOption_AutoCut = new UIStateWrapper(CS_UISTATE.DISABLE));
+            _uIStateDictionary.Add(CS_UISTATE_KEY.ROLLPAPEROPTIONDLG_NOSPACETOPBOTTOM, RollPaperOption_NoSpaceTopBottom = new UIStateWrapper(CS_UISTATE.DISABLE));
 
             // Second registry, filled the same way but with (area, window) pairs as keys.
             _uIAreaStateDictionary = new Dictionary<KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>, UIAreaStateWrapper>();
 
             // Thumbnail area of the preview window, starting ENABLE like every area.
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.THUMBNAIL_AREA, CS_WINDOWTYPE.PREVIEW_WINDOW), ThumbnailArea = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.MAIN_CONTROL_PANEL_RIGHT, CS_WINDOWTYPE.PREVIEW_WINDOW), RightPaneAreaMain = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.MAIN_CONTROL_PANEL_LEFT, CS_WINDOWTYPE.PREVIEW_WINDOW), LeftPaneAreaMain = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.PRINT_OPTION_PANEL, CS_WINDOWTYPE.PREVIEW_WINDOW), PrintPanel = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.LAYOUT_PANEL, CS_WINDOWTYPE.PREVIEW_WINDOW), LayoutPanel = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.TEXT_PANEL, CS_WINDOWTYPE.PREVIEW_WINDOW), TextPanel = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.COLOR_MANAGEMENT_PANEL, CS_WINDOWTYPE.PREVIEW_WINDOW), ColorManagementPanel = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.THUMBNAIL, CS_WINDOWTYPE.MAIN), ThumbnailArea = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.RIGHTPANE, CS_WINDOWTYPE.MAIN), RightPaneAreaMain = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.LEFTPANE, CS_WINDOWTYPE.MAIN), LeftPaneAreaMain = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.PRINT, CS_WINDOWTYPE.MAIN), PrintPanel = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.LAYOUT, CS_WINDOWTYPE.MAIN), LayoutPanel = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.TEXT, CS_WINDOWTYPE.MAIN), TextPanel = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.COLORMANAGEMENT, CS_WINDOWTYPE.MAIN), ColorManagementPanel = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
             // CorrectionPanelMain is registered under CORRECTION_PANEL_PATTERN for PREVIEW_WINDOW,
             // so GetAreaState(CORRECTION_PANEL_PATTERN, PREVIEW_WINDOW) reads it, while the same
             // area key with SAMPLE_PRINT_DLG reads CorrectionPanelPattern.
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.CORRECTION_PANEL_PATTERN, CS_WINDOWTYPE.PREVIEW_WINDOW), CorrectionPanelMain = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.CORRECTION, CS_WINDOWTYPE.MAIN), CorrectionPanelMain = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
             // Same area key as RightPaneAreaMain but for SAMPLE_PRINT_DLG, so the right panes of
             // the two windows are switched independently.
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.MAIN_CONTROL_PANEL_RIGHT, CS_WINDOWTYPE.SAMPLE_PRINT_DLG), RightPaneAreaPattern = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.CORRECTION_PANEL_PATTERN, CS_WINDOWTYPE.SAMPLE_PRINT_DLG), CorrectionPanelPattern = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.PATTERN_PRINT_PANEL, CS_WINDOWTYPE.SAMPLE_PRINT_DLG), PatternPrintPanel = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.RIGHTPANE, CS_WINDOWTYPE.SAMPLEPRINT), RightPaneAreaPattern = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.CORRECTION, CS_WINDOWTYPE.SAMPLEPRINT), CorrectionPanelPattern = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.PATTERNPRINT, CS_WINDOWTYPE.SAMPLEPRINT), PatternPrintPanel = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
             // Added last, but only for PREVIEW_WINDOW. Asking for FAVORITE_PANEL with
             // SAMPLE_PRINT_DLG finds no entry.
-            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.FAVORITE_PANEL, CS_WINDOWTYPE.PREVIEW_WINDOW), FavoritePanel = new UIAreaStateWrapper(CS_UIAREASTATE.ENABLE));
+            _uIAreaStateDictionary.Add(new KeyValuePair<CS_UIAREAKEY, CS_WINDOWTYPE>(CS_UIAREAKEY.FAVORITE, CS_WINDOWTYPE.MAIN), FavoritePanel = new UIAreaStateWrapper(CS_UIAREASTATE.OPEN));
         }
         /// <summary>
         /// インスタンス取得
@@ -597,7 +597,7 @@ namespace QUADAVAN.Model
                 // Changes State on the wrapper already stored and leaves the wrapper reference as
                 // it is, so this class raises no PropertyChanged here. The property keeps
                 // returning the same object, now with the new State. Example:
-                // SetState(CS_UISTATE_KEY.PREVIEW_ZOOMIN, CS_UISTATE.ENABLE) alters the object
+                // SetState(CS_UISTATE_KEY.PREVIEW_ZOOMIN, CS_UISTATE.NORMAL) alters the object
                 // that PreviewZoomIn returns.
                 _uIStateDictionary[inKey].State = inState;
             }
@@ -629,7 +629,7 @@ namespace QUADAVAN.Model
             // Fallback when the lookup fails. An unknown key reports ENABLE even though every
             // registered control starts DISENABLE, so a caller cannot tell a missing key from an
             // enabled control.
-            return CS_UISTATE.ENABLE;
+            return CS_UISTATE.NORMAL;
         }
         #endregion
 
@@ -682,7 +682,7 @@ namespace QUADAVAN.Model
             }
             // Failed lookups return ENABLE, which here matches the starting state of every
             // registered area.
-            return CS_UIAREASTATE.ENABLE;
+            return CS_UIAREASTATE.OPEN;
         }
         #endregion
 

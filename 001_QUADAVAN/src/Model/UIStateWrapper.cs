@@ -55,22 +55,22 @@ namespace QUADAVAN.Model
                 // IsEnabled, VisibilityType and IsChecked twice each, with State raised last.
                 switch (value)
                 {
-                    case CS_UISTATE.CS_UISTATE_DISABLEHIDE:
+                    case CS_UISTATE.DISABLE:
                         IsEnabled = false;
                         VisibilityType = System.Windows.Visibility.Visible;
                         IsChecked = false;
                         break;
-                    case CS_UISTATE.CS_UISTATE_INVISIBLE:
+                    case CS_UISTATE.HIDE:
                         IsEnabled = false;
                         VisibilityType = System.Windows.Visibility.Collapsed;
                         IsChecked = false;
                         break;
-                    case CS_UISTATE.CS_UISTATE_ENABLEUNCHECKED:
+                    case CS_UISTATE.NORMAL:
                         IsEnabled = true;
                         VisibilityType = System.Windows.Visibility.Visible;
                         IsChecked = false;
                         break;
-                    case CS_UISTATE.CS_UISTATE_CHECKED:
+                    case CS_UISTATE.TOGGLE:
                         IsEnabled = false;
                         VisibilityType = System.Windows.Visibility.Visible;
                         IsChecked = true;
@@ -85,9 +85,9 @@ namespace QUADAVAN.Model
                 // These three lines run for every value and set the final flags: enabled unless
                 // DISABLEHIDE or CHECKED, visible unless INVISIBLE, and checked only for CHECKED.
                 // A value the switch does not list therefore ends enabled, visible and unchecked.
-                IsEnabled = (value != CS_UISTATE.CS_UISTATE_DISABLEHIDE) && (value != CS_UISTATE.CS_UISTATE_CHECKED);
-                VisibilityType = (value != CS_UISTATE.CS_UISTATE_INVISIBLE) ? Visibility.Visible : Visibility.Collapsed;
-                IsChecked = (value == CS_UISTATE.CS_UISTATE_CHECKED);
+                IsEnabled = (value != CS_UISTATE.DISABLE) && (value != CS_UISTATE.TOGGLE);
+                VisibilityType = (value != CS_UISTATE.HIDE) ? Visibility.Visible : Visibility.Collapsed;
+                IsChecked = (value == CS_UISTATE.TOGGLE);
 
                 RaisePropertyChanged("State");
             }
@@ -100,7 +100,7 @@ namespace QUADAVAN.Model
         /// Defaults to the enabled, unchecked state. The constructor goes through the State setter
         /// so that all three flags are initialized.
         /// </summary>
-        public UIStateWrapper( CS_UISTATE state = CS_UISTATE.CS_UISTATE_ENABLEUNCHECKED )
+        public UIStateWrapper( CS_UISTATE state = CS_UISTATE.NORMAL )
         {
             State = state;
         }

@@ -291,20 +291,20 @@ namespace QUADAVAN.Utility
 
             switch (rotateType)
             {
-                case CS_ROTATE_TYPE.CS_ROTATE_LEFT_ONLY:	// 左回転のみ
+                case CS_ROTATE_TYPE.ROTATE_270:	// 左回転のみ
                     // 反時計回りにしたいので、360度から回転角度を引く
                     dRotateAngle = 360.0 - 90.0;
                     break;
 
-                case CS_ROTATE_TYPE.CS_ROTATE_180_ONLY:		// 180回転のみ
+                case CS_ROTATE_TYPE.ROTATE_180:		// 180回転のみ
                     dRotateAngle = 180.0;
                     break;
 
-                case CS_ROTATE_TYPE.CS_ROTATE_RIGHT_ONLY:	// 右回転のみ
+                case CS_ROTATE_TYPE.ROTATE_90:	// 右回転のみ
                     dRotateAngle = 90.0;
                     break;
 
-                case CS_ROTATE_TYPE.CS_ROTATE_LEFTRIGHT:	// 左右回転両方
+                case CS_ROTATE_TYPE.ROTATE_360:	// 左右回転両方
                     dRotateAngle = 360.0;
                     break;
             }

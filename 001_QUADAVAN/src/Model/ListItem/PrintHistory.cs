@@ -89,7 +89,7 @@ namespace QUADAVAN.Model.ListItem
         /// 印刷履歴リストアイリテムステートの初期化
         /// </summary>
         public PrintHistory()
-            : this(CS_PRINTHISTORY_RESULT.PHIST_NONE, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty)
+            : this(CS_PRINTHISTORY_RESULT.PRINTHISTORY_RESULT_NOT_APPLICABLE, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty)
         {
         }
     }

@@ -63,8 +63,8 @@ namespace QUADAVAN.View.UserControls
             // label, kept in the order listed.
             _userColorManagementViewModel.ColorManagementSetting.ColorCoversionOptionsList = new ObservableCollection<KeyValuePair<CsColorManagementModuleID, string>>(
                                                                                              new[]{
-                                                                                                  new KeyValuePair<CsColorManagementModuleID,string>(CsColorManagementModuleID.CSID_COLOR_MANAGEMENT_MODULE_ADOBE,_resourceManager.GetString("IDS_MAIN_COLORMANAGEMENT_ADOBECMM")),
-                                                                                                  new KeyValuePair<CsColorManagementModuleID,string>(CsColorManagementModuleID.CSID_COLOR_MANAGEMENT_MODULE_MS,_resourceManager.GetString("IDS_MAIN_COLORMANAGEMENT_OSDEFAULTCMM"))});
+                                                                                                  new KeyValuePair<CsColorManagementModuleID,string>(CsColorManagementModuleID.EVRAVIK_COLORMANAGEMENTMODULE_ADOBE,_resourceManager.GetString("IDS_MAIN_COLORMANAGEMENT_ADOBECMM")),
+                                                                                                  new KeyValuePair<CsColorManagementModuleID,string>(CsColorManagementModuleID.EVRAVIK_COLORMANAGEMENTMODULE_OS,_resourceManager.GetString("IDS_MAIN_COLORMANAGEMENT_OSDEFAULTCMM"))});
         }
         #endregion
 
@@ -83,7 +83,7 @@ namespace QUADAVAN.View.UserControls
             {
                 // Restores defaults for the main window type, not the sample print type, through
                 // the controller that the view model exposes.
-                _userColorManagementViewModel.UIController.ColorManagementInfoToDefaultWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN);
+                _userColorManagementViewModel.UIController.ColorManagementInfoToDefaultWithWindowType(CS_WINDOWTYPE.MAIN);
             }
             catch (System.Exception)
             { }

@@ -65,10 +65,10 @@ namespace QUADAVAN.View.UserControls
         private void RaiseShowPatternPrintDialogEvent()
         {
             // The dictionary goes into the source slot of the event arguments instead of this
-            // control. Its WindowType key, holding CS_WINDOWTYPE.PATTERN_PRINT, tells which
+            // control. Its WindowType key, holding CS_WINDOWTYPE.SAMPLEPRINT, tells which
             // sub-dialog is wanted.
             var data = new System.Collections.Generic.Dictionary<string, object>();
-            data.Add("WindowType", CS_WINDOWTYPE.PATTERN_PRINT);
+            data.Add("WindowType", CS_WINDOWTYPE.SAMPLEPRINT);
             RoutedEventArgs tmp_rev = new RoutedEventArgs(SettingDialogWindow.ShowSubDialogEvent, data);
             this.RaiseEvent(tmp_rev);
         }

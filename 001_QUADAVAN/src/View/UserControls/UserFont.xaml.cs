@@ -64,7 +64,7 @@ namespace QUADAVAN.View.UserControls
             // The keys WindowType and TabType are what a handler of the event has to read, so they
             // must stay spelled exactly like this.
             Dictionary<string, object> paramDic = new Dictionary<string, object>();
-            paramDic.Add("WindowType", CS_WINDOWTYPE.CS_WINDOW_TEXTSETTING);
+            paramDic.Add("WindowType", CS_WINDOWTYPE.TEXTSETTINGS);
             paramDic.Add("TabType", tabType);
 
             // The second argument of RoutedEventArgs is the event source, so the dictionary

@@ -55,7 +55,7 @@ namespace QUADAVAN.View.UserControls
         /// GetImageBounds and PageAnimation read whichever one it names.
         /// </summary>
         public static readonly DependencyProperty PreviewTypeProperty =
-            DependencyProperty.Register("PreviewType", typeof(CS_PREVIEW_TYPE), typeof(UserInnerPreviewArea), new UIPropertyMetadata(CS_PREVIEW_TYPE.CS_PREVIEW_TYPE_TRIM));
+            DependencyProperty.Register("PreviewType", typeof(CS_PREVIEW_TYPE), typeof(UserInnerPreviewArea), new UIPropertyMetadata(CS_PREVIEW_TYPE.PRINTAREALAYOUT));
 
         public double LeftPageTransitionPositionRate
         {
@@ -150,7 +150,7 @@ namespace QUADAVAN.View.UserControls
                 // The slot under the pointer is selected first, and then the drag begins from the
                 // same point; both calls measure against GetImageBounds.
                 _userInnerPreviewAreaViewModel.UIController.SelectSlotWithWindowType((int)mousePoint.X, (int)mousePoint.Y,
-                                                                                     GetImageBounds(), CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                                                                                     GetImageBounds(), CS_WINDOWTYPE.MAIN);
                 _userInnerPreviewAreaViewModel.UIController.BeginDragEditLayout(GetImageBounds(), (int)mousePoint.X, (int)mousePoint.Y);
 
                 // Capturing the mouse keeps move and release events coming to this element even
@@ -215,7 +215,7 @@ namespace QUADAVAN.View.UserControls
         {
             Rect result;
 
-            if (this.PreviewType == CS_PREVIEW_TYPE.CS_PREVIEW_TYPE_TRIM)
+            if (this.PreviewType == CS_PREVIEW_TYPE.PRINTAREALAYOUT)
             {
                 result = new Rect(0.0,
                                   0.0,
@@ -309,12 +309,12 @@ namespace QUADAVAN.View.UserControls
                 // The flag is reset to none before animating, so a later ImageChanged raised
                 // without a new flag does not replay the slide. The sender must be a
                 // PreviewAreaContext.
-                case CS_ANIMTYPE.CS_ANIMTYPE_GONEXT:
-                        (sender as QUADAVAN.Model.PreviewAreaContext).PageAnimationFlag = CS_ANIMTYPE.CS_ANIMTYPE_NONE;
+                case CS_ANIMTYPE.NEXT:
+                        (sender as QUADAVAN.Model.PreviewAreaContext).PageAnimationFlag = CS_ANIMTYPE.NONE;
                         GoNext();
                     break;
-                case CS_ANIMTYPE.CS_ANIMTYPE_GOBACK:
-                        (sender as QUADAVAN.Model.PreviewAreaContext).PageAnimationFlag = CS_ANIMTYPE.CS_ANIMTYPE_NONE;
+                case CS_ANIMTYPE.PREV:
+                        (sender as QUADAVAN.Model.PreviewAreaContext).PageAnimationFlag = CS_ANIMTYPE.NONE;
                         GoBack();
                     break;
                 // Any other flag, including none, means the image changed without paging, so
@@ -326,12 +326,12 @@ namespace QUADAVAN.View.UserControls
 
         public void GoNext()
         {
-            PageAnimation(CS_ANIMTYPE.CS_ANIMTYPE_GONEXT);
+            PageAnimation(CS_ANIMTYPE.NEXT);
         }
 
         public void GoBack()
         {
-            PageAnimation(CS_ANIMTYPE.CS_ANIMTYPE_GOBACK);
+            PageAnimation(CS_ANIMTYPE.PREV);
         }
 
 
@@ -351,17 +351,17 @@ namespace QUADAVAN.View.UserControls
             ImageSource imageRight = null;
             // Both images come from whichever preview PreviewType selects: Source is the page
             // shown now, and PrevImage is the page it replaced.
-            ImageSource currentImage = (this.PreviewType == CS_PREVIEW_TYPE.CS_PREVIEW_TYPE_TRIM) ? TrimImage.Source : RollpaperImage.Source;
-            ImageSource prevImage = (this.PreviewType == CS_PREVIEW_TYPE.CS_PREVIEW_TYPE_TRIM) ? TrimImage.PrevImage : RollpaperImage.PrevImage;
+            ImageSource currentImage = (this.PreviewType == CS_PREVIEW_TYPE.PRINTAREALAYOUT) ? TrimImage.Source : RollpaperImage.Source;
+            ImageSource prevImage = (this.PreviewType == CS_PREVIEW_TYPE.PRINTAREALAYOUT) ? TrimImage.PrevImage : RollpaperImage.PrevImage;
             switch (animationFlag)
             {
                 // Going forward puts the current page on the right and the previous page on the
                 // left; going back swaps them.
-                case CS_ANIMTYPE.CS_ANIMTYPE_GONEXT:
+                case CS_ANIMTYPE.NEXT:
                     imageRight = currentImage;
                     imageLeft = prevImage;
                     break;
-                case CS_ANIMTYPE.CS_ANIMTYPE_GOBACK:
+                case CS_ANIMTYPE.PREV:
                     imageLeft = currentImage;
                     imageRight = prevImage;
                     break;
@@ -381,7 +381,7 @@ namespace QUADAVAN.View.UserControls
             ImageLeft.Width = leftImageSize.Width;
             ImageLeft.Height = leftImageSize.Height;
             //ロールペーパーの時はサイズに関わらず３分割して表示させる。
-            if (this.PreviewType == CS_PREVIEW_TYPE.CS_PREVIEW_TYPE_ROLLPAPER)
+            if (this.PreviewType == CS_PREVIEW_TYPE.ROLLPAPERPREVIEW)
             {
                 // The roll-paper pieces are laid out by hand. The centre piece takes whatever
                 // width the left piece leaves, clamped at 0, and all three pieces are hidden when
@@ -429,13 +429,13 @@ namespace QUADAVAN.View.UserControls
             DoubleAnimation to;
             switch (animationFlag)
             {
-                case CS_ANIMTYPE.CS_ANIMTYPE_GONEXT:
+                case CS_ANIMTYPE.NEXT:
                     // Forward moves the left rate from 0 to -1 and the right rate from -1 to 0;
                     // back runs both the other way.
                     from = CreateAnimation(0, -1, LeftPageTransitionPositionRateProperty);
                     to = CreateAnimation(-1, 0, RightPageTransitionPositionRateProperty);
                     break;
-                case CS_ANIMTYPE.CS_ANIMTYPE_GOBACK:
+                case CS_ANIMTYPE.PREV:
                     from = CreateAnimation(-1, 0, LeftPageTransitionPositionRateProperty);
                     to = CreateAnimation(0, -1, RightPageTransitionPositionRateProperty);
                     break;

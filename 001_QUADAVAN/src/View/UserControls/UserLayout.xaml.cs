@@ -274,8 +274,8 @@ namespace QUADAVAN.View.UserControls
             // Orientation entries carry CS_LAYOUT_ORIENTATION values. EventOrientationChanged
             // later casts the selected item's ID back to this enum, so these IDs and that cast
             // must stay in step.
-            layoutOrientation.Add(new WinIDStringItem(_resourceManager.GetString("IDS_MAIN_LAYOUT_PAPERORIENTATION_PORTRAIT"), (int)CS_LAYOUT_ORIENTATION.CS_LAYOTT_ORIENTATION_PORTRAIT));
-            layoutOrientation.Add(new WinIDStringItem(_resourceManager.GetString("IDS_MAIN_LAYOUT_PAPERORIENTATION_LANDSCAPE"), (int)CS_LAYOUT_ORIENTATION.CS_LAYOTT_ORIENTATION_LANDSCAPE));
+            layoutOrientation.Add(new WinIDStringItem(_resourceManager.GetString("IDS_MAIN_LAYOUT_PAPERORIENTATION_PORTRAIT"), (int)CS_LAYOUT_ORIENTATION.PORTRAIT));
+            layoutOrientation.Add(new WinIDStringItem(_resourceManager.GetString("IDS_MAIN_LAYOUT_PAPERORIENTATION_LANDSCAPE"), (int)CS_LAYOUT_ORIENTATION.LANDSCAPE));
 
             // All three lists go to the view model in one call. Within each list, items keep the
             // order in which they were added above.
@@ -480,31 +480,31 @@ namespace QUADAVAN.View.UserControls
                 switch (e.PropertyName)
                 {
                     // 余白
-                    case "MarginCurrentLeft":   EventMarginChanged(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_MARGIN_LEFT,      dataModel.LayoutSetting.MarginCurrentLeft); break;
+                    case "MarginCurrentLeft":   EventMarginChanged(CS_LAYOUT_CHANGETYPE.MARGIN_LEFT,      dataModel.LayoutSetting.MarginCurrentLeft); break;
                     // Margin values are passed as double and truncated to int in
                     // EventMarginChanged.
-                    case "MarginCurrentTop":    EventMarginChanged(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_MARGIN_TOP,       dataModel.LayoutSetting.MarginCurrentTop); break;
-                    case "MarginCurrentRight":  EventMarginChanged(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_MARGIN_RIGHT,     dataModel.LayoutSetting.MarginCurrentRight); break;
-                    case "MarginCurrentBottom": EventMarginChanged(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_MARGIN_BOTTOM,    dataModel.LayoutSetting.MarginCurrentBottom); break;
+                    case "MarginCurrentTop":    EventMarginChanged(CS_LAYOUT_CHANGETYPE.MARGIN_TOP,       dataModel.LayoutSetting.MarginCurrentTop); break;
+                    case "MarginCurrentRight":  EventMarginChanged(CS_LAYOUT_CHANGETYPE.MARGIN_RIGHT,     dataModel.LayoutSetting.MarginCurrentRight); break;
+                    case "MarginCurrentBottom": EventMarginChanged(CS_LAYOUT_CHANGETYPE.MARGIN_BOTTOM,    dataModel.LayoutSetting.MarginCurrentBottom); break;
                                             
                     // インデックス配置
                     // ページグリッド
-                    case "PageGridRow":         EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.CS_LAYOUT_PAGEGRID_ROW,     dataModel.LayoutSetting.PageGridRow); break;
+                    case "PageGridRow":         EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.ROW,     dataModel.LayoutSetting.PageGridRow); break;
                     // Rows, columns, spacing and cell size all share one controller call, told
                     // apart by the CS_INDEXLAYOUT_CHANGETYPE value.
-                    case "PageGridCol":         EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.CS_LAYOUT_PAGEGRID_COL,     dataModel.LayoutSetting.PageGridCol); break;
+                    case "PageGridCol":         EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.COLUMNS,     dataModel.LayoutSetting.PageGridCol); break;
                     // 用紙間
-                    case "CellSpancingVertical":     EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.CS_LAYOUT_CELLSPACING_VETICAL,     dataModel.LayoutSetting.CellSpancingVertical); break;
-                    case "CellSpancingHorizontal":   EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.CS_LAYOUT_CELLSPACING_HORIZONTAL,     dataModel.LayoutSetting.CellSpancingHorizontal); break;
+                    case "CellSpancingVertical":     EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.VERTICAL,     dataModel.LayoutSetting.CellSpancingVertical); break;
+                    case "CellSpancingHorizontal":   EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.HORIZONTAL,     dataModel.LayoutSetting.CellSpancingHorizontal); break;
                     // セル                       
-                    case "CellWidth":               EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.CS_LAYOUT_CELL_WIDTH,     dataModel.LayoutSetting.CellWidth); break;
-                    case "CellHeight":              EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.CS_LAYOUT_CELL_HEIGHT,     dataModel.LayoutSetting.CellHeight); break;
+                    case "CellWidth":               EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.WIDTH,     dataModel.LayoutSetting.CellWidth); break;
+                    case "CellHeight":              EventIndexSettingsChanged(CS_INDEXLAYOUT_CHANGETYPE.HEIGHT,     dataModel.LayoutSetting.CellHeight); break;
 
                     // 1in1配置
                     // 表示サイズ(Width）
-                    case "ImageWidth":          Event1in1SettingsChanged(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_WIDTH,      dataModel.LayoutSetting.ImageWidth); break;
+                    case "ImageWidth":          Event1in1SettingsChanged(CS_LAYOUT_CHANGETYPE.WIDTH,      dataModel.LayoutSetting.ImageWidth); break;
                     // 表示サイズ(Height）       
-                    case "ImageHeight":         Event1in1SettingsChanged(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_HEIGHT,     dataModel.LayoutSetting.ImageHeight); break;
+                    case "ImageHeight":         Event1in1SettingsChanged(CS_LAYOUT_CHANGETYPE.HEIGHT,     dataModel.LayoutSetting.ImageHeight); break;
 
                     // 排紙方向
                     case "CurrentPaperOrientation":   EventOrientationChanged((CS_LAYOUT_ORIENTATION)dataModel.LayoutSetting.CurrentPaperOrientation.GetID()); break;
@@ -513,9 +513,9 @@ namespace QUADAVAN.View.UserControls
                     case "LayoutPositionTop":
                         // Layout positions go through Event1in1SettingsChanged, which sends the
                         // POSITION types to SetLayoutPosition instead of SetLayoutSlotSize.
-                        Event1in1SettingsChanged(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_POSITION_TOP,      dataModel.LayoutSetting.LayoutPositionTop); break;
+                        Event1in1SettingsChanged(CS_LAYOUT_CHANGETYPE.TOP,      dataModel.LayoutSetting.LayoutPositionTop); break;
                     case "LayoutPositionLeft":
-                        Event1in1SettingsChanged(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_POSITION_LEFT,     dataModel.LayoutSetting.LayoutPositionLeft); break;
+                        Event1in1SettingsChanged(CS_LAYOUT_CHANGETYPE.LEFT,     dataModel.LayoutSetting.LayoutPositionLeft); break;
 
                     // 1in1配置
                     case "ImagePositionTop":
@@ -579,7 +579,7 @@ namespace QUADAVAN.View.UserControls
                     return;
                 }
 
-                if (dataType == CS_LAYOUT_CHANGETYPE.CS_LAYOUT_POSITION_LEFT || dataType == CS_LAYOUT_CHANGETYPE.CS_LAYOUT_POSITION_TOP)
+                if (dataType == CS_LAYOUT_CHANGETYPE.LEFT || dataType == CS_LAYOUT_CHANGETYPE.TOP)
                 {
                     _userLayoutViewModel.UIController.SetLayoutPosition(dataType, value);
                 }

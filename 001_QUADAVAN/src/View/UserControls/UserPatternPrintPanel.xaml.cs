@@ -100,24 +100,24 @@ namespace QUADAVAN.View.UserControls
             }
 
             // Names not matched below keep this default key.
-            CS_UIAREAKEY uiAreaKey = CS_UIAREAKEY.UIAreaPrintSetting;
+            CS_UIAREAKEY uiAreaKey = CS_UIAREAKEY.PRINT;
             switch (((Expander)sender).Name)
             {
                 case "ExpanderCorrection":
-                    uiAreaKey = CS_UIAREAKEY.UIAreaDirectCorrt;
+                    uiAreaKey = CS_UIAREAKEY.CORRECTION;
                     break;
                 case "ExpanderPrintSetting":
                     // In this panel the print setting expander maps to UIAreaSSPattern, not to
                     // UIAreaPrintSetting.
-                    uiAreaKey = CS_UIAREAKEY.UIAreaSSPattern;
+                    uiAreaKey = CS_UIAREAKEY.PATTERNPRINT;
                     break;
                 default:
                     break;
             }
             // For example, collapsing ExpanderCorrection sends UIAreaDirectCorrt with
             // UIAreaCollapse for the pattern print window type.
-            CS_UIAREASTATE state = expander.IsExpanded ? CS_UIAREASTATE.UIAreaExpand : CS_UIAREASTATE.UIAreaCollapse;
-            _userPatternPrintPanelViewModel.UIController.SetAreaStateWithWindowType(uiAreaKey, state, CS_WINDOWTYPE.WindowTypeSettingPatternWinPrint);
+            CS_UIAREASTATE state = expander.IsExpanded ? CS_UIAREASTATE.OPEN : CS_UIAREASTATE.CLOSE;
+            _userPatternPrintPanelViewModel.UIController.SetAreaStateWithWindowType(uiAreaKey, state, CS_WINDOWTYPE.SAMPLEPRINT);
         }
     }
 }

@@ -166,33 +166,33 @@ namespace QUADAVAN.View.UserControls
             }
 
             // This is the fallback key used when the name matches none of the cases below.
-            CS_UIAREAKEY uiAreaKey = CS_UIAREAKEY.UIAreaPrintSetting;
+            CS_UIAREAKEY uiAreaKey = CS_UIAREAKEY.PRINT;
             switch (((Expander)sender).Name)
             {
                 case "ExpanderUserFavorite":
-                    uiAreaKey = CS_UIAREAKEY.UIAreaUsrFav;
+                    uiAreaKey = CS_UIAREAKEY.FAVORITE;
                     break;
                 case "ExpanderPrintSetting":
-                    uiAreaKey = CS_UIAREAKEY.UIAreaPrintSetting;
+                    uiAreaKey = CS_UIAREAKEY.PRINT;
                     break;
                 case "ExpanderLayout":
-                    uiAreaKey = CS_UIAREAKEY.UIAreaLayout;
+                    uiAreaKey = CS_UIAREAKEY.LAYOUT;
                     break;
                 case "expanderFont":
-                    uiAreaKey = CS_UIAREAKEY.UIAreaFont;
+                    uiAreaKey = CS_UIAREAKEY.TEXT;
                     break;
                 case "ExpanderColorManagement":
-                    uiAreaKey = CS_UIAREAKEY.UIAreaColorpolicy;
+                    uiAreaKey = CS_UIAREAKEY.COLORMANAGEMENT;
                     break;
                 case "ExpanderCorrection":
-                    uiAreaKey = CS_UIAREAKEY.UIAreaDirectCorrt;
+                    uiAreaKey = CS_UIAREAKEY.CORRECTION;
                     break;
             }
 
             // For example, opening ExpanderLayout sends UIAreaLayout with UIAreaExpand for the
             // main window type.
-            CS_UIAREASTATE state = expander.IsExpanded ? CS_UIAREASTATE.UIAreaExpand : CS_UIAREASTATE.UIAreaCollapse;
-            _userPrintPanelViewModel.UIController.SetAreaStateWithWindowType(uiAreaKey, state, CS_WINDOWTYPE.WindowTypeMainWindow);
+            CS_UIAREASTATE state = expander.IsExpanded ? CS_UIAREASTATE.OPEN : CS_UIAREASTATE.CLOSE;
+            _userPrintPanelViewModel.UIController.SetAreaStateWithWindowType(uiAreaKey, state, CS_WINDOWTYPE.MAIN);
         }
 
         private void GridSplitter_DragCompleted(object sender, DragCompletedEventArgs e)
@@ -212,9 +212,9 @@ namespace QUADAVAN.View.UserControls
             {
                 // The favorites expander's height is truncated to an int, so 152.7 is stored as
                 // 152; failures are ignored.
-                _userPrintPanelViewModel.UIController.SetAreaSpanWithWindowType(CS_UIAREAKEY.UIAreaUsrFavSpan,
+                _userPrintPanelViewModel.UIController.SetAreaSpanWithWindowType(CS_UIAREAKEY.FAVORITE_AREA,
                                                                  (int)(ExpanderUserFavorite.ActualHeight),
-                                                                 CS_WINDOWTYPE.WindowTypeMainWindow);
+                                                                 CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {

@@ -29,7 +29,7 @@ namespace QUADAVAN.View.UserControls {
 
         private void RaiseShowCustomQualityDialogEvent() {
             var eventData = new Dictionary<string, object>();
-            eventData.Add("WindowType", CS_WINDOWTYPE.QUALITY);
+            eventData.Add("WindowType", CS_WINDOWTYPE.CUSTOMQUALITY);
 
             // The dictionary is passed as the event's Source argument, so a handler reads
             // "WindowType" from e.Source rather than from a custom event-args type.

@@ -686,7 +686,7 @@ namespace QUADAVAN.View.UserControls
             set { SetValue(MyPropertyProperty, value); }
         }
 
-        public static readonly DependencyProperty TrimLineTypeProperty = DependencyProperty.Register("TrimLineType", typeof(CS_TRIM_LINETYPE), typeof(UserTrimImage), new FrameworkPropertyMetadata(CS_TRIM_LINETYPE.CS_TRIM_LINE_SOLID, (obj, args) =>
+        public static readonly DependencyProperty TrimLineTypeProperty = DependencyProperty.Register("TrimLineType", typeof(CS_TRIM_LINETYPE), typeof(UserTrimImage), new FrameworkPropertyMetadata(CS_TRIM_LINETYPE.SOLID, (obj, args) =>
         {
             // Read in UpdateLinePosition, which gives the outer lines a 3-on, 1-off dash for the
             // dash type and removes the dash for any other value.
@@ -820,7 +820,7 @@ namespace QUADAVAN.View.UserControls
         /// drawing, hides the grip borders and turns a double-click into TrimDoubleClick; paper
         /// sends double-clicks to the view model.
         /// </summary>
-        private CS_WINDOWTYPE _parentWindowType = CS_WINDOWTYPE.CS_WINDOWTYPE_BORDERLESS;
+        private CS_WINDOWTYPE _parentWindowType = CS_WINDOWTYPE.NONE;
         public CS_WINDOWTYPE ParentWindowType
         {
             get { return _parentWindowType; }
@@ -1265,7 +1265,7 @@ namespace QUADAVAN.View.UserControls
             }
             // Hosts that need paper or paper-setting behaviour set ParentWindowType after
             // construction.
-            ParentWindowType = CS_WINDOWTYPE.CS_WINDOWTYPE_BORDERLESS;
+            ParentWindowType = CS_WINDOWTYPE.NONE;
         }
 
         private void OnThirdGripRectMouseMove(object sender, MouseEventArgs e)
@@ -2219,7 +2219,7 @@ namespace QUADAVAN.View.UserControls
                 // UpdateTrimRect runs.
                 switch (TrimLineType)
                 {
-                    case CS_TRIM_LINETYPE.CS_TRIM_LINE_DASH:
+                    case CS_TRIM_LINETYPE.DASH:
                         var dashArray = new DoubleCollection();
                         dashArray.Add(3);
                         dashArray.Add(1);
@@ -2427,7 +2427,7 @@ namespace QUADAVAN.View.UserControls
                 CS_CONTROL_GUIDE_GRAPHIC_TYPE graphicType = winGuideInfo.GetControlGraphicType();
                 switch (graphicType)
                 {
-                    case CS_CONTROL_GUIDE_GRAPHIC_TYPE.CS_CONTROL_GUIDE_GRAPHIC_TYPE_LINE:
+                    case CS_CONTROL_GUIDE_GRAPHIC_TYPE.LINE:
                         Line line = new Line();
                         var lineStart = (Point)winGuideInfo.GetGuideLineStart();
                         var lineEnd = (Point)winGuideInfo.GetGuideLineEnd();
@@ -2443,7 +2443,7 @@ namespace QUADAVAN.View.UserControls
                         line.IsHitTestVisible = false;
                         canvasGuideLine.Children.Add(line);
                         break;
-                    case CS_CONTROL_GUIDE_GRAPHIC_TYPE.CS_CONTROL_GUIDE_GRAPHIC_TYPE_RECT:
+                    case CS_CONTROL_GUIDE_GRAPHIC_TYPE.RECT:
                         CS_CONTROL_GUIDE_TYPE guideType = winGuideInfo.GetControlGuideType();
                         // Only rectangles of the margin-guide type are drawn; other rectangle
                         // guides are skipped.
@@ -2616,7 +2616,7 @@ namespace QUADAVAN.View.UserControls
 
             // In paper-setting windows grips show without their surrounding border; elsewhere the
             // border follows the grips.
-            if (_parentWindowType == CS_WINDOWTYPE.CS_WINDOWTYPE_PAPERSETTING)
+            if (_parentWindowType == CS_WINDOWTYPE.TRIMMING)
             {
                 _drawTrimmingGripBorder = false;
             }
@@ -2755,7 +2755,7 @@ namespace QUADAVAN.View.UserControls
         public bool IsInitialDragMode()
         {
             if (this.InitialDrag && this.InitialDragMode && this.TrimOn == false
-                && _parentWindowType == CS_WINDOWTYPE.CS_WINDOWTYPE_PAPERSETTING)
+                && _parentWindowType == CS_WINDOWTYPE.TRIMMING)
             {
                 return true;
             }
@@ -2929,15 +2929,15 @@ namespace QUADAVAN.View.UserControls
 
             switch (ParentWindowType)
             {
-                case CS_WINDOWTYPE.CS_WINDOWTYPE_PAPER:
+                case CS_WINDOWTYPE.MAIN:
                     // Paper windows pass the image rectangle at its displayed size and the click
                     // point relative to imageData, truncated to integers. Other window types,
                     // except paper-setting, ignore the double-click.
                     Point ptScreen = e.GetPosition(imageData);
                     // Handling notification to paper
-                    _viewModel.UIController.PreviewAreaDoubleClickedWithWindowType(new Rect(new Size(imageData.ActualWidth, imageData.ActualHeight)), (int)ptScreen.X, (int)ptScreen.Y, CS_WINDOWTYPE.CS_WINDOWTYPE_PAPER);
+                    _viewModel.UIController.PreviewAreaDoubleClickedWithWindowType(new Rect(new Size(imageData.ActualWidth, imageData.ActualHeight)), (int)ptScreen.X, (int)ptScreen.Y, CS_WINDOWTYPE.MAIN);
                     break;
-                case CS_WINDOWTYPE.CS_WINDOWTYPE_PAPERSETTING:
+                case CS_WINDOWTYPE.TRIMMING:
                     // Paper-setting windows raise TrimDoubleClick and mark the click handled so it
                     // stops bubbling here.
                     OnTrimDoubleClickUp();

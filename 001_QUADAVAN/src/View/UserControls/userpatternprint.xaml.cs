@@ -130,7 +130,7 @@ namespace QUADAVAN.View.UserControls
                 case "radioColor":
 
                     // 補正タイプを「表示色」に変更し、ビューに反映
-                    viewModel.DataModel.PatternPrintSetting.CorrectionType = CS_SAMPLEPRINT_CORRECTIONTYPE.DisplayColor;
+                    viewModel.DataModel.PatternPrintSetting.CorrectionType = CS_SAMPLEPRINT_CORRECTIONTYPE.COLORBALANCE;
                     break;
 
 
@@ -138,7 +138,7 @@ namespace QUADAVAN.View.UserControls
                 case "radioBrightness":
 
                     // 補正タイプを「プリンタ」に変更し、ビューに反映
-                    viewModel.DataModel.PatternPrintSetting.CorrectionType = CS_SAMPLEPRINT_CORRECTIONTYPE.Printer;
+                    viewModel.DataModel.PatternPrintSetting.CorrectionType = CS_SAMPLEPRINT_CORRECTIONTYPE.CONTRAST;
                     break;
 
             }

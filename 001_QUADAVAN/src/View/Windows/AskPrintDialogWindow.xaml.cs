@@ -86,13 +86,13 @@ namespace QUADAVAN.View.Windows
         public void SetPrintInfoDictionary(Dictionary<int, string> printDictionary, bool isHlf, bool isGdi, string xpsPrinterName)
         {
             // The rows always appear in this fixed order, whatever order the dictionary holds.
-            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.CS_ASKPRINTDLG_TEXTTYPE_PAPERSIZE, "IDS_PRINT_PAPERSIZE");
-            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.CS_ASKPRINTDLG_TEXTTYPE_MEDIATYPE, "IDS_PRINT_MEDIATYPE");
-            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.CS_ASKPRINTDLG_TEXTTYPE_MONOCOLOR, "IDS_PRINT_GRAY_SCALE");
-            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.CS_ASKPRINTDLG_TEXTTYPE_COLORMODE, "IDS_PRINT_COLORMODE");
-            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.CS_ASKPRINTDLG_TEXTTYPE_PRINTERPROFILE, "IDS_PRINT_PRINTER_PROFILE");
-            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.CS_ASKPRINTDLG_TEXTTYPE_COLORMATCHING, "IDS_PRINT_COLOR_MATCHING");
-            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.CS_ASKPRINTDLG_TEXTTYPE_HLF, "IDS_PRINT_HLF");
+            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.PAPERSIZE, "IDS_PRINT_PAPERSIZE");
+            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.MEDIA, "IDS_PRINT_MEDIATYPE");
+            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.MONOCHROMETYPE, "IDS_PRINT_GRAY_SCALE");
+            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.COLORMODE, "IDS_PRINT_COLORMODE");
+            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.PROFILENAME, "IDS_PRINT_PRINTER_PROFILE");
+            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.RENDERINTENT, "IDS_PRINT_COLOR_MATCHING");
+            AddTextBlockToDialogIfExists(printDictionary, CS_ASKPRINTDLG_TEXTTYPE.HLF, "IDS_PRINT_HLF");
 
             textBlock2.Visibility = isHlf ? Visibility.Visible : Visibility.Collapsed;
             // The XPS line needs HLF, GDI and a non-empty printer name; the passed name only
@@ -105,10 +105,10 @@ namespace QUADAVAN.View.Windows
 
             // The warning line shows the dictionary's text when the key is present and is
             // collapsed otherwise.
-            if (printDictionary.ContainsKey((int)CS_ASKPRINTDLG_TEXTTYPE.CS_ASKPRINTDLG_TEXTTYPE_WARNING_PAPERIMAGESIZE))
+            if (printDictionary.ContainsKey((int)CS_ASKPRINTDLG_TEXTTYPE.WARNING_IMAGESIZE))
             {
                 textBlock4.Visibility = System.Windows.Visibility.Visible;
-                model.WarningImageSizeText = printDictionary[(int)CS_ASKPRINTDLG_TEXTTYPE.CS_ASKPRINTDLG_TEXTTYPE_WARNING_PAPERIMAGESIZE];
+                model.WarningImageSizeText = printDictionary[(int)CS_ASKPRINTDLG_TEXTTYPE.WARNING_IMAGESIZE];
             }
             else
             {

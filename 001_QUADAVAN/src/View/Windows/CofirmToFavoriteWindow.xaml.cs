@@ -34,7 +34,7 @@ namespace QUADAVAN.View.Windows
         /// <returns></returns>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_MYSETTING;
+            return CS_WINDOWTYPE.ADDFAVORITE;
         }
 
         /// <summary>

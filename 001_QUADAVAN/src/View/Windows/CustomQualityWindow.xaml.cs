@@ -27,7 +27,7 @@ namespace QUADAVAN.View.Windows
        
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOW_CUSTOMQUALITY;
+            return CS_WINDOWTYPE.CUSTOMQUALITY;
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)

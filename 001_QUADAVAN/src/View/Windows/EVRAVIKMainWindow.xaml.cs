@@ -1161,7 +1161,7 @@ namespace QUADAVAN.View.Windows
                         this._uiController.SetPaperSizeWithWindowType(
                             this._dataModel.MainPrintSetting.CurrentPaperSize.GetID(),
                         this._dataModel.MainPrintSetting.CurrentPaperSize.GetName(),
-                        CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                        CS_WINDOWTYPE.MAIN);
                         break;
 
                     case "CurrentPrinter":
@@ -1188,19 +1188,19 @@ namespace QUADAVAN.View.Windows
                         this._uiController.SetPrinterWithWindowType(
                             selectedInfo.GetPrinterName(),
                             selectedInfo.GetDriverName(),
-                            CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                            CS_WINDOWTYPE.MAIN);
                         break;
 
                     case "CurrentPaperType":
                         this._uiController.SetMediaWithWindowType(
                             this._dataModel.MainPrintSetting.CurrentPaperType.GetID(),
-                            CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                            CS_WINDOWTYPE.MAIN);
                         break;
 
                     case "CurrentPaperSource":
                         this._uiController.SetPaperSourcerWithWindowType(
                             this._dataModel.MainPrintSetting.CurrentPaperSource.GetID(),
-                            CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                            CS_WINDOWTYPE.MAIN);
                         break;
 
                     case "CurrentPrintQuality":
@@ -1208,7 +1208,7 @@ namespace QUADAVAN.View.Windows
                         // main-window type.
                         this._uiController.SetCustomQualityrWithWindowType(
                             this._dataModel.MainPrintSetting.CurrentPrintQuality,
-                            CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                            CS_WINDOWTYPE.MAIN);
                         break;
 
                     case "CurrentPrintQualityForDialog":
@@ -1261,7 +1261,7 @@ namespace QUADAVAN.View.Windows
                         // window type rather than the main-window type.
                         this._uiController.SetCustomQualityrWithWindowType(
                             this._dataModel.MainPrintSetting.CurrentPrintQualityForDialog,
-                            CS_WINDOWTYPE.CS_WINDOWTYPE_CUSTOMQUALITYWINDOW);
+                            CS_WINDOWTYPE.CUSTOMQUALITY);
 
                         break;
 
@@ -1344,9 +1344,9 @@ namespace QUADAVAN.View.Windows
             // A gray-scale ID of `CS_MONOCHROMEID_NONE` is replaced with neutral gray before any
             // case is handled, so every correction sent from here carries a concrete gray-scale
             // ID.
-            if (corresetting.GetGrayScaleID() == CsMonochromeID.CS_MONOCHROMEID_NONE)
+            if (corresetting.GetGrayScaleID() == CsMonochromeID.NONE)
             {
-                corresetting.SetGrayScaleID(CsMonochromeID.CS_MONOCHROMEID_NEUTRALGRAY);
+                corresetting.SetGrayScaleID(CsMonochromeID.NORMAL);
             }
 
             switch (e.PropertyName)
@@ -1465,7 +1465,7 @@ namespace QUADAVAN.View.Windows
             {
                 // The correction setting is fetched from `ColorSetting` again for this call, and
                 // only this controller call is guarded.
-                this._uiController.SetCorrectionSettingWithWindowType(this._dataModel.ColorSetting.GetCorrectionSetting(), CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                this._uiController.SetCorrectionSettingWithWindowType(this._dataModel.ColorSetting.GetCorrectionSetting(), CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -1510,7 +1510,7 @@ namespace QUADAVAN.View.Windows
             {
                 // Asks the controller to reset the main window's correction values. Any resulting
                 // data changes come back through the engine, not from this code.
-                this._uiController.CorrectionInfoToDefaultWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                this._uiController.CorrectionInfoToDefaultWithWindowType(CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -1569,7 +1569,7 @@ namespace QUADAVAN.View.Windows
             {
                 // This window is passed along with the window type, and any exception from
                 // starting the print is swallowed.
-                this._uiController.PrintStartWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW, this);
+                this._uiController.PrintStartWithWindowType(CS_WINDOWTYPE.MAIN, this);
             }
             catch (Exception)
             {
@@ -1724,11 +1724,11 @@ namespace QUADAVAN.View.Windows
                     // The animation flag is set before the page change, so the preview can animate
                     // forward when the new page arrives. For example, on page 2 of 3 it requests
                     // page 3, while on page 3 of 3 it does nothing.
-                    this._dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PageAnimationFlag = CS_ANIMTYPE.CS_ANIMTYPE_NEXTPAGE;
+                    this._dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PageAnimationFlag = CS_ANIMTYPE.NEXT;
 
                     this._uiController.SetCurrentPageWithWindowType(
                         this._dataModel.MainWindowSetting.MainWindowPreviewAreaContext.CurrentPageNumber + 1,
-                        CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                        CS_WINDOWTYPE.MAIN);
                 }
             }
             catch (Exception)
@@ -1758,11 +1758,11 @@ namespace QUADAVAN.View.Windows
                 {
                     // Same ordering as next page. The lower bound is page 1, so on page 1 nothing
                     // is requested.
-                    this._dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PageAnimationFlag = CS_ANIMTYPE.CS_ANIMTYPE_PREVPAGE;
+                    this._dataModel.MainWindowSetting.MainWindowPreviewAreaContext.PageAnimationFlag = CS_ANIMTYPE.PREV;
 
                     this._uiController.SetCurrentPageWithWindowType(
                         this._dataModel.MainWindowSetting.MainWindowPreviewAreaContext.CurrentPageNumber - 1,
-                        CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                        CS_WINDOWTYPE.MAIN);
                 }
             }
             catch (Exception)
@@ -1791,8 +1791,8 @@ namespace QUADAVAN.View.Windows
                 // TurnRightCommand
                 this._uiController.RotateImageAtSlotIDWithWindowType(
                     this._dataModel.MainWindowSetting.MainWindowPreviewAreaContext.SelectedSlotID,
-                    CS_ROTATE_TYPE.CS_ROTATE_TYPE_RIGHT_DEFAULT,
-                    CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                    CS_ROTATE_TYPE.ROTATE_90,
+                    CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -1820,8 +1820,8 @@ namespace QUADAVAN.View.Windows
                 // TurnLeftCommand
                 this._uiController.RotateImageAtSlotIDWithWindowType(
                     this._dataModel.MainWindowSetting.MainWindowPreviewAreaContext.SelectedSlotID,
-                    CS_ROTATE_TYPE.CS_ROTATE_TYPE_LEFT_DEFAULT,
-                    CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                    CS_ROTATE_TYPE.ROTATE_270,
+                    CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -1845,7 +1845,7 @@ namespace QUADAVAN.View.Windows
             }
 
             // ShowTrimmingCommand
-            this.OpenSubWindow(CS_WINDOWTYPE.CS_WINDOWTYPE_TRIMMINGWINDOW);
+            this.OpenSubWindow(CS_WINDOWTYPE.TRIMMING);
         }
 
         /// <summary>
@@ -1931,7 +1931,7 @@ namespace QUADAVAN.View.Windows
                 {
                     // Only maximized is distinguished, and a minimized window is reported as
                     // normal.
-                    CS_WINDOWSTATE windowState = this.WindowState == WindowState.Maximized ? CS_WINDOWSTATE.CS_WINDOWSTATE_MAXIMIZED : CS_WINDOWSTATE.CS_WINDOWSTATE_NORMAL;
+                    CS_WINDOWSTATE windowState = this.WindowState == WindowState.Maximized ? CS_WINDOWSTATE.MAXIMIZED : CS_WINDOWSTATE.NORMAL;
                     Rect rect = new Rect(this.Left, this.Top, this.Width, this.Height);
                     // Converts from WPF units to device pixels using the visual registered in the
                     // constructor.
@@ -1939,7 +1939,7 @@ namespace QUADAVAN.View.Windows
 
                     this._uiController.SetWindowRectWithWindowType(
                         rect,
-                        CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW,
+                        CS_WINDOWTYPE.MAIN,
                         windowState);
                 }
                 catch (Exception)
@@ -1965,7 +1965,7 @@ namespace QUADAVAN.View.Windows
                 if (dict != null && dict.ContainsKey("DragType"))
                 {
                     DragPointType dragType = (DragPointType)dict["DragType"];
-                    this._uiController.BeginSlotFrameEditingWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW, dragType == DragPointType.DRAG_POINT_ALL);
+                    this._uiController.BeginSlotFrameEditingWithWindowType(CS_WINDOWTYPE.MAIN, dragType == DragPointType.DRAG_POINT_ALL);
                 }
             }
             catch (Exception)
@@ -1985,7 +1985,7 @@ namespace QUADAVAN.View.Windows
             {
                 // Ends slot-frame editing whatever the arguments are, so the null-argument call
                 // from `Event_MarginValueChanged` still reaches the controller.
-                this._uiController.EndSlotFrameEditingWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                this._uiController.EndSlotFrameEditingWithWindowType(CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -2014,7 +2014,7 @@ namespace QUADAVAN.View.Windows
             {
                 // The cursor coordinates are truncated to integers and sent together with the
                 // paper rectangle, so the engine can pick the slot under the cursor.
-                this._uiController.SelectSlotWithWindowType((int)args.MouseCursor.X, (int)args.MouseCursor.Y, args.PaperRect, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                this._uiController.SelectSlotWithWindowType((int)args.MouseCursor.X, (int)args.MouseCursor.Y, args.PaperRect, CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -2060,13 +2060,13 @@ namespace QUADAVAN.View.Windows
                 // The movement deltas are truncated to integers, and the drag is applied to the
                 // slot currently selected in the preview.
                 this._uiController.DragSelectedSlotWithWindowType(
-                    CS_PREVIEWOBJTYPE.CS_PREVIEWOBJTYPE_BACKGROUND,
+                    CS_PREVIEWOBJTYPE.FILL,
                     this.UserImageSelect.ImagePreview.SelectedSlotID,
                     rect,
                     draggingValue,
                     (int)args.MoveX,
                     (int)args.MoveY,
-                    CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                    CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -2100,16 +2100,16 @@ namespace QUADAVAN.View.Windows
             try
             {
                 // Start
-                this._uiController.SetLayoutMargin(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_CHANGETYPE_START, (int)this._dataModel.LayoutSetting.MarginCurrentLeft);
+                this._uiController.SetLayoutMargin(CS_LAYOUT_CHANGETYPE.MARGIN_LEFT, (int)this._dataModel.LayoutSetting.MarginCurrentLeft);
 
                 // Top
-                this._uiController.SetLayoutMargin(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_CHANGETYPE_TOP, (int)this._dataModel.LayoutSetting.MarginCurrentTop);
+                this._uiController.SetLayoutMargin(CS_LAYOUT_CHANGETYPE.MARGIN_TOP, (int)this._dataModel.LayoutSetting.MarginCurrentTop);
 
                 // End
-                this._uiController.SetLayoutMargin(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_CHANGETYPE_END, (int)this._dataModel.LayoutSetting.MarginCurrentRight);
+                this._uiController.SetLayoutMargin(CS_LAYOUT_CHANGETYPE.MARGIN_RIGHT, (int)this._dataModel.LayoutSetting.MarginCurrentRight);
 
                 // BOTTOM
-                this._uiController.SetLayoutMargin(CS_LAYOUT_CHANGETYPE.CS_LAYOUT_CHANGETYPE_BOTTOM, (int)this._dataModel.LayoutSetting.MarginCurrentBottom);
+                this._uiController.SetLayoutMargin(CS_LAYOUT_CHANGETYPE.MARGIN_BOTTOM, (int)this._dataModel.LayoutSetting.MarginCurrentBottom);
             }
             catch (Exception)
             {
@@ -2179,7 +2179,7 @@ namespace QUADAVAN.View.Windows
 
             try
             {
-                this._uiController.SetColorInfoWithWindowType(this._dataModel.ColorSetting, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                this._uiController.SetColorInfoWithWindowType(this._dataModel.ColorSetting, CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -2329,7 +2329,7 @@ namespace QUADAVAN.View.Windows
                 // four explicitly empty cases at the end, leave both variables null.
                 switch (windowType)
                 {
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_CUSTOMQUALITYWINDOW:
+                    case CS_WINDOWTYPE.CUSTOMQUALITY:
                         viewModel = new CustomQualityWindowViewModel(
                             this._dataModel,
                             this._uiController,
@@ -2337,7 +2337,7 @@ namespace QUADAVAN.View.Windows
                         subWinObj = new CustomQualityWindow();
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_EXSETTINGWINDOW:
+                    case CS_WINDOWTYPE.EXSETTINGS:
                         viewModel = new ExSettingWindowViewModel(
                             this._dataModel,
                             this._uiController,
@@ -2345,7 +2345,7 @@ namespace QUADAVAN.View.Windows
                         subWinObj = new ExSettingWindow();
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_FAVORITEDETAILDLG:
+                    case CS_WINDOWTYPE.FAVORITES:
                         viewModel = new SettingDialogWindowViewModel(
                             this._dataModel,
                             this._uiController,
@@ -2357,7 +2357,7 @@ namespace QUADAVAN.View.Windows
                         ((FavoriteWindow)subWinObj).SetSettingDataToDataGrid(GridInfoDict);
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_PRINTOPTIONWINDOW:
+                    case CS_WINDOWTYPE.PRINTOPTION:
                         viewModel = new PrintOptionWindowViewModel(
                             this._dataModel,
                             this._uiController,
@@ -2365,7 +2365,7 @@ namespace QUADAVAN.View.Windows
                         subWinObj = new PrintOptionWindow();
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINTWINDOW:
+                    case CS_WINDOWTYPE.SAMPLEPRINT:
                         // A wait cursor is shown while the sample-print view model is built. It is
                         // reset just before the dialog is shown.
                         this.Cursor = Cursors.Wait;
@@ -2376,7 +2376,7 @@ namespace QUADAVAN.View.Windows
                         subWinObj = new SamplePrintWindow();
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_TEXTSETTINGWINDOW:
+                    case CS_WINDOWTYPE.TEXTSETTINGS:
                         viewModel = new TextSettingWindowViewModel(
                             this._dataModel,
                             this._uiController,
@@ -2400,7 +2400,7 @@ namespace QUADAVAN.View.Windows
                         subWin.SelectTab(type);
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_TRIMMINGWINDOW:
+                    case CS_WINDOWTYPE.TRIMMING:
                         // The previous preview image is cleared before the trimming view model is
                         // created.
                         this._dataModel.TrimmingWindowSettings.PreviewImage = null;
@@ -2411,7 +2411,7 @@ namespace QUADAVAN.View.Windows
                         subWinObj = new TrimmingWindow();
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_CUSTOMPAPERSIZEWINDOW:
+                    case CS_WINDOWTYPE.CUSTOMPAPERSIZE:
                         // The custom paper size view model also receives this window and its own
                         // settings object from the data model.
                         viewModel = new CustomPaperSizeWindowViewModel(
@@ -2423,7 +2423,7 @@ namespace QUADAVAN.View.Windows
                         subWinObj = new CustomPaperSizeWindow();
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_PRINTINFO:
+                    case CS_WINDOWTYPE.PRINTHISTORY:
                         subWinObj = new PrintHistoryWindow();
                         viewModel = new PrintHistoryWindowViewModel(
                             this._dataModel,
@@ -2433,7 +2433,7 @@ namespace QUADAVAN.View.Windows
                             this._dataModel.PrintHistoryData);
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_ROLLPAPEROPTIONWINDOW:
+                    case CS_WINDOWTYPE.ROLLPAPEROPTION:
                         subWinObj = new RollPaperOptionSettingWindow();
                         viewModel = new RollPaperOptionSettingWindowViewModel(
                             this._dataModel,
@@ -2444,10 +2444,10 @@ namespace QUADAVAN.View.Windows
 
                     // These window types have no dialog here, so both objects stay null and the
                     // method returns below.
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_UNKNOWABLE:
+                    case CS_WINDOWTYPE.NONE:
                         break;
 
-                    case CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW:
+                    case CS_WINDOWTYPE.MAIN:
                         break;
 
                     case CS_WINDOWTYPE.CS_WINDOWTYPE_PRINTDIALOG:
@@ -2530,7 +2530,7 @@ namespace QUADAVAN.View.Windows
         private void OpenExSettingWindow()
         {
             // Opened from the Other Settings menu command.
-            this.OpenSubWindow(CS_WINDOWTYPE.CS_WINDOWTYPE_EXSETTINGWINDOW);
+            this.OpenSubWindow(CS_WINDOWTYPE.EXSETTINGS);
         }
 
         /// <summary>
@@ -2540,7 +2540,7 @@ namespace QUADAVAN.View.Windows
         {
             // Opens the same trimming dialog as the Ctrl+T shortcut, but without the enabled
             // check.
-            this.OpenSubWindow(CS_WINDOWTYPE.CS_WINDOWTYPE_TRIMMINGWINDOW);
+            this.OpenSubWindow(CS_WINDOWTYPE.TRIMMING);
         }
 
         /// <summary>
@@ -2551,7 +2551,7 @@ namespace QUADAVAN.View.Windows
         private void PrintOptionButton_Click(object sender, RoutedEventArgs e)
         {
             // Opens the print option dialog through the same gated path as the other sub-dialogs.
-            this.OpenSubWindow(CS_WINDOWTYPE.CS_WINDOWTYPE_PRINTOPTIONWINDOW);
+            this.OpenSubWindow(CS_WINDOWTYPE.PRINTOPTION);
         }
 
         #endregion Open sub-windows
@@ -2905,7 +2905,7 @@ namespace QUADAVAN.View.Windows
                 // after the animation callback instead of inside it.
                 System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_THUMBNAILAREA, CS_UIAREASTATE.CS_UIAREASTATE_OPENED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.THUMBNAIL, CS_UIAREASTATE.OPEN, CS_WINDOWTYPE.MAIN);
                 }));
                 this.IsBottomPanelAnimationPlaying = false;
             });
@@ -2953,7 +2953,7 @@ namespace QUADAVAN.View.Windows
                 // The closed state is reported through the dispatcher, as in the open path.
                 System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_THUMBNAILAREA, CS_UIAREASTATE.CS_UIAREASTATE_CLOSED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.THUMBNAIL, CS_UIAREASTATE.CLOSE, CS_WINDOWTYPE.MAIN);
                 }));
                 this.IsBottomPanelAnimationPlaying = false;
             });
@@ -3057,7 +3057,7 @@ namespace QUADAVAN.View.Windows
                             // has finished.
                             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                             {
-                                this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANEAREASUB, CS_UIAREASTATE.CS_UIAREASTATE_OPENED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                                this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE, CS_UIAREASTATE.OPEN, CS_WINDOWTYPE.MAIN);
                             }));
                             this.IsRightPanelAnimationPlaying = false;
                         };
@@ -3072,7 +3072,7 @@ namespace QUADAVAN.View.Windows
 
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                         {
-                            this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANEAREASUB, CS_UIAREASTATE.CS_UIAREASTATE_OPENED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                            this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE, CS_UIAREASTATE.OPEN, CS_WINDOWTYPE.MAIN);
                         }));
 
                         // If the width stage is skipped, the open state is reported right after
@@ -3105,7 +3105,7 @@ namespace QUADAVAN.View.Windows
 
                     Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                     {
-                        this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANEAREASUB, CS_UIAREASTATE.CS_UIAREASTATE_OPENED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                        this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE, CS_UIAREASTATE.OPEN, CS_WINDOWTYPE.MAIN);
                     }));
                     this.IsRightPanelAnimationPlaying = false;
                 };
@@ -3179,7 +3179,7 @@ namespace QUADAVAN.View.Windows
                                 // only if no open has intervened.
                                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                 {
-                                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANEAREASUB, CS_UIAREASTATE.CS_UIAREASTATE_CLOSED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE, CS_UIAREASTATE.CLOSE, CS_WINDOWTYPE.MAIN);
                                 }));
                                 this.IsRightPanelAnimationPlaying = false;
                             });
@@ -3191,7 +3191,7 @@ namespace QUADAVAN.View.Windows
                         {
                             // If the favorite stage is not needed, the closed state is reported
                             // right after the width shrinks.
-                            this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANEAREASUB, CS_UIAREASTATE.CS_UIAREASTATE_CLOSED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                            this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE, CS_UIAREASTATE.CLOSE, CS_WINDOWTYPE.MAIN);
                         }));
                         this.IsRightPanelAnimationPlaying = false;
                     }
@@ -3221,7 +3221,7 @@ namespace QUADAVAN.View.Windows
                 // sees the same message order as with animation.
                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANEAREASUB, CS_UIAREASTATE.CS_UIAREASTATE_CLOSED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE, CS_UIAREASTATE.CLOSE, CS_WINDOWTYPE.MAIN);
                 }));
                 // Cleared right after being set, because there is nothing left to wait for on this
                 // path.
@@ -3286,7 +3286,7 @@ namespace QUADAVAN.View.Windows
 
                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_LEFTPANEAREAMAIN, CS_UIAREASTATE.CS_UIAREASTATE_OPENED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.LEFTPANE, CS_UIAREASTATE.OPEN, CS_WINDOWTYPE.MAIN);
                 }));
                 this.IsLeftPanelAnimationPlaying = false;
             };
@@ -3337,7 +3337,7 @@ namespace QUADAVAN.View.Windows
                     // if no open has unchecked the expander meanwhile.
                     Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                     {
-                        this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_LEFTPANEAREAMAIN, CS_UIAREASTATE.CS_UIAREASTATE_CLOSED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                        this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.LEFTPANE, CS_UIAREASTATE.CLOSE, CS_WINDOWTYPE.MAIN);
                     }));
 
                     this.IsLeftPanelAnimationPlaying = false;
@@ -3364,7 +3364,7 @@ namespace QUADAVAN.View.Windows
                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     // Reported through the dispatcher, as in the animated path.
-                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_LEFTPANEAREAMAIN, CS_UIAREASTATE.CS_UIAREASTATE_CLOSED, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                    this._uiController.SetAreaStateWithWindowType(CS_UIAREAKEY.LEFTPANE, CS_UIAREASTATE.CLOSE, CS_WINDOWTYPE.MAIN);
                 }));
                 this.IsLeftPanelAnimationPlaying = false;
             }
@@ -3543,7 +3543,7 @@ namespace QUADAVAN.View.Windows
             {
                 // Restores the default print order. Any controller exception is ignored, and the
                 // command is still marked handled.
-                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.CS_SORTPRINTORDER_DEFAULT);
+                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.DEFULT);
             }
             catch (Exception)
             {
@@ -3574,7 +3574,7 @@ namespace QUADAVAN.View.Windows
             try
             {
                 // Sorts the print order by date.
-                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.CS_SORTPRINTORDER_DATE);
+                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.DATE);
             }
             catch (Exception)
             {
@@ -3605,7 +3605,7 @@ namespace QUADAVAN.View.Windows
             try
             {
                 // Sorts the print order by name.
-                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.CS_SORTPRINTORDER_NAME);
+                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.NAME);
             }
             catch (Exception)
             {
@@ -3636,7 +3636,7 @@ namespace QUADAVAN.View.Windows
             try
             {
                 // Sorts the print order by orientation.
-                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.CS_SORTPRINTORDER_ORIENTATION);
+                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.ORIENTATION);
             }
             catch (Exception)
             {
@@ -3667,7 +3667,7 @@ namespace QUADAVAN.View.Windows
             try
             {
                 // Inverts the current print order.
-                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.CS_SORTPRINTORDER_INVERT);
+                this._uiController.SortPrintOrder(CS_SORTPRINTORDER.REVERSE);
             }
             catch (Exception)
             {
@@ -3940,7 +3940,7 @@ namespace QUADAVAN.View.Windows
             {
                 // Reports the right panel's rendered width, truncated to an integer, once the drag
                 // ends. Intermediate widths during the drag are not sent.
-                this._uiController.SetAreaSpanWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANEAREASUB, (int)this.RightPanel.ActualWidth, CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                this._uiController.SetAreaSpanWithWindowType(CS_UIAREAKEY.RIGHTPANE, (int)this.RightPanel.ActualWidth, CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -4059,7 +4059,7 @@ namespace QUADAVAN.View.Windows
             {
                 if (this._uiController != null)
                 {
-                    this._uiController.UpdateSystemDisplayProfileSettingWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_MAINWINDOW);
+                    this._uiController.UpdateSystemDisplayProfileSettingWithWindowType(CS_WINDOWTYPE.MAIN);
                 }
 
                 // Only timer ticks pass a sender, so only they need stopping. The direct path

@@ -98,7 +98,7 @@ namespace QUADAVAN.View.Windows
         /// </returns>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.EXSETTINGWINDOW;
+            return CS_WINDOWTYPE.EXSETTINGS;
         }
 
 
@@ -113,14 +113,14 @@ namespace QUADAVAN.View.Windows
             if (UIController == null)
                 return;
 
-            var appid = CS_APPID.INDETERMINATE;
+            var appid = CS_APPID.OTHER;
 
             var button = sender as Button;
             if (button != null)
             {
                 switch (button.Name)
                 {
-                    case "ButtonRefDPP": appid = CS_APPID.DP;   break;
+                    case "ButtonRefDPP": appid = CS_APPID.DPP;   break;
                     case "ButtonRefPSCS": appid = CS_APPID.PSCS; break;
                     case "ButtonRefPSE": appid = CS_APPID.PSE; break;
                     case "ButtonRefPSLR": appid = CS_APPID.PSLR; break;
@@ -170,8 +170,8 @@ namespace QUADAVAN.View.Windows
             if (UIController == null)
                 return;
 
-            var matchingType = CS_DISPLAYMATCHINGTYPE.DISABLED;
-            var appid = CS_APPID.INDETERMINATE;
+            var matchingType = CS_DISPLAYMATCHINGTYPE.UNKNOWN;
+            var appid = CS_APPID.OTHER;
 
             var combobox = sender as ComboBox;
             if (combobox != null && combobox.SelectedValue == null)
@@ -189,7 +189,7 @@ namespace QUADAVAN.View.Windows
 
             switch (combobox.Name)
             {
-                case "ComboBoxDPP": appid = CS_APPID.DP; break;
+                case "ComboBoxDPP": appid = CS_APPID.DPP; break;
                 case "ComboBoxPSCS": appid = CS_APPID.PSCS; break;
                 case "ComboBoxPSE": appid = CS_APPID.PSE; break;
                 case "ComboBoxPSLR": appid = CS_APPID.PSLR; break;
@@ -255,7 +255,7 @@ namespace QUADAVAN.View.Windows
         /// <param name="e">イベントデータ</param>
         protected void OnButtonOKClick(object sender, RoutedEventArgs e)
         {
-            if (_locale != CS_LOCALE.INDETEMINATE)
+            if (_locale != CS_LOCALE.UNKNOWN)
             {
                 MUI.MUIManager.GetManager().SetLocale(_locale);
             }

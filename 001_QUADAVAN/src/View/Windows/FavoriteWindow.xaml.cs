@@ -52,13 +52,13 @@ namespace QUADAVAN.View.Windows
             // ディクショナリの内容を List のアイテムに移し変える
             var nDict = new Dictionary<CS_FAVORITEDETAILDLG_TEXTTYPE, string>(dict);
             // お気に入り名前を取得後
-            String setting = nDict[CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_FAVORITENAME];
+            String setting = nDict[CS_FAVORITEDETAILDLG_TEXTTYPE.FAVORITENAME];
             this.labelFavoriteName.Text = setting;
 
             // The name is removed from the copy, not from the caller's dictionary, so the caller
             // keeps its entry and the name is not repeated as a list row. Rows appear in the
             // copy's enumeration order.
-            nDict.Remove(CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_FAVORITENAME);
+            nDict.Remove(CS_FAVORITEDETAILDLG_TEXTTYPE.FAVORITENAME);
             foreach (var pair in nDict)
             {
                 items.Add(new KeyValuePair<string, string>(GetStringByTextType(pair.Key), pair.Value));
@@ -79,19 +79,19 @@ namespace QUADAVAN.View.Windows
 
             switch (textType)
             {
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_BRIGHTNESS:        str = "BRIGHTNESS";         break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_COLORBALANCE:      str = "COLOR_BALANCE";      break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_COLORREMOVAL:      str = "WHITE_AREA";         break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_COLORSETTING:      str = "COLORMODE";          break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_CONTRAST:          str = "CONTRAST";           break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_MEDIATYPE:         str = "MEDIATYPE";          break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_MONOCHROME:        str = "GRAYSCALE";          break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_PAPERSIZE:         str = "PAPERSIZE";          break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_PAPERSOURCE:       str = "PAPERSOURCE";        break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_PRINTERNAME:       str = "PRINTER";            break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_PRINTERPROFILE:    str = "PRINTER_PROFILE";    break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_QUALITY:           str = "PRINT_QUALITY";      break;
-                case CS_FAVORITEDETAILDLG_TEXTTYPE.CS_FAVORITEDETAILDLG_TEXTTYPE_COLORMATCHING:     str = "COLOR_MATCHING";     break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.BRIGHTNESS:        str = "BRIGHTNESS";         break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.COLORBALANCE:      str = "COLOR_BALANCE";      break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.COLORCAST:      str = "WHITE_AREA";         break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.COLORMODE:      str = "COLORMODE";          break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.CONTRAST:          str = "CONTRAST";           break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.MEDIA:         str = "MEDIATYPE";          break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.MONOCHROME:        str = "GRAYSCALE";          break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.PAPERSIZE:         str = "PAPERSIZE";          break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.PAPERSOURCE:       str = "PAPERSOURCE";        break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.PRINTER:       str = "PRINTER";            break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.PROFILENAME:    str = "PRINTER_PROFILE";    break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.QUALITY:           str = "PRINT_QUALITY";      break;
+                case CS_FAVORITEDETAILDLG_TEXTTYPE.RENDERINTENT:     str = "COLOR_MATCHING";     break;
 
                 default:
                     throw new ArgumentException();

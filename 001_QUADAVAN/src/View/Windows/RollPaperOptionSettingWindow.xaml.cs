@@ -30,7 +30,7 @@ namespace QUADAVAN.View.Windows
         /// </summary>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOW_ROLLPAPEROPTION;
+            return CS_WINDOWTYPE.ROLLPAPEROPTION;
         }
 
         /// <summary>

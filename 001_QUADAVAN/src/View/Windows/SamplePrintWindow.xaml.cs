@@ -141,7 +141,7 @@ namespace QUADAVAN.View.Windows
 
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT;
+            return CS_WINDOWTYPE.SAMPLEPRINT;
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace QUADAVAN.View.Windows
 
             try
             {
-                UIController.SetCorrectionSettingWithWindowType(newCorrectionValue, CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                UIController.SetCorrectionSettingWithWindowType(newCorrectionValue, CS_WINDOWTYPE.SAMPLEPRINT);
             }
             catch (Exception)
             { }
@@ -269,7 +269,7 @@ namespace QUADAVAN.View.Windows
             }
             try
             {
-                UIController.CorrectionInfoToDefaultWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                UIController.CorrectionInfoToDefaultWithWindowType(CS_WINDOWTYPE.SAMPLEPRINT);
             }
             catch (Exception)
             { }
@@ -287,7 +287,7 @@ namespace QUADAVAN.View.Windows
             }
             try
             {
-                UIController.PrintStartWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT, this);
+                UIController.PrintStartWithWindowType(CS_WINDOWTYPE.SAMPLEPRINT, this);
             }
             catch (Exception)
             { }
@@ -478,7 +478,7 @@ namespace QUADAVAN.View.Windows
                         try
                         {
                             UIController.SetPaperSizeWithWindowType(context.CurrentPaperSize.GetID(),context.CurrentPaperSize.GetName(),
-                                                                    CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                                                                    CS_WINDOWTYPE.SAMPLEPRINT);
                         }
                         catch (Exception)
                         { }
@@ -580,7 +580,7 @@ namespace QUADAVAN.View.Windows
 
             if (UIController != null)
             {
-                UIController.UpdatePreviewImageWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                UIController.UpdatePreviewImageWithWindowType(CS_WINDOWTYPE.SAMPLEPRINT);
             }
 
             ProcessingMessage.Visibility = Visibility.Collapsed;
@@ -625,8 +625,8 @@ namespace QUADAVAN.View.Windows
 
             IsRightPanelClosed = false;
 
-            UIController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANELAREA,
-                CS_UIAREASTATE.CS_UIAREASTATE_SHOW, CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+            UIController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE,
+                CS_UIAREASTATE.OPEN, CS_WINDOWTYPE.SAMPLEPRINT);
         }
 
         /// <summary>
@@ -650,8 +650,8 @@ namespace QUADAVAN.View.Windows
             }
             IsRightPanelClosed = true;
 
-            UIController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANELAREA,
-                CS_UIAREASTATE.CS_UIAREASTATE_HIDE, CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+            UIController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE,
+                CS_UIAREASTATE.CLOSE, CS_WINDOWTYPE.SAMPLEPRINT);
         }
 
         private void DoAnimation(DependencyProperty dp, double from, double to)
@@ -691,8 +691,8 @@ namespace QUADAVAN.View.Windows
                 return;
             try
             {
-                UIController.SetAreaSpanWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANELAREA, (int)this.RightPaneColumn.ActualWidth, 
-                                                       CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                UIController.SetAreaSpanWithWindowType(CS_UIAREAKEY.RIGHTPANE, (int)this.RightPaneColumn.ActualWidth, 
+                                                       CS_WINDOWTYPE.SAMPLEPRINT);
             }
             catch (Exception)
             { }

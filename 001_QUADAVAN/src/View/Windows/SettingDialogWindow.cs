@@ -249,7 +249,7 @@ namespace QUADAVAN.View.Windows
         internal virtual void InitWindow()
         {
             //ウィンドウタイプの判定
-            if (WindowType() == CS_WINDOWTYPE.CS_WINDOWTYPE_CREATEMAIN)
+            if (WindowType() == CS_WINDOWTYPE.MAIN)
             {
                 // The CS_WINDOWTYPE_CREATEMAIN type never sends an open notice.
                 return;
@@ -281,7 +281,7 @@ namespace QUADAVAN.View.Windows
         {
             // Base default that a derived dialog overrides; the same value is used for
             // registration, the open and close notices and the rectangle reports.
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_UNKNOWN;
+            return CS_WINDOWTYPE.NONE;
         }
 
         #region ボタンのイベントハンドラ
@@ -303,7 +303,7 @@ namespace QUADAVAN.View.Windows
             // ダイアログ表示終了と戻りコードをARへ通知
             try
             {
-                UIController.CloseSubWindowWithType(WindowType(), CS_WINDOWRETURNCODE.CS_WINRESULT_OK);
+                UIController.CloseSubWindowWithType(WindowType(), CS_WINDOWRETURNCODE.OK);
 
             }
             catch (Exception exception)
@@ -335,7 +335,7 @@ namespace QUADAVAN.View.Windows
             {
                 // Reports CANCEL explicitly; the Closed handler sends the same code for closes
                 // that did not come through a button.
-                UIController.CloseSubWindowWithType(WindowType(), CS_WINDOWRETURNCODE.CS_WINRESULT_CANCEL);
+                UIController.CloseSubWindowWithType(WindowType(), CS_WINDOWRETURNCODE.CANCEL);
 
             }
             catch (Exception exception)
@@ -429,7 +429,7 @@ namespace QUADAVAN.View.Windows
                 {
                     // 最大化或いは通常サイズを判定
                     CS_WINDOWSTATE windowState = WindowState == System.Windows.WindowState.Maximized
-                        ? CS_WINDOWSTATE.CS_WINDOWSTATE_MAXIMIZED : CS_WINDOWSTATE.CS_WINDOWSTATE_NOMAL;
+                        ? CS_WINDOWSTATE.MAXIMIZED : CS_WINDOWSTATE.NORMAL;
 
                     // ウィンドウ寸法位置情報をセットする
                     Rect rect = new Rect(Left, Top, ActualWidth, ActualHeight);
@@ -468,7 +468,7 @@ namespace QUADAVAN.View.Windows
                 // ダイアログ表示終了と戻りコードをARへ通知
                 try
                 {
-                    UIController.CloseSubWindowWithType(WindowType(), CS_WINDOWRETURNCODE.CS_WINRESULT_CANCEL);
+                    UIController.CloseSubWindowWithType(WindowType(), CS_WINDOWRETURNCODE.CANCEL);
                 }
                 catch (Exception exception)
                 {

@@ -53,7 +53,7 @@ namespace QUADAVAN.View.Windows
         protected override CS_WINDOWTYPE WindowType()
         {
             // The same window type is passed as the source when the preview is requested.
-            return CS_WINDOWTYPE.CS_WINDOW_TEXTSETTING;
+            return CS_WINDOWTYPE.TEXTSETTINGS;
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
@@ -67,19 +67,19 @@ namespace QUADAVAN.View.Windows
             switch (this._openingTab)
             {
                 case TabHeader.Header:
-                    tab = CS_TEXTSETTINGSTYPE.CS_TEXTSETTING_HEADER;
+                    tab = CS_TEXTSETTINGSTYPE.HEADER;
                     break;
                 case TabHeader.Footer:
-                    tab = CS_TEXTSETTINGSTYPE.CS_TEXTSETTING_FOOTER;
+                    tab = CS_TEXTSETTINGSTYPE.FOOTER;
                     break;
                 case TabHeader.PageNumber:
-                    tab = CS_TEXTSETTINGSTYPE.CS_TEXTSETTING_PAGENUMBER;
+                    tab = CS_TEXTSETTINGSTYPE.PAGE;
                     break;
                 case TabHeader.Copyright:
-                    tab = CS_TEXTSETTINGSTYPE.CS_TEXTSETTING_COPYRIGHT;
+                    tab = CS_TEXTSETTINGSTYPE.COPYRIGHT;
                     break;
                 case TabHeader.PhotoInfo:
-                    tab = CS_TEXTSETTINGSTYPE.CS_TEXTSETTING_PHOTOINFO;
+                    tab = CS_TEXTSETTINGSTYPE.INFORMATION;
                     break;
             }
             // An exception from the controller is swallowed, so the dialog still finishes loading.
@@ -96,7 +96,7 @@ namespace QUADAVAN.View.Windows
         {
             // Asks the controller for a preview of this dialog's settings, naming the text-setting
             // window and the main window as the two window types involved.
-            UIController.PreviewDialogSettings(CS_WINDOWTYPE.CS_WINDOW_TEXTSETTING, CS_WINDOWTYPE.CS_WINDOW_MAIN);
+            UIController.PreviewDialogSettings(CS_WINDOWTYPE.TEXTSETTINGS, CS_WINDOWTYPE.MAIN);
         }
     }
 }

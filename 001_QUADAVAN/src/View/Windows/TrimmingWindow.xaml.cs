@@ -139,7 +139,7 @@ namespace QUADAVAN.View.Windows
         /// <returns></returns>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_TRIMMING;
+            return CS_WINDOWTYPE.TRIMMING;
         }
 
         private void TrimImage_TrimDoubleClick(object sender, RoutedEventArgs e)
@@ -331,7 +331,7 @@ namespace QUADAVAN.View.Windows
             if (UIController != null)
             {
                 // プレビュー画像へ枠としての画像を追加する
-                UIController.UpdatePreviewImageWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_TRIMMING);
+                UIController.UpdatePreviewImageWithWindowType(CS_WINDOWTYPE.TRIMMING);
             }
         }
 

@@ -28,7 +28,7 @@ namespace QUADAVAN.View.Windows
         /// <returns>ユーザ定義用紙サイズウィンドウ</returns>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_CUSTOMPAPERSIZE;
+            return CS_WINDOWTYPE.CUSTOMPAPERSIZE;
         }
 
         #endregion

@@ -58,7 +58,7 @@ namespace QUADAVAN.View.Windows
         /// <returns>印刷履歴ウィンドウ</returns>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_PRINTHISTORY;
+            return CS_WINDOWTYPE.PRINTHISTORY;
         }
 
         #endregion

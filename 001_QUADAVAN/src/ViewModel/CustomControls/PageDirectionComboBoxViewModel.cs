@@ -128,7 +128,7 @@ namespace QUADAVAN.ViewModel.CustomControls {
                 // dropped, so the caller never sees it.
                 UIController.SetPageDirectionWithWindowType(PreviewAreaContext.CurrentPageNumber,
                     (item as PageDirectionComboBoxItemViewModel).PageDirection,
-                    CS_WINDOWTYPE.GENERICLAYOUT);
+                    CS_WINDOWTYPE.MAIN);
 
             }
             catch (Exception) {

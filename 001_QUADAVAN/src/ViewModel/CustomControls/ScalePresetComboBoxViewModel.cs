@@ -70,7 +70,7 @@ namespace QUADAVAN.ViewModel.CustomControls
                 ScalePresetComboBoxItemViewModel currentItem = item as ScalePresetComboBoxItemViewModel;
                 // Errors from the controller are discarded, so a failed zoom leaves the combo box
                 // showing the new item anyway.
-                this.UIController.SetPreviewZoomPresetWithWindowType(currentItem.ZoomPreset, CS_WINDOWTYPE.WINDOWTYPE_MAIN);
+                this.UIController.SetPreviewZoomPresetWithWindowType(currentItem.ZoomPreset, CS_WINDOWTYPE.MAIN);
             }
             catch (System.Exception) { }
         }

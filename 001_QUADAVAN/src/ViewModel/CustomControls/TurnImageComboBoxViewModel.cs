@@ -109,7 +109,7 @@ namespace QUADAVAN.ViewModel.CustomControls
                 // Rotate image.
                 UIController.RotateImageAtSlotIDWithWindowType(this.PreviewAreaContext.SelectedSlotID,
                                                                (item as TurnImageComboBoxItemViewModel).Rotate,
-                                                               CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN);
+                                                               CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {

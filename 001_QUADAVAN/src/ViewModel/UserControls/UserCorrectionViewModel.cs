@@ -130,7 +130,7 @@ namespace QUADAVAN.ViewModel.UserControls
             get
             {
                 // The tone section is hidden only in the sample print monitor correction window.
-                if (_samplePrintWindowType == CS_WINDOWTYPE.SUBWINDOW_SAMPLEPRINT_MONITORCORRECT)
+                if (_samplePrintWindowType == CS_WINDOWTYPE.SAMPLEPRINT)
                 {
                     return false;
                 }
@@ -145,7 +145,7 @@ namespace QUADAVAN.ViewModel.UserControls
         {
             get
             {
-                if (_samplePrintWindowType == CS_WINDOWTYPE.SUBWINDOW_SAMPLEPRINT_MONITORCORRECT)
+                if (_samplePrintWindowType == CS_WINDOWTYPE.SAMPLEPRINT)
                 {
                     return false;
                 }
@@ -162,7 +162,7 @@ namespace QUADAVAN.ViewModel.UserControls
                 // Shown only outside sample print mode and only for monochrome photos;
                 // IsMonochromePhoto changes re-raise this property through
                 // MainPrintSetting_PropertyChanged.
-                if (_samplePrintWindowType == CS_WINDOWTYPE.SUBWINDOW_SAMPLEPRINT_MONITORCORRECT)
+                if (_samplePrintWindowType == CS_WINDOWTYPE.SAMPLEPRINT)
                 {
                     return false;
                 }
@@ -388,7 +388,7 @@ namespace QUADAVAN.ViewModel.UserControls
 
             // A sample print panel uses the monitor correction window type; any other panel uses
             // the user correction type.
-            _samplePrintWindowType = samplePrint ? CS_WINDOWTYPE.SUBWINDOW_SAMPLEPRINT_MONITORCORRECT : CS_WINDOWTYPE.SUBWINDOW_USERCORRECT;
+            _samplePrintWindowType = samplePrint ? CS_WINDOWTYPE.SAMPLEPRINT : CS_WINDOWTYPE.MAIN;
             string folder = "pack://application:,,,/QUADAVAN;component/Resources/Cursors/";
 
             // The cursors are loaded from pack URIs inside the application assembly, and a view

@@ -136,7 +136,7 @@ namespace QUADAVAN.ViewModel.UserControls
                 {
                     _editFavoriteCommand = new RelayCommand((param) =>
                     {
-                        _windowOpener.OpenSubWindow(CS_WINDOWTYPE.CS_WINDOWTYPE_MAINFAVORITESETTING, null);
+                        _windowOpener.OpenSubWindow(CS_WINDOWTYPE.FAVORITES, null);
                     });
                 }
                 return _editFavoriteCommand;

@@ -88,7 +88,7 @@ namespace QUADAVAN.ViewModel.UserControls
             {
                 // Any exception from opening the dialog is caught and dropped, so the caller gets
                 // no error.
-                _windowOpener.OpenSubWindow( CS_WINDOWTYPE.PAPERSIZE, null );
+                _windowOpener.OpenSubWindow( CS_WINDOWTYPE.CUSTOMPAPERSIZE, null );
             }
             catch( Exception ) { }
         }
@@ -138,7 +138,7 @@ namespace QUADAVAN.ViewModel.UserControls
             try
             {
                 // Uses the same lock check and silent catch as the paper size dialog.
-                _windowOpener.OpenSubWindow( CS_WINDOWTYPE.ROLL_PAPER_OPTION, null );
+                _windowOpener.OpenSubWindow( CS_WINDOWTYPE.ROLLPAPEROPTION, null );
             }
             catch( Exception ) { }
         }

@@ -195,13 +195,13 @@ namespace QUADAVAN.ViewModel.UserControls
             // The direction is chosen from the paper orientation ID: when the ID is 1 the request
             // is CS_PAGEDIRECTION_PORTRAI, otherwise CS_PAGEDIRECTION_LANDSCA. The ID is read
             // outside the try, so a failure in that read reaches the caller.
-            CS_PAGEDIRECTION newDirection = (LayoutSetting.CurrentPaperOrientation.GetID() == 1) ? CS_PAGEDIRECTION.CS_PAGEDIRECTION_PORTRAI : CS_PAGEDIRECTION.CS_PAGEDIRECTION_LANDSCA;
+            CS_PAGEDIRECTION newDirection = (LayoutSetting.CurrentPaperOrientation.GetID() == 1) ? CS_PAGEDIRECTION.PORTRAIT : CS_PAGEDIRECTION.LANDSCAPE;
             try
             {
                 // Applies only to the page currently shown in the main window's preview area. Any
                 // exception from the controller is caught and dropped, so the command returns
                 // normally whatever the outcome.
-                UIController.SetPageDirectionWithWindowType(MainWindowSetting.MainWindowPreviewAreaContext.CurrentPageNumber, newDirection, CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN);
+                UIController.SetPageDirectionWithWindowType(MainWindowSetting.MainWindowPreviewAreaContext.CurrentPageNumber, newDirection, CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -224,10 +224,10 @@ namespace QUADAVAN.ViewModel.UserControls
         {
             // The reverse of ExecutePortrait: ID 1 yields CS_PAGEDIRECTION_LANDSCA, and any other
             // ID yields CS_PAGEDIRECTION_PORTRAI, again for the current page.
-            CS_PAGEDIRECTION newDirection = (LayoutSetting.CurrentPaperOrientation.GetID() == 1) ? CS_PAGEDIRECTION.CS_PAGEDIRECTION_LANDSCA : CS_PAGEDIRECTION.CS_PAGEDIRECTION_PORTRAI;
+            CS_PAGEDIRECTION newDirection = (LayoutSetting.CurrentPaperOrientation.GetID() == 1) ? CS_PAGEDIRECTION.LANDSCAPE : CS_PAGEDIRECTION.PORTRAIT;
             try
             {
-                UIController.SetPageDirectionWithWindowType(MainWindowSetting.MainWindowPreviewAreaContext.CurrentPageNumber, newDirection, CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN);
+                UIController.SetPageDirectionWithWindowType(MainWindowSetting.MainWindowPreviewAreaContext.CurrentPageNumber, newDirection, CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -252,7 +252,7 @@ namespace QUADAVAN.ViewModel.UserControls
             {
                 // Acts on the slot currently selected in the main window preview; exceptions are
                 // discarded as in the other commands.
-                UIController.ChangePhotoInfoPosAtSlotIDWithWindowType(MainWindowSetting.MainWindowPreviewAreaContext.SelectedSlotID, CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN);
+                UIController.ChangePhotoInfoPosAtSlotIDWithWindowType(MainWindowSetting.MainWindowPreviewAreaContext.SelectedSlotID, CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -277,7 +277,7 @@ namespace QUADAVAN.ViewModel.UserControls
             {
                 // Passing false asks the controller to step the preview scale down; ExecuteZoomIn
                 // passes true to step it up.
-                UIController.ChangePreviewScaleWithWindowType(false, CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN);
+                UIController.ChangePreviewScaleWithWindowType(false, CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -300,7 +300,7 @@ namespace QUADAVAN.ViewModel.UserControls
         {
             try
             {
-                UIController.ChangePreviewScaleWithWindowType(true, CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN);
+                UIController.ChangePreviewScaleWithWindowType(true, CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -325,7 +325,7 @@ namespace QUADAVAN.ViewModel.UserControls
             {
                 // Unlike zoom in and zoom out, this passes no direction; the controller chooses
                 // the scale.
-                UIController.FitPreviewScaleWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN);
+                UIController.FitPreviewScaleWithWindowType(CS_WINDOWTYPE.MAIN);
             }
             catch (Exception)
             {
@@ -365,15 +365,15 @@ namespace QUADAVAN.ViewModel.UserControls
 
             // Both item sets are built here, one for each layout orientation, and given to the
             // picker, which also receives LayoutSetting.
-            _pageDirectionComboBoxViewModel.LayoutLandscapeItems = CreatePageDirecitonItems(CS_LAYOUT_ORIENTATION.CS_LAYOUT_ORIENTATION_LANDSCAPE);
-            _pageDirectionComboBoxViewModel.LayoutPortraitItems = CreatePageDirecitonItems(CS_LAYOUT_ORIENTATION.CS_LAYOUT_ORIENTATION_PORTRAIT);
+            _pageDirectionComboBoxViewModel.LayoutLandscapeItems = CreatePageDirecitonItems(CS_LAYOUT_ORIENTATION.LANDSCAPE);
+            _pageDirectionComboBoxViewModel.LayoutPortraitItems = CreatePageDirecitonItems(CS_LAYOUT_ORIENTATION.PORTRAIT);
 
             // PreviewType ComboBox
             ObservableCollection<ToolBarComboBoxItemViewModel> items = new ObservableCollection<ToolBarComboBoxItemViewModel>();
             // The order of adding sets the picker's order: the paper (print area) item first and
             // the roll paper item second. The type also selects the icon name, Paper or Roll.
-            items.Add(CreatePreviewTypeComboBoxItem(UIState.PreviewTypePrintArea, CS_PREVIEW_TYPE.CS_PREVIEW_TYPE_PAPER, _stringManager.GetString("IDS_TOOLTIP_TOOLS_PREVIEW_PRINT")));
-            items.Add(CreatePreviewTypeComboBoxItem(UIState.PreviewTypeRollPaper, CS_PREVIEW_TYPE.CS_PREVIEW_TYPE_ROLL, _stringManager.GetString("IDS_TOOLTIP_TOOLS_PREVIEW_ROLLPAPER")));
+            items.Add(CreatePreviewTypeComboBoxItem(UIState.PreviewTypePrintArea, CS_PREVIEW_TYPE.PRINTAREALAYOUT, _stringManager.GetString("IDS_TOOLTIP_TOOLS_PREVIEW_PRINT")));
+            items.Add(CreatePreviewTypeComboBoxItem(UIState.PreviewTypeRollPaper, CS_PREVIEW_TYPE.ROLLPAPERPREVIEW, _stringManager.GetString("IDS_TOOLTIP_TOOLS_PREVIEW_ROLLPAPER")));
             _previewTypeComboBoxViewModel = new PreviewTypeComboBoxViewModel(UIController, DataModel.MainWindowSetting.MainWindowPreviewAreaContext, items);
 
             // Subscribes to changes in the preview area context. Dispose removes this handler;
@@ -412,7 +412,7 @@ namespace QUADAVAN.ViewModel.UserControls
             TurnImageComboBoxItemViewModel leftViewModel = null;
             try
             {
-                rightViewModel = new TurnImageComboBoxItemViewModel(UIState.ImageRotateRight, CS_ROTATE_TYPE.CS_ROTATE_TYPE_RIGHT);
+                rightViewModel = new TurnImageComboBoxItemViewModel(UIState.ImageRotateRight, CS_ROTATE_TYPE.ROTATE_90);
                 rightViewModel.ToolTip = _stringManager.GetString("IDS_TOOLTIP_TOOLS_ROTATE_RIGHT");
                 rightViewModel.Icon = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/QUADAVAN;component/Resources/Images/MainWindow/ToolBar/Icon/tool_turnR_Normal.png"));
                 rightViewModel.MouseOverIcon = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/QUADAVAN;component/Resources/Images/MainWindow/ToolBar/Icon/tool_turnR_Hilite.png"));
@@ -421,7 +421,7 @@ namespace QUADAVAN.ViewModel.UserControls
                 rightViewModel.DisableIcon = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/QUADAVAN;component/Resources/Images/MainWindow/ToolBar/Icon/tool_turnR_Dimmed.png"));
                 items.Add(rightViewModel);
 
-                leftViewModel = new TurnImageComboBoxItemViewModel(UIState.ImageRotateLeft, CS_ROTATE_TYPE.CS_ROTATE_TYPE_LEFT);
+                leftViewModel = new TurnImageComboBoxItemViewModel(UIState.ImageRotateLeft, CS_ROTATE_TYPE.ROTATE_270);
                 leftViewModel.ToolTip = _stringManager.GetString("IDS_TOOLTIP_TOOLS_ROTATE_LEFT");
                 leftViewModel.Icon = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/QUADAVAN;component/Resources/Images/MainWindow/ToolBar/Icon/tool_turnL_Normal.png"));
                 leftViewModel.MouseOverIcon = new System.Windows.Media.Imaging.BitmapImage(new Uri(@"pack://application:,,,/QUADAVAN;component/Resources/Images/MainWindow/ToolBar/Icon/tool_turnL_Hilite.png"));
@@ -494,7 +494,7 @@ namespace QUADAVAN.ViewModel.UserControls
             ObservableCollection<ToolBarComboBoxItemViewModel> items = new ObservableCollection<ToolBarComboBoxItemViewModel>();
             PageDirectionComboBoxItemViewModel portraitLayoutViewModel = null;
             PageDirectionComboBoxItemViewModel landscapeLayoutViewModel = null;
-            bool isLandscape = (orientation == CS_LAYOUT_ORIENTATION.CS_LAYOUT_ORIENTATION_LANDSCAPE) ? true : false;
+            bool isLandscape = (orientation == CS_LAYOUT_ORIENTATION.LANDSCAPE) ? true : false;
 
             string layout1ImageHeader = isLandscape ? "pageLand" : "pagePor";
             string layout2ImageHeader = isLandscape ? "pagePor2" : "pageLand2";
@@ -505,13 +505,13 @@ namespace QUADAVAN.ViewModel.UserControls
             try
             {
                 portraitLayoutViewModel = CreatePageDirectionComboBoxItem(isLandscape ? UIState.ImagePreviewLandscape : UIState.ImagePreviewPortrait,
-                                                                                isLandscape ? CS_PAGEDIRECTION.CS_PAGEDIRECTION_PORTRAI : CS_PAGEDIRECTION.CS_PAGEDIRECTION_LANDSCA,
+                                                                                isLandscape ? CS_PAGEDIRECTION.PORTRAIT : CS_PAGEDIRECTION.LANDSCAPE,
                                                                                 layout1ImageHeader,
                                                                                 _stringManager.GetString(layout1ToolTip));
                 items.Add(portraitLayoutViewModel);
 
                 landscapeLayoutViewModel = CreatePageDirectionComboBoxItem(isLandscape ? UIState.ImagePreviewPortrait : UIState.ImagePreviewLandscape,
-                                                                                isLandscape ? CS_PAGEDIRECTION.CS_PAGEDIRECTION_LANDSCA : CS_PAGEDIRECTION.CS_PAGEDIRECTION_PORTRAI,
+                                                                                isLandscape ? CS_PAGEDIRECTION.LANDSCAPE : CS_PAGEDIRECTION.PORTRAIT,
                                                                                 layout2ImageHeader,
                                                                                 _stringManager.GetString(layout2ToolTip));
                 items.Add(landscapeLayoutViewModel);
@@ -556,7 +556,7 @@ namespace QUADAVAN.ViewModel.UserControls
 
             string filePathTemplate = @"pack://application:,,,/QUADAVAN;component/Resources/Images/MainWindow/ToolBar/Icon/tool_{0}_{1}.png";
             // Any type other than CS_PREVIEW_TYPE_PAPER uses the Roll icons.
-            string fileNameHeader = (type == CS_PREVIEW_TYPE.CS_PREVIEW_TYPE_PAPER) ? "Paper" : "Roll";
+            string fileNameHeader = (type == CS_PREVIEW_TYPE.PRINTAREALAYOUT) ? "Paper" : "Roll";
 
             try
             {

@@ -91,7 +91,7 @@ namespace QUADAVAN.ViewModel.Windows
                     Application.Current.Dispatcher.BeginInvoke(
                        new Action(() =>
                        {
-                           UIController.SetBarPosition(value, CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN);
+                           UIController.SetBarPosition(value, CS_WINDOWTYPE.MAIN);
 							IsLayoutChanging = false;
 						}),
                        System.Windows.Threading.DispatcherPriority.Render);
@@ -137,7 +137,7 @@ namespace QUADAVAN.ViewModel.Windows
                         {
                             // Opens the print settings sub window with no argument. No can-execute
                             // delegate is given, so this command is not gated by UIState.
-                            _windowOpener.OpenSubWindow(CS_WINDOWTYPE.CS_WINDOWTYPE_PRINTSETTING, null);
+                            _windowOpener.OpenSubWindow(CS_WINDOWTYPE.PRINTOPTION, null);
                         }
                     );
                 }

@@ -363,7 +363,7 @@ namespace QUADAVAN.ViewModel.Windows {
 
                     // The new favourite takes the possibly edited name, the history entry's file
                     // name and date, and the history entry's original Name as its last argument.
-                    var printHistoryItem = new PrintHistory(CS_PRINTHISTORY_RESULT.PRINT_OK, logName, CurrentPrintHistoryItem.FileName, CurrentPrintHistoryItem.Date, logForDisplay, CurrentPrintHistoryItem.Name);
+                    var printHistoryItem = new PrintHistory(CS_PRINTHISTORY_RESULT.PRINTHISTORY_RESULT_NOMAL, logName, CurrentPrintHistoryItem.FileName, CurrentPrintHistoryItem.Date, logForDisplay, CurrentPrintHistoryItem.Name);
 
                     FavoriteItems.Add(printHistoryItem);
 

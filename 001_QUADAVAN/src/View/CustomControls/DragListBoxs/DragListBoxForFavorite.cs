@@ -386,7 +386,7 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
                 // FOLD rows are selected at once but never armed for dragging; _dragItem is not
                 // set here, so the following mouse up takes its early return and changes nothing
                 // more.
-                if(dragItemViewModel.Favorite.GetSettingDataType() == CS_FAVORITEDATATYPE.FOLD)
+                if(dragItemViewModel.Favorite.GetSettingDataType() == CS_FAVORITEDATATYPE.DEFAULT)
                 {
                     // 選択状態にするが、どんな状態でもドラッグを準備はしないのでreturn
                     if(SelectedItem != dragItemViewModel)

@@ -25,11 +25,11 @@ namespace QUADAVAN.View.Interactions.Converters {
             var returnVal = new Nullable<bool>(false);
             switch (((string)parameter)) {
                 case "COLORBALANCE":
-                    returnVal = new Nullable<bool>(correctionType == CS_SAMPLEPRINT_CORRECTIONTYPE.CS_SAMPLEPRINT_CORRECTIONTYPE_COLORBALANCE);
+                    returnVal = new Nullable<bool>(correctionType == CS_SAMPLEPRINT_CORRECTIONTYPE.COLORBALANCE);
                     break;
 
                 case "CONTRAST":
-                    returnVal = new Nullable<bool>(correctionType == CS_SAMPLEPRINT_CORRECTIONTYPE.CS_SAMPLEPRINT_CORRECTIONTYPE_CONTRAST);
+                    returnVal = new Nullable<bool>(correctionType == CS_SAMPLEPRINT_CORRECTIONTYPE.CONTRAST);
                     break;
 
                 default:
@@ -43,17 +43,17 @@ namespace QUADAVAN.View.Interactions.Converters {
             // Checked (boolean?) ⇒ CorrectionType  (Backward)
             var isChecked = (Boolean)value;
             // An unknown parameter falls through to the default and yields COLORBALANCE.
-            var returnVal = CS_SAMPLEPRINT_CORRECTIONTYPE.CS_SAMPLEPRINT_CORRECTIONTYPE_COLORBALANCE;
+            var returnVal = CS_SAMPLEPRINT_CORRECTIONTYPE.COLORBALANCE;
             switch (((string)parameter)) {
                 case "COLORBALANCE":
                     // An unchecked button maps to the other type. For example, parameter
                     // COLORBALANCE with false gives CONTRAST, and CONTRAST with false gives
                     // COLORBALANCE.
-                    returnVal = isChecked == true ? CS_SAMPLEPRINT_CORRECTIONTYPE.CS_SAMPLEPRINT_CORRECTIONTYPE_COLORBALANCE : CS_SAMPLEPRINT_CORRECTIONTYPE.CS_SAMPLEPRINT_CORRECTIONTYPE_CONTRAST;
+                    returnVal = isChecked == true ? CS_SAMPLEPRINT_CORRECTIONTYPE.COLORBALANCE : CS_SAMPLEPRINT_CORRECTIONTYPE.CONTRAST;
                     break;
 
                 case "CONTRAST":
-                    returnVal = isChecked == true ? CS_SAMPLEPRINT_CORRECTIONTYPE.CS_SAMPLEPRINT_CORRECTIONTYPE_CONTRAST : CS_SAMPLEPRINT_CORRECTIONTYPE.CS_SAMPLEPRINT_CORRECTIONTYPE_COLORBALANCE;
+                    returnVal = isChecked == true ? CS_SAMPLEPRINT_CORRECTIONTYPE.CONTRAST : CS_SAMPLEPRINT_CORRECTIONTYPE.COLORBALANCE;
                     break;
 
                 default:

@@ -26,7 +26,7 @@ namespace QUADAVAN.View.Interactions.Converters
 
             UIStateWrapper state = value as UIStateWrapper;
 
-            if (state.State == CS_UISTATE.CS_UISTATE_UPLOAD_DRIVE)
+            if (state.State == CS_UISTATE.DISABLE)
                 return false;
 
             return true;

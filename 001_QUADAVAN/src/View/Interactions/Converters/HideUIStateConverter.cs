@@ -23,7 +23,7 @@ namespace QUADAVAN.View.Interactions.Converters {
             // UIStateWrapper; a null value fails when State is read.
             var model = (UIStateWrapper)value;
             CS_UISTATE state = model.State;
-            if (state == CS_UISTATE.CTRLPANEL_OFF) {
+            if (state == CS_UISTATE.HIDE) {
                 return false;
             }
 

@@ -8,18 +8,18 @@ using System.Windows.Data;
 
 namespace QUADAVAN.View.Interactions.Converters
 {
-	[ValueConversion(typeof(QUADAVAN.Model.CS_LAYOUT_TYPE), typeof(object))]
+	[ValueConversion(typeof(CS_LAYOUT_TYPE), typeof(object))]
 	class LayoutTypeTrimConverter : IValueConverter
 	{
 		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
 			bool isTrim = false;
 			// Unboxing throws if the bound value is null or is not this enum.
-			QUADAVAN.Model.CS_LAYOUT_TYPE layout = (QUADAVAN.Model.CS_LAYOUT_TYPE)value;
+			CS_LAYOUT_TYPE layout = (CS_LAYOUT_TYPE)value;
 
 			switch (layout)
 			{
-				case QUADAVAN.Model.CS_LAYOUT_TYPE.Trim:
+				case CS_LAYOUT_TYPE.Trim:
 					isTrim = true;
 					break;
 			}
@@ -29,7 +29,7 @@ namespace QUADAVAN.View.Interactions.Converters
 				case "TrimGrip":
 					return isTrim;
 				case "TrimMoveGuide":
-					return layout == QUADAVAN.Model.CS_LAYOUT_TYPE.TrimMoveGuide;
+					return layout == CS_LAYOUT_TYPE.TrimMoveGuide;
 				default:
 					break;
 			}

@@ -63,28 +63,28 @@ namespace QUADAVAN.View.Interactions.Converters
 					case "Margin":
 						// Margin shows for roll paper under auto layout, or always under fixed
 						// layout.
-						if (((layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_AUTO) && isRoll) 
-							|| (layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_FIXED))
+						if (((layoutType == CS_LAYOUT_TYPE.TYPE_1in1_EDGE) && isRoll) 
+							|| (layoutType == CS_LAYOUT_TYPE.TYPE_FIXED))
 						{
 							visibility = Visibility.Visible;
 						}
 						break;
 					case "ImageSize":
-						if ((layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_AUTO) && isRoll)
+						if ((layoutType == CS_LAYOUT_TYPE.TYPE_1in1_EDGE) && isRoll)
 						{
 							visibility = Visibility.Visible;
 						}
 						break;
 					case "Orientation":
-						if ((layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_AUTO)
-							|| (layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_CENTER)
-							|| (layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_FIXED))
+						if ((layoutType == CS_LAYOUT_TYPE.TYPE_1in1_EDGE)
+							|| (layoutType == CS_LAYOUT_TYPE.TYPE_NOEDGE)
+							|| (layoutType == CS_LAYOUT_TYPE.TYPE_FIXED))
 						{
 							visibility = Visibility.Visible;
 						}
 						break;
 					case "PageGrid":							// Fixed以外の状況において座標表示がないことによる対応
-						if (layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_FIXED)
+						if (layoutType == CS_LAYOUT_TYPE.TYPE_FIXED)
 						{
 							visibility = Visibility.Visible;
 						}
@@ -92,8 +92,8 @@ namespace QUADAVAN.View.Interactions.Converters
 					case "RollPaperAlignment":
 						// RollPaperAlignment is the exact complement of Margin: for example, auto
 						// layout on cut sheet (isRoll false) hides Margin and shows this.
-						if (!(((layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_AUTO) && isRoll)
-							|| (layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_FIXED)))
+						if (!(((layoutType == CS_LAYOUT_TYPE.TYPE_1in1_EDGE) && isRoll)
+							|| (layoutType == CS_LAYOUT_TYPE.TYPE_FIXED)))
 						{
 							visibility = Visibility.Visible;
 						}
@@ -101,7 +101,7 @@ namespace QUADAVAN.View.Interactions.Converters
 					case "ImagePosition":
 						// ImagePosition is the cut-sheet counterpart of ImageSize under auto
 						// layout.
-						if ((layoutType == CS_LAYOUT_TYPE.CS_LAYOUT_TYPE_AUTO)
+						if ((layoutType == CS_LAYOUT_TYPE.TYPE_1in1_EDGE)
 							&& !isRoll)
 						{
 							visibility = Visibility.Visible;

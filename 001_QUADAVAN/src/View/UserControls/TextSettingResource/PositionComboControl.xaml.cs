@@ -49,21 +49,21 @@ namespace QUADAVAN.View.UserControls.TextSettingResource
             // item's index is row times three plus column; for example, the right-middle item is
             // index 5. FindResource throws if a key is missing, and the cast requires each
             // resource to be a BitmapSource.
-            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignLeftTopImage"), CS_ALSTYLE.CS_ALSTY_LEFUP, manager.GetString("IDS_COPYRIGHT_LEFTTOP")));
-            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignCenterTopImage"), CS_ALSTYLE.CS_ALSTY_CNTUP, manager.GetString("IDS_COPYRIGHT_HCENTERTOP")));
-            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignRightTopImage"), CS_ALSTYLE.CS_ALSTY_RGTUP, manager.GetString("IDS_COPYRIGHT_RIGHTTOP")));
+            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignLeftTopImage"), CS_ALSTYLE.LEFT | CS_ALSTYLE.TOP, manager.GetString("IDS_COPYRIGHT_LEFTTOP")));
+            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignCenterTopImage"), CS_ALSTYLE.HCENTER | CS_ALSTYLE.TOP, manager.GetString("IDS_COPYRIGHT_HCENTERTOP")));
+            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignRightTopImage"), CS_ALSTYLE.RIGHT | CS_ALSTYLE.TOP, manager.GetString("IDS_COPYRIGHT_RIGHTTOP")));
 
 
             // The middle row uses combined values such as CS_ALSTY_LEFDN_LEFUP rather than a value
             // of its own.
-            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignLeftCenterImage"), CS_ALSTYLE.CS_ALSTY_LEFDN_LEFUP, manager.GetString("IDS_COPYRIGHT_LEFTVCENTER")));
-            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignCenterCenterImage"), CS_ALSTYLE.CS_ALSTY_CNTDN_CNTUP, manager.GetString("IDS_COPYRIGHT_CENTER")));
-            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignRightCenterImage"), CS_ALSTYLE.CS_ALSTY_RGTDN_RGTUP, manager.GetString("IDS_COPYRIGHT_RIGHTVCENTER")));
+            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignLeftCenterImage"), CS_ALSTYLE.LEFT | CS_ALSTYLE.VCENTER, manager.GetString("IDS_COPYRIGHT_LEFTVCENTER")));
+            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignCenterCenterImage"), CS_ALSTYLE.HCENTER | CS_ALSTYLE.VCENTER, manager.GetString("IDS_COPYRIGHT_CENTER")));
+            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignRightCenterImage"), CS_ALSTYLE.RIGHT | CS_ALSTYLE.VCENTER, manager.GetString("IDS_COPYRIGHT_RIGHTVCENTER")));
 
 
-            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignLeftBottomImage"), CS_ALSTYLE.CS_ALSTY_LEFDN, manager.GetString("IDS_COPYRIGHT_LEFTBOTTOM")));
-            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignCenterBottomImage"), CS_ALSTYLE.CS_ALSTY_CNTDN, manager.GetString("IDS_COPYRIGHT_HCENTERBOTTOM")));
-            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignRightBottomImage"), CS_ALSTYLE.CS_ALSTY_RGTDN, manager.GetString("IDS_COPYRIGHT_RIGHTBOTTOM")));
+            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignLeftBottomImage"), CS_ALSTYLE.LEFT | CS_ALSTYLE.BOTTOM, manager.GetString("IDS_COPYRIGHT_LEFTBOTTOM")));
+            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignCenterBottomImage"), CS_ALSTYLE.HCENTER | CS_ALSTYLE.BOTTOM, manager.GetString("IDS_COPYRIGHT_HCENTERBOTTOM")));
+            itemSource.Add(new ComboBoxIconItem((BitmapSource)FindResource("CopyrightAlignRightBottomImage"), CS_ALSTYLE.RIGHT | CS_ALSTYLE.BOTTOM, manager.GetString("IDS_COPYRIGHT_RIGHTBOTTOM")));
 
             ComboBoxPosition.ItemsSource = itemSource;
         }

@@ -36,25 +36,25 @@ namespace QUADAVAN.View.UserControls.TextSettingResource
 
             // Title is the fallback for any selected index that matches none of the five tab
             // cases.
-            CS_TEXTSETTINGSTYPE type = CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGSTYPE_TITLE;
+            CS_TEXTSETTINGSTYPE type = CS_TEXTSETTINGSTYPE.UNKNOWN;
 
             TabHeader tabInt = (TabHeader)(parent as TabControl).SelectedIndex;
             switch (tabInt)
             {
                 case TabHeader.Header:
-                    type = CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGSTYPE_PRE;
+                    type = CS_TEXTSETTINGSTYPE.HEADER;
                     break;
                 case TabHeader.Footer:
-                    type = CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGSTYPE_SUF;
+                    type = CS_TEXTSETTINGSTYPE.FOOTER;
                     break;
                 case TabHeader.PageNumber:
-                    type = CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGSTYPE_FR;
+                    type = CS_TEXTSETTINGSTYPE.PAGE;
                     break;
                 case TabHeader.Copyright:
-                    type = CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGSTYPE_CR;
+                    type = CS_TEXTSETTINGSTYPE.COPYRIGHT;
                     break;
                 case TabHeader.PhotoInfo:
-                    type = CS_TEXTSETTINGSTYPE.CS_TEXTSETTINGSTYPE_CS;
+                    type = CS_TEXTSETTINGSTYPE.INFORMATION;
                     break;
             }
             return type;

@@ -180,9 +180,9 @@ namespace QUADAVAN.ViewModel.CustomControls.DragListBoxs
 				CS_FAVORITEDATATYPE dataType = _favorite.GetSettingDataType();
 				// Only these three data types count as registered; any other type keeps the apply
 				// button collapsed even when the item is selected.
-				return dataType == CS_FAVORITEDATATYPE.CS_FAVORITEDATATYPE_EMPTY_SLOT ||
-					   dataType == CS_FAVORITEDATATYPE.CS_FAVORITEDATATYPE_NORMAL ||
-					   dataType == CS_FAVORITEDATATYPE.CS_FAVORITEDATATYPE_COLORADJUST;
+				return dataType == CS_FAVORITEDATATYPE.UNKNOWN ||
+					   dataType == CS_FAVORITEDATATYPE.NORMAL ||
+					   dataType == CS_FAVORITEDATATYPE.OTHER;
 			}
 		}
 
