@@ -25,6 +25,7 @@ using Microsoft.Win32;
 
 using System.Reflection;
 using System.Collections;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
 using QUADAVAN.Model;
 using QUADAVAN.Model.ListItem;
@@ -3828,7 +3829,7 @@ namespace QUADAVAN.CallbackReceivers
                 // #584 残メモリの確認
                 foreach (WinCustomPaperSizeItem item in listData)
                 {
-                    if (item.GetWidth() != 0 && item.GetHeight() != 0)
+                    if (item.Width != 0 && item.Height != 0)
                     {
                         // #584 残メモリの確認
                         CustomPaperSizeInformation info = null;
@@ -3838,12 +3839,12 @@ namespace QUADAVAN.CallbackReceivers
                         {
                             info = new CustomPaperSizeInformation();
 
-                            info.CustomPaperName = item.GetCustomPaperName();
-                            info.Width = item.GetWidth();
-                            info.Height = item.GetHeight();
+                            info.CustomPaperName = item.Name;
+                            info.Width = item.Width;
+                            info.Height = item.Height;
                             // FileName holds the formatted size label from
                             // GetDisplayPaperSizeString, not a path.
-                            info.FileName = GetDisplayPaperSizeString(item.GetWidth(), item.GetHeight());
+                            info.FileName = GetDisplayPaperSizeString(item.Width, item.Height);
                             list.Add(info);
                         }
                         // #584 残メモリの確認

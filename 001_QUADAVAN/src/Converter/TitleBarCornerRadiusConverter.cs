@@ -4,7 +4,7 @@
  */
 using System;
 using System.Windows.Data;
-using QUADAVAN.Util;
+using QUADAVAN.Utility;
 
 namespace QUADAVAN.Converter
 {
@@ -18,7 +18,7 @@ namespace QUADAVAN.Converter
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            if (OSVersionUtility.isWindows8)
+            if (OSVersionUtility.IsWindows8)
             {
                 return RADIUS_WIN8;
             }

@@ -3,7 +3,7 @@
  * running OS.
  */
 using System.Windows;
-using QUADAVAN.Util;
+using QUADAVAN.Utility;
 
 namespace QUADAVAN.Dialogs
 {

@@ -209,10 +209,10 @@ namespace QUADAVAN.Model
 					// paper name and the display name.
 					item = new WinCustomPaperSizeItem();
 					item.SetID(256);
-					item.SetCustomPaperName(d.CustomPaperName);
-					item.SetWidth(d.Width);
-					item.SetHeight(d.Height);
-					item.SetName(d.CustomPaperName);
+					item.Name = d.CustomPaperName;
+					item.Width = d.Width;
+					item.Height = d.Height;
+					item.Name = d.CustomPaperName;
 
 					targetList.Add(item);
 				}

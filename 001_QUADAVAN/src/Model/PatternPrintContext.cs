@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.Model

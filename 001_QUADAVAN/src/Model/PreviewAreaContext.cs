@@ -9,6 +9,7 @@
 using System;
 using System.Windows;
 using System.Windows.Media;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.Model

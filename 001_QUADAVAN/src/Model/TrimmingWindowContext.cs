@@ -8,6 +8,7 @@
  */
 using System.Windows;
 using System.Windows.Media;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.Model

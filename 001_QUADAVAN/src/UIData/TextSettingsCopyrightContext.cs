@@ -6,13 +6,14 @@ namespace QUADAVAN.Model
     {
         private ObservableCollection<object> _PositionItemsSource;
         private UIStateWrapper _TransparencyUIState;
-        private int _Transparency;
+        private TransparencyContext _Transparency;
 
         public TextSettingsCopyrightContext()
         {
             // The state wrapper is created in the constructor, so a binding to TransparencyUIState
             // has an object from the start rather than null.
             TransparencyUIState = new UIStateWrapper(CS_UISTATE.NORMAL);
+            Transparency = new TransparencyContext();
         }
 
         public ObservableCollection<object> PositionItemsSource
@@ -27,12 +28,11 @@ namespace QUADAVAN.Model
             set { _TransparencyUIState = value; RaisePropertyChanged("TransparencyUIState"); }
         }
 
-        public int Transparency
+        public TransparencyContext Transparency
         {
             get { return _Transparency; }
             set
             {
-                // No range check is made; any integer is stored and announced.
                 _Transparency = value;
                 RaisePropertyChanged("Transparency");
             }

@@ -78,14 +78,14 @@ namespace QUADAVAN.Utility
         {
             // The large path uses the large area, large ratio and large fixed-ratio area, but the
             // same rotation as the small path.
-            Int32Rect rectRollPaper = rollpaperIconInfo.GetLargeRollPaperArea();
+            Int32Rect rectRollPaper = (Int32Rect)rollpaperIconInfo.GetLargeRollPaperArea();
 
             // A new bitmap is created on every call, so each returned icon is its own object and
             // separate calls never share it.
             RenderTargetBitmap rollPaperImage = CreateRollPaperAreaIconResource(rectRollPaper, _largeIconSize);
 
             Int32Rect cutPaperFixedArea;
-            cutPaperFixedArea = rollpaperIconInfo.GetLargeFixedRatioArea();
+            cutPaperFixedArea = (Int32Rect)rollpaperIconInfo.GetLargeFixedRatioArea();
 
             // The cut-paper image is scaled, rotated, cropped to the fixed-ratio area and drawn
             // onto the same bitmap that holds the roll paper.
@@ -109,12 +109,12 @@ namespace QUADAVAN.Utility
         {
             // Same steps as the large icon, but on a 24x24 canvas with the small area and small
             // ratio.
-            Int32Rect rectSmallRollPaper = rollpaperIconInfo.GetSmallRollPaperArea();
+            Int32Rect rectSmallRollPaper = (Int32Rect)rollpaperIconInfo.GetSmallRollPaperArea();
 
             RenderTargetBitmap rollPaperImage = CreateRollPaperAreaIconResource(rectSmallRollPaper, _smallIconSize);
 
             Int32Rect cutPaperFixedArea;
-            cutPaperFixedArea = rollpaperIconInfo.GetSmallFixedRatioArea();
+            cutPaperFixedArea = (Int32Rect)rollpaperIconInfo.GetSmallFixedRatioArea();
 
             BitmapSource iconImage = createIcon(
                 CutPaperIconImage,

@@ -9,6 +9,7 @@ using System.Windows;
 using System.Windows.Controls;
 using QUADAVAN.ViewModel;
 using QUADAVAN.ViewModel.UserControls;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.View.UserControls

@@ -1156,11 +1156,9 @@ namespace QUADAVAN.View.Windows
                 switch (e.PropertyName)
                 {
                     case "CurrentPaperSize":
-                        // Paper size changes send both the ID and the display name of the selected
-                        // size.
+                        // Paper size changes send the ID of the selected size.
                         this._uiController.SetPaperSizeWithWindowType(
                             this._dataModel.MainPrintSetting.CurrentPaperSize.GetID(),
-                        this._dataModel.MainPrintSetting.CurrentPaperSize.GetName(),
                         CS_WINDOWTYPE.MAIN);
                         break;
 
@@ -2591,12 +2589,12 @@ namespace QUADAVAN.View.Windows
         {
             // Get caption/message from resource strings.
             var title = this._stringManager.GetString("IDS_ADDTOLAYOUTTEMPLATE_LAYOUT_TEMPLATE_ADD");
-            // Title, message and description come from the layout-template resource strings. They
-            // are passed to `OpenSimpleAddWindow` in that order.
+            // Title, message and description come from the layout-template resource strings, and
+            // go to `OpenSimpleAddWindow` as caption, description and message.
             var message = this._stringManager.GetString("IDS_MESSAGE_INFO_LAYOUTTE_NEEDNAME");
             var description = this._stringManager.GetString("IDS_ADDTOLAYOUTTEMPLATE_LAYOUT_TEMPLATE_NAME");
 
-            var newName = this.OpenSimpleAddWindow(title, message, description);
+            var newName = this.OpenSimpleAddWindow(title, description, message);
             // An empty name means the user cancelled, the AR lock was held, or the dialog failed.
             // In each of those cases nothing is saved.
             if (newName.Length != 0)
@@ -2626,7 +2624,7 @@ namespace QUADAVAN.View.Windows
             var message = this._stringManager.GetString("IDS_MESSAGE_INFO_MYSETTINGS_NEEDNAME");
             var description = this._stringManager.GetString("IDS_MYSETTINGS_FAVORITES_NAME");
 
-            var newName = this.OpenSimpleAddWindow(title, message, description);
+            var newName = this.OpenSimpleAddWindow(title, description, message);
             if (newName.Length != 0)
             {
                 try

@@ -57,7 +57,7 @@ namespace QUADAVAN.View.Windows
             {
                 var combobox = new ComboBox();
                 combobox.Style = style;
-                combobox.ItemsSource = ExSettings.ColorMatchingItemsSource;
+                combobox.ItemsSource = DataModel.ExSettings.ColorMatchingItemsSource;
 
                 var grid = new Grid();
                 grid.Children.Add(combobox);

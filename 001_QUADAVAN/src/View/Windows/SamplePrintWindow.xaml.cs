@@ -477,7 +477,7 @@ namespace QUADAVAN.View.Windows
                     {
                         try
                         {
-                            UIController.SetPaperSizeWithWindowType(context.CurrentPaperSize.GetID(),context.CurrentPaperSize.GetName(),
+                            UIController.SetPaperSizeWithWindowType(context.CurrentPaperSize.GetID(),
                                                                     CS_WINDOWTYPE.SAMPLEPRINT);
                         }
                         catch (Exception)

@@ -11,6 +11,7 @@ using System.Windows;
 using System.Windows.Controls;
 using QUADAVAN.Model;
 using System.Windows.Threading;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
 using System.Windows.Interop;
 using QUADAVAN.ViewModel.Windows;

@@ -14,6 +14,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.ComponentModel;
 using QUADAVAN.CustomTitle;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
 using QUADAVAN.View.Styles.CustomTitle;
 using QUADAVAN.ViewModel;

@@ -36,7 +36,7 @@ namespace QUADAVAN.ViewModel.CustomControls {
         private void OnLayoutSettingContextPropertyChanged(object sender, PropertyChangedEventArgs e) {
             if (e.PropertyName == "CurrentPaperOrientation") {
                 //印刷の向きが変わったので
-                bool isLandscape = LayoutSettingContext.CurrentPaperOrientation.GetID() == (int)PrintOrientation.Landscape;
+                bool isLandscape = LayoutSettingContext.CurrentPaperOrientation.GetID() == (int)CS_LAYOUT_ORIENTATION.LANDSCAPE;
                 this.Items = isLandscape ? this.LayoutLandscapeItems : this.LayoutPortraitItems;                           
             }
         }
@@ -85,8 +85,8 @@ namespace QUADAVAN.ViewModel.CustomControls {
             get {
                 // The box is shown only when both image preview states are Visible. If either one
                 // is hidden or collapsed, the whole combo box collapses.
-                if ((UIState.ImagePreviewLandscape.VisibilityType != VisibilityType.Visible) ||
-                    (UIState.ImagePreviewPortrait.VisibilityType != VisibilityType.Visible)) {
+                if ((UIState.ImagePreviewLandscape.VisibilityType != Visibility.Visible) ||
+                    (UIState.ImagePreviewPortrait.VisibilityType != Visibility.Visible)) {
                     return Visibility.Collapsed;
                 }
                 else {

@@ -34,7 +34,7 @@ namespace QUADAVAN.ViewModel.UserControls {
         /// 担当WF:傾き調整
         /// </summary>
         public UserPatternPrintPanelViewModel(QUADAVAN.Model.NWFUIDataContext dataModel, ARWinUIController uiController)
-			: base(dataModel, uiController) {
+			: base(dataModel, uiController, null) {
               this._userPatternPrintAreaPreviewViewModel = new UserPatternPrintAreaPreviewViewModel(dataModel, uiController);
               // Unlike the other two children, the correction view model also receives the
               // pattern-print CorrectionSetting and a true flag.

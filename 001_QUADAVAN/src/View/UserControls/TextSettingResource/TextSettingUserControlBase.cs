@@ -8,6 +8,7 @@ using System.Windows.Controls;
 
 using QUADAVAN.Model;
 using QUADAVAN.ViewModel.UserControls.TextSettingResource;
+using TabHeader = QUADAVAN.View.Windows.TextSettingWindow.TabHeader;
 
 namespace QUADAVAN.View.UserControls.TextSettingResource
 {
