@@ -3840,11 +3840,11 @@ namespace QUADAVAN.CallbackReceivers
                             info = new CustomPaperSizeInformation();
 
                             info.CustomPaperName = item.Name;
-                            info.Width = item.Width;
-                            info.Height = item.Height;
+                            info.Width = (uint)item.Width;
+                            info.Height = (uint)item.Height;
                             // FileName holds the formatted size label from
                             // GetDisplayPaperSizeString, not a path.
-                            info.FileName = GetDisplayPaperSizeString(item.Width, item.Height);
+                            info.FileName = GetDisplayPaperSizeString((uint)item.Width, (uint)item.Height);
                             list.Add(info);
                         }
                         // #584 残メモリの確認

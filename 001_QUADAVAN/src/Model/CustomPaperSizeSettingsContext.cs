@@ -210,8 +210,8 @@ namespace QUADAVAN.Model
 					item = new WinCustomPaperSizeItem();
 					item.SetID(256);
 					item.Name = d.CustomPaperName;
-					item.Width = d.Width;
-					item.Height = d.Height;
+					item.Width = (int)d.Width;
+					item.Height = (int)d.Height;
 					item.Name = d.CustomPaperName;
 
 					targetList.Add(item);
