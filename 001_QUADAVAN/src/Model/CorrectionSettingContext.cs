@@ -86,7 +86,7 @@ namespace QUADAVAN.Model
             this._grayToneCurvePoints  = new BRILEBEX.AnchorCollection().Default() as BRILEBEX.AnchorCollection;
 
             this._currentToneCurveChannel = new WinIDStringItem();
-            this._currentToneCurveChannel.SetID((int)CsToneCurveChannelID.RGB);
+            this._currentToneCurveChannel.SetID((int)CsToneCurveChannelID.CS_TONECURVECHANNELID_RGB);
             this._toneCurvePoints       = new BRILEBEX.AnchorCollection().Default() as BRILEBEX.AnchorCollection;
         }
 
@@ -381,19 +381,19 @@ namespace QUADAVAN.Model
         {
             switch (id)
             {
-                case CsToneCurveChannelID.RGB:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_RGB:
                     return this.RGBToneCurvePoints;
 
-                case CsToneCurveChannelID.Red:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_RED:
                     return this.RedToneCurvePoints;
 
-                case CsToneCurveChannelID.Green:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_GREEN:
                     return this.GreenToneCurvePoints;
 
-                case CsToneCurveChannelID.Blue:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_BLUE:
                     return this.BlueToneCurvePoints;
 
-                case CsToneCurveChannelID.Black:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_GRAY:
                     return this.GrayToneCurvePoints;
             }
             return null;
@@ -494,23 +494,23 @@ namespace QUADAVAN.Model
         {
             switch ((CsToneCurveChannelID)this.CurrentToneCurveChannel.GetID())
             {
-                case CsToneCurveChannelID.RGB:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_RGB:
                     this.RGBToneCurvePoints = this._toneCurvePoints.Clone() as AnchorCollection;
                     break;
 
-                case CsToneCurveChannelID.Red:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_RED:
                     this.RedToneCurvePoints = this._toneCurvePoints.Clone() as AnchorCollection;
                     break;
 
-                case CsToneCurveChannelID.Green:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_GREEN:
                     this.GreenToneCurvePoints = this._toneCurvePoints.Clone() as AnchorCollection;
                     break;
 
-                case CsToneCurveChannelID.Blue:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_BLUE:
                     this.BlueToneCurvePoints = this._toneCurvePoints.Clone() as AnchorCollection;
                     break;
 
-                case CsToneCurveChannelID.Black:
+                case CsToneCurveChannelID.CS_TONECURVECHANNELID_GRAY:
                     this.GrayToneCurvePoints = this._toneCurvePoints.Clone() as AnchorCollection;
                     break;
             }

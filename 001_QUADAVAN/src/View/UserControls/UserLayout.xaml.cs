@@ -265,8 +265,8 @@ namespace QUADAVAN.View.UserControls
             ObservableCollection<WinIDStringItem> centeringItems = new ObservableCollection<WinIDStringItem>();
             // The two roll-paper alignment captions come from ResourceStringManager rather than
             // _resourceManager.
-            centeringItems.Add(new WinIDStringItem(ResourceStringManager.GetStringManager().GetString("IDS_MAIN_LAYOUT_ROLLPAPERLAYOUT_CENTER"), (int)CS_LAYOUTTYPE_ALIGNMENT.CS_LAYOTTYPE_ALIGNMENT_CENTER));
-            centeringItems.Add(new WinIDStringItem(ResourceStringManager.GetStringManager().GetString("IDS_MAIN_LAYOUT_ROLLPAPERLAYOUT_LEFTTOP"), (int)CS_LAYOUTTYPE_ALIGNMENT.CS_LAYOTTPE_ALIGNMENT_TOP));
+            centeringItems.Add(new WinIDStringItem(ResourceStringManager.GetStringManager().GetString("IDS_MAIN_LAYOUT_ROLLPAPERLAYOUT_CENTER"), (int)CS_LAYOUTTYPE_ALIGNMENT.CS_LAYOUTTYPE_ALIGNMENT_CENTER));
+            centeringItems.Add(new WinIDStringItem(ResourceStringManager.GetStringManager().GetString("IDS_MAIN_LAYOUT_ROLLPAPERLAYOUT_LEFTTOP"), (int)CS_LAYOUTTYPE_ALIGNMENT.CS_LAYOUTTYPE_ALIGNMENT_TOP));
 
             //排紙方向初期化
             ObservableCollection<WinIDStringItem> layoutOrientation = new ObservableCollection<WinIDStringItem>();
