@@ -2,7 +2,8 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using QUADAVAN.UIData;
+using QUADAVAN.Model;
+using QUADAVAN.View.UserControls.TextSettingResource;
 using System.Windows.Data;
 using System.Windows.Controls.Primitives;
 using System.Drawing; 
@@ -60,8 +61,8 @@ namespace QUADAVAN.Dialogs.TextSettingResource.UserControls
             CS_FONTSTYLE val = 0;
             switch(btn.Name)
             {
-                case "ButtonBold": val = CS_FONTSTYLE.Bold; break;
-                case "ButtonItalic": val = CS_FONTSTYLE.Italic; break;
+                case "ButtonBold": val = CS_FONTSTYLE.BOLD; break;
+                case "ButtonItalic": val = CS_FONTSTYLE.ITALIC; break;
             }
 
             var isChecked = btn.IsChecked;
@@ -94,12 +95,12 @@ namespace QUADAVAN.Dialogs.TextSettingResource.UserControls
 
             switch (btn.Name)
             {
-                case "ToggleButtonLeft": val = CS_ALSTYLE.Left; break;
-                case "ToggleButtonCenter": val = CS_ALSTYLE.Center; break;
-                case "ToggleButtonRight": val = CS_ALSTYLE.Right; break;
+                case "ToggleButtonLeft": val = CS_ALSTYLE.LEFT; break;
+                case "ToggleButtonCenter": val = CS_ALSTYLE.HCENTER; break;
+                case "ToggleButtonRight": val = CS_ALSTYLE.RIGHT; break;
             }
 
-            if ((ctx.AlignStyle & (CS_ALSTYLE.Left | CS_ALSTYLE.Center | CS_ALSTYLE.Right)) != val)
+            if ((ctx.AlignStyle & (CS_ALSTYLE.LEFT | CS_ALSTYLE.HCENTER | CS_ALSTYLE.RIGHT)) != val)
             {
                 ctx.AlignStyle = val;
             }
