@@ -2,7 +2,6 @@ using System;
 using System.Windows.Data;
 using System.Globalization;
 
-using CNPSPCNT;
 
 namespace QUADAVAN.Converter
 {
@@ -19,19 +18,19 @@ namespace QUADAVAN.Converter
 			}
 
 			// Convert value to switch type
-			CS_ALSTYLE convertTarget = CS_ALSTYLE.ALSTYLE_NONE;
+			CS_ALSTYLE convertTarget = CS_ALSTYLE.UNKNOWN;
 			switch ((string)parameter)
 			{
 				case "Left":
-					convertTarget = CS_ALSTYLE.ALSTYLE_LEFT;
+					convertTarget = CS_ALSTYLE.LEFT;
 					break;
 
 				case "Right":
-					convertTarget = CS_ALSTYLE.ALSTYLE_RIGHT;
+					convertTarget = CS_ALSTYLE.RIGHT;
 					break;
 
 				case "Center":
-					convertTarget = CS_ALSTYLE.ALSTYLE_CENTER;
+					convertTarget = CS_ALSTYLE.HCENTER;
 					break;
 
 				default:

@@ -2,7 +2,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using QUADAVAN.Model.ListItem;
-using CNPSPAPP;
 
 namespace QUADAVAN.Model
 {
@@ -210,10 +209,10 @@ namespace QUADAVAN.Model
 					// paper name and the display name.
 					item = new WinCustomPaperSizeItem();
 					item.SetID(256);
-					item.SetCustomPaperName(d.CustomPaperName);
-					item.SetWidth(d.Width);
-					item.SetHeight(d.Height);
-					item.SetName(d.CustomPaperName);
+					item.Name = d.CustomPaperName;
+					item.Width = (int)d.Width;
+					item.Height = (int)d.Height;
+					item.Name = d.CustomPaperName;
 
 					targetList.Add(item);
 				}

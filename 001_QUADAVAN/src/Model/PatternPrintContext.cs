@@ -5,7 +5,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using CNPSPAPP;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.Model

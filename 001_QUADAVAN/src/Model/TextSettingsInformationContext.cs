@@ -6,12 +6,7 @@
  * items, and Dispose does the same before dropping the reference.
  */
 using System;
-using CNPSPLIB;
 using System.Collections.Specialized;
-using CNMLLIB;
-using QUADAVAN.Config;
-using Microsoft.Practices.Prism.Commands;
-using CNPSPAPP;
 using QUADAVAN.Model.ListItem;
 
 namespace QUADAVAN.Model
@@ -73,8 +68,8 @@ namespace QUADAVAN.Model
 		public TextSettingsInformationContext()
 		{
 			// Both UI states start as CS_UISTATE_DISABLE until something replaces or updates them.
-			this.RelateToOrientationUIState = new UIStateWrapper(CS_UISTATE.CS_UISTATE_DISABLE);
-			this.PhotoInfoFlagListUIState = new UIStateWrapper(CS_UISTATE.CS_UISTATE_DISABLE);
+			this.RelateToOrientationUIState = new UIStateWrapper(CS_UISTATE.DISABLE);
+			this.PhotoInfoFlagListUIState = new UIStateWrapper(CS_UISTATE.DISABLE);
 
 			_photoinfoCollectionChangedEventHandler = new NotifyCollectionChangedEventHandler(PhotoInfoFlagItems_CollectionChanged);
 			// The handlers are created once and kept in fields, so the delegates attached in the

@@ -4,7 +4,6 @@
  * and raise PropertyChanged every time, even when the value has not changed, and no range is
  * enforced on the rate.
  */
-using SELNEVEL.CNDE.UI;
 
 namespace QUADAVAN.Model
 {
@@ -30,7 +29,7 @@ namespace QUADAVAN.Model
 		   /// </summary>
 		   public TransparencyContext()
 		   {
-		       this._transparencyUIState = new UIStateWrapper(CS_UISTATE.CS_UISTATE_UNKNOWN);
+		       this._transparencyUIState = new UIStateWrapper(CS_UISTATE.UNKNOWN);
 		   }
 
 		   #endregion

@@ -8,8 +8,8 @@
  */
 using System.Windows;
 using System.Windows.Media;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
-using CNPSPCNT.Ctrl;
 
 namespace QUADAVAN.Model
 {

@@ -9,8 +9,8 @@ using System.Windows;
 using System.Windows.Controls;
 using QUADAVAN.ViewModel;
 using QUADAVAN.ViewModel.UserControls;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
-using CNPSPCNT.LIB;
 
 namespace QUADAVAN.View.UserControls
 {

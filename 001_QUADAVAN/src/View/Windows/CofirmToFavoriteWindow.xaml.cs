@@ -9,7 +9,6 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using QUADAVAN.Controller;
 using QUADAVAN.Utility;
 
 namespace QUADAVAN.View.Windows
@@ -35,7 +34,7 @@ namespace QUADAVAN.View.Windows
         /// <returns></returns>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_MYSETTING;
+            return CS_WINDOWTYPE.ADDFAVORITE;
         }
 
         /// <summary>

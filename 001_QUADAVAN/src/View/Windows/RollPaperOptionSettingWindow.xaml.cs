@@ -6,7 +6,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using CNPSPCNT;
 using QUADAVAN.ViewModel;
 using QUADAVAN.Model;
 using QUADAVAN.Utility;
@@ -31,7 +30,7 @@ namespace QUADAVAN.View.Windows
         /// </summary>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOW_ROLLPAPEROPTION;
+            return CS_WINDOWTYPE.ROLLPAPEROPTION;
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
+using QUADAVAN.CustomTitle;
 using QUADAVAN.Model;
 using QUADAVAN.View.Styles.CustomTitle;
 using QUADAVAN.View.UserControls;
@@ -140,7 +141,7 @@ namespace QUADAVAN.View.Windows
 
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT;
+            return CS_WINDOWTYPE.SAMPLEPRINT;
         }
 
         /// <summary>
@@ -250,7 +251,7 @@ namespace QUADAVAN.View.Windows
 
             try
             {
-                UIController.SetCorrectionSettingWithWindowType(newCorrectionValue, CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                UIController.SetCorrectionSettingWithWindowType(newCorrectionValue, CS_WINDOWTYPE.SAMPLEPRINT);
             }
             catch (Exception)
             { }
@@ -268,7 +269,7 @@ namespace QUADAVAN.View.Windows
             }
             try
             {
-                UIController.CorrectionInfoToDefaultWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                UIController.CorrectionInfoToDefaultWithWindowType(CS_WINDOWTYPE.SAMPLEPRINT);
             }
             catch (Exception)
             { }
@@ -286,7 +287,7 @@ namespace QUADAVAN.View.Windows
             }
             try
             {
-                UIController.PrintStartWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT, this);
+                UIController.PrintStartWithWindowType(CS_WINDOWTYPE.SAMPLEPRINT, this);
             }
             catch (Exception)
             { }
@@ -476,8 +477,8 @@ namespace QUADAVAN.View.Windows
                     {
                         try
                         {
-                            UIController.SetPaperSizeWithWindowType(context.CurrentPaperSize.GetID(),context.CurrentPaperSize.GetName(),
-                                                                    CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                            UIController.SetPaperSizeWithWindowType(context.CurrentPaperSize.GetID(),
+                                                                    CS_WINDOWTYPE.SAMPLEPRINT);
                         }
                         catch (Exception)
                         { }
@@ -579,7 +580,7 @@ namespace QUADAVAN.View.Windows
 
             if (UIController != null)
             {
-                UIController.UpdatePreviewImageWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                UIController.UpdatePreviewImageWithWindowType(CS_WINDOWTYPE.SAMPLEPRINT);
             }
 
             ProcessingMessage.Visibility = Visibility.Collapsed;
@@ -624,8 +625,8 @@ namespace QUADAVAN.View.Windows
 
             IsRightPanelClosed = false;
 
-            UIController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANELAREA,
-                CS_UIAREASTATE.CS_UIAREASTATE_SHOW, CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+            UIController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE,
+                CS_UIAREASTATE.OPEN, CS_WINDOWTYPE.SAMPLEPRINT);
         }
 
         /// <summary>
@@ -649,8 +650,8 @@ namespace QUADAVAN.View.Windows
             }
             IsRightPanelClosed = true;
 
-            UIController.SetAreaStateWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANELAREA,
-                CS_UIAREASTATE.CS_UIAREASTATE_HIDE, CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+            UIController.SetAreaStateWithWindowType(CS_UIAREAKEY.RIGHTPANE,
+                CS_UIAREASTATE.CLOSE, CS_WINDOWTYPE.SAMPLEPRINT);
         }
 
         private void DoAnimation(DependencyProperty dp, double from, double to)
@@ -690,8 +691,8 @@ namespace QUADAVAN.View.Windows
                 return;
             try
             {
-                UIController.SetAreaSpanWithWindowType(CS_UIAREAKEY.CS_UIAREAKEY_RIGHTPANELAREA, (int)this.RightPaneColumn.ActualWidth, 
-                                                       CS_WINDOWTYPE.CS_WINDOWTYPE_SAMPLEPRINT);
+                UIController.SetAreaSpanWithWindowType(CS_UIAREAKEY.RIGHTPANE, (int)this.RightPaneColumn.ActualWidth, 
+                                                       CS_WINDOWTYPE.SAMPLEPRINT);
             }
             catch (Exception)
             { }

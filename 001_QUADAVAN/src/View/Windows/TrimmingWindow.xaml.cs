@@ -13,15 +13,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.ComponentModel;
-using QUADAVAN.Controller;
+using QUADAVAN.CustomTitle;
+using QUADAVAN.Util;
 using QUADAVAN.Utility;
-using QUADAVAN.Setting;
-using CNPSPCNT;
 using QUADAVAN.View.Styles.CustomTitle;
-using CNPSPAPP;
 using QUADAVAN.ViewModel;
 using QUADAVAN.Model;
-using QUADAVAN.ViewModel.Controls;
 using QUADAVAN.ViewModel.Windows;
 using QUADAVAN.View.UserControls;
 
@@ -143,7 +140,7 @@ namespace QUADAVAN.View.Windows
         /// <returns></returns>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_TRIMMING;
+            return CS_WINDOWTYPE.TRIMMING;
         }
 
         private void TrimImage_TrimDoubleClick(object sender, RoutedEventArgs e)
@@ -335,7 +332,7 @@ namespace QUADAVAN.View.Windows
             if (UIController != null)
             {
                 // プレビュー画像へ枠としての画像を追加する
-                UIController.UpdatePreviewImageWithWindowType(CS_WINDOWTYPE.CS_WINDOWTYPE_TRIMMING);
+                UIController.UpdatePreviewImageWithWindowType(CS_WINDOWTYPE.TRIMMING);
             }
         }
 

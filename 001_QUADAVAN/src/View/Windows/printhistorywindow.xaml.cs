@@ -14,7 +14,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
-using BRILEBEX.Adorner;
+using QUADAVAN.UserControls.DragListBoxs;
 using QUADAVAN.ViewModel.Windows;
 using QUADAVAN.Model.ListItem;
 using QUADAVAN.Utility;
@@ -58,7 +58,7 @@ namespace QUADAVAN.View.Windows
         /// <returns>印刷履歴ウィンドウ</returns>
         protected override CS_WINDOWTYPE WindowType()
         {
-            return CS_WINDOWTYPE.CS_WINDOWTYPE_PRINTHISTORY;
+            return CS_WINDOWTYPE.PRINTHISTORY;
         }
 
         #endregion

@@ -9,10 +9,8 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
-using QUADAVAN.Command;
 using QUADAVAN.Model;
 using QUADAVAN.Properties;
-using QUADAVAN.View.Interactions.Events;
 
 namespace QUADAVAN.ViewModel.CustomControls
 {

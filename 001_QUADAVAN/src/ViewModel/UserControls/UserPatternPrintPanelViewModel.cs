@@ -3,7 +3,6 @@
  * and pattern print) from the same data context and UI controller. It exposes them as properties
  * for binding and disposes them together when it is disposed.
  */
-using BRILEBEX.Common;
 
 namespace QUADAVAN.ViewModel.UserControls {
 	#region ViewModel本体
@@ -35,7 +34,7 @@ namespace QUADAVAN.ViewModel.UserControls {
         /// 担当WF:傾き調整
         /// </summary>
         public UserPatternPrintPanelViewModel(QUADAVAN.Model.NWFUIDataContext dataModel, ARWinUIController uiController)
-			: base(dataModel, uiController) {
+			: base(dataModel, uiController, null) {
               this._userPatternPrintAreaPreviewViewModel = new UserPatternPrintAreaPreviewViewModel(dataModel, uiController);
               // Unlike the other two children, the correction view model also receives the
               // pattern-print CorrectionSetting and a true flag.

@@ -10,13 +10,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
-using Microsoft.Practices.Prism.Commands;
-using CNPSPLIB;
-using QUADAVAN.Config;
-using QUADAVAN.Logging;
 using QUADAVAN.Model;
 using QUADAVAN.View.CustomControls;
-using CNMLLIB;
 using QUADAVAN.Model.ListItem;
 
 namespace QUADAVAN.ViewModel.CustomControls.DragListBoxs
@@ -185,9 +180,9 @@ namespace QUADAVAN.ViewModel.CustomControls.DragListBoxs
 				CS_FAVORITEDATATYPE dataType = _favorite.GetSettingDataType();
 				// Only these three data types count as registered; any other type keeps the apply
 				// button collapsed even when the item is selected.
-				return dataType == CS_FAVORITEDATATYPE.CS_FAVORITEDATATYPE_EMPTY_SLOT ||
-					   dataType == CS_FAVORITEDATATYPE.CS_FAVORITEDATATYPE_NORMAL ||
-					   dataType == CS_FAVORITEDATATYPE.CS_FAVORITEDATATYPE_COLORADJUST;
+				return dataType == CS_FAVORITEDATATYPE.UNKNOWN ||
+					   dataType == CS_FAVORITEDATATYPE.NORMAL ||
+					   dataType == CS_FAVORITEDATATYPE.OTHER;
 			}
 		}
 
