@@ -69,10 +69,11 @@ public enum CS_CONTROL_GUIDE_GRAPHIC_TYPE
 
 /// <summary>
 /// Margins take 1 to 4 (left, top, right, bottom), the gaps between slots take 5 to 8, and the
-/// image and text slots take 9 and 10.
+/// image and text slots take 9 and 10; the margin guide rectangle takes 11.
 /// </summary>
 public enum CS_CONTROL_GUIDE_TYPE
 {
+    CS_CONTROL_GUIDE_TYPE_MARGINGUIDE = 11,
     TEXTSLOT = 10,
     IMAGESLOT = 9,
     VERTICALGAP_BOTTOM = 8,
@@ -135,9 +136,16 @@ public enum CS_DRAGMOVETYPE
 /// CS_NOERROR (0) is success and every other value is a failure, with CS_ERROR (1) the generic one.
 /// The layout-name errors 22 to 27 mirror the favourite-name errors 16 to 21 in the same order, six
 /// apart. For example, FAVORITE_EXIST_SAME_NAME is 18 and LAYOUT_EXIST_SAME_NAME is 18 + 6 = 24.
+/// The CS_ERROR_ codes 29 to 34 are the ones the error callback names beyond them.
 /// </summary>
 public enum CS_ERROR
 {
+    CS_ERROR_DELETED_PRINTER = 34,
+    CS_ERROR_OFFLINE_PRINTER = 33,
+    CS_ERROR_GRAPHICS = 32,
+    CS_ERROR_UNMATCH_VERSION = 31,
+    CS_ERROR_DATAUPDATE = 30,
+    CS_ERROR_RESOURCE = 29,
     ERR_NOXPSEP = 28,
     LAYOUT_CUSTOM_NAME = 27,
     LAYOUT_NUMBER_OF_DATA_OVER = 26,
@@ -292,8 +300,16 @@ public enum CS_LAYOUT_TEMPLATE_TYPE
     TYPE_UNKNOWN = 0,
 }
 
+/// <summary>
+/// 5 to 9 are the layouts the trimming view tells apart beyond the four print layouts.
+/// </summary>
 public enum CS_LAYOUT_TYPE
 {
+    CS_LAYOUT_TYPE_FORMATLIST = 9,
+    CS_LAYOUT_TYPE_COMPOSE = 8,
+    CS_LAYOUT_TYPE_BOOKS = 7,
+    CS_LAYOUT_TYPE_ALLPAGE = 6,
+    CS_LAYOUT_TYPE_PERSONALCARD = 5,
     TYPE_FIXED = 4,
     TYPE_INDEX = 3,
     TYPE_NOEDGE = 2,
@@ -441,10 +457,11 @@ public enum CS_SAMPLEPRINT_CORRECTIONTYPE
 }
 
 /// <summary>
-/// Codes 0 to 20 and 27 to 32 are used, while 21 to 26 have no member.
+/// Codes 0 to 21 and 27 to 32 are used, while 22 to 26 have no member.
 /// </summary>
 public enum CS_SIMPLEDLGTYPE
 {
+    CS_SIMPLEDLG_WARNING_CANNOT_CRP = 21,
     FAVORITE = 7,
     MESSAGE_CANNOT_SELECT_PAPERSIZE = 32,
     MESSAGE_IMAGESIZEWARNING = 31,
@@ -571,6 +588,7 @@ public enum CS_UIAREASTATE
 /// </summary>
 public enum CS_UISTATE
 {
+    CS_UISTATE_DISABLEUNCHECKED = 5,
     TOGGLE = 4,
     HIDE = 3,
     DISABLE = 2,
@@ -817,13 +835,16 @@ public enum CS_WINDOWSTATE
 }
 
 /// <summary>
-/// Window codes 2, 3 and 12 have no member.
+/// Window codes 2, 3 and 12 are the colour data, colour detail and paper margin windows.
 /// </summary>
 public enum CS_WINDOWTYPE
 {
+    CS_WINDOWTYPE_COLORMGMTABORTDLG = 17,
+    CS_WINDOWTYPE_PRINTDIALOG = 16,
     ROLLPAPEROPTION = 15,
     ADDFAVORITE = 14,
     PRINTHISTORY = 13,
+    CS_PAPERMARGIN = 12,
     CUSTOMPAPERSIZE = 11,
     CUSTOMQUALITY = 10,
     FAVORITES = 9,
@@ -832,6 +853,8 @@ public enum CS_WINDOWTYPE
     TEXTSETTINGS = 6,
     TRIMMING = 5,
     SAMPLEPRINT = 4,
+    CS_COLORINFDETAIL = 3,
+    CS_COLORDATA = 2,
     MAIN = 1,
     NONE = 0,
 }

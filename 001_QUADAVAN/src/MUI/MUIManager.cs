@@ -65,10 +65,10 @@ namespace QUADAVAN.MUI
 				mSupportCultures.Add(CS_LOCALE.GERMAN, 1031); //ドイツ語
 				mSupportCultures.Add(CS_LOCALE.ITALIAN, 1040); //イタリア語
 				mSupportCultures.Add(CS_LOCALE.SPANISH, 3082); //スペイン語
-				mSupportCultures.Add(CS_LOCALE.PORTUGUESE, 2052); //ポルトガル語
+				mSupportCultures.Add(CS_LOCALE.ZH_CN, 2052); //中国語
 				mSupportCultures.Add(CS_LOCALE.RUSSIAN, 1049); //ロシア語
-				mSupportCultures.Add(CS_LOCALE.CS_NLD, 1042); //オランダ語
-				mSupportCultures.Add(CS_LOCALE.CS_POL, 1046); //ポーランド語
+				mSupportCultures.Add(CS_LOCALE.KOREAN, 1042); //韓国語
+				mSupportCultures.Add(CS_LOCALE.PORTUGUESE, 1046); //ポルトガル語
 			}
 		}
 
