@@ -18,24 +18,10 @@ internal unsafe partial class Module1
     /// Takes the container base with the thiscall convention; the vector teardown routines call it
     /// before destroying elements.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("MSVCP100.dll", EntryPoint = "?_Orphan_all@_Container_base0@std@@QAEXXZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void vyk(std._Container_base0* p0);
-    /// <summary>
-    /// Releases a native block; every teardown routine frees storage through this call.
-    /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void delete(void* p0);
-    /// <summary>
-    /// The native result is marshalled as a one-byte bool.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [return : MarshalAs(UnmanagedType.U1)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern bool IsArchitectureX64();
     internal static void roh(std.tr1.bdz* self)
     {
     // Forwards to rpg by reinterpreting self, so both types must share the same leading layout.

@@ -11,7 +11,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-internal class Module1
+internal partial class Module1
 {
 	/// <summary>
 	/// Copies the four ints at +4..+16 and leaves bytes 0..3 of the destination untouched, so only

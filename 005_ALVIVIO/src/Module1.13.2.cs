@@ -748,13 +748,6 @@ internal partial class Module1
 		return inID & 0xFFFF0000u;
 	}
 
-	internal static uint MakeID(tagEVRAVIK_LAYOUT_TEMPLATE_TYPE inTemplateType, ushort inID)
-	{
-		// Puts the template type in the upper 16 bits and inID in the lower 16. For example, type
-		// 3 and index 5 give 0x00030005, which is 196613. Types of 65536 or more lose their top
-		// bits to unchecked uint arithmetic.
-		return (uint)inTemplateType * 65536u + inID;
-	}
 
 	internal unsafe static void ReleaseLayoutList(LayoutList* self)
 	{

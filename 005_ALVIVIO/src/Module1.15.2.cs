@@ -539,12 +539,6 @@ internal partial class Module1 {
 
     internal static unsafe void ResetWinGdiContext(CmWinGDIContext* context) { }
 
-    internal static unsafe int IsSurrogate(char* lpString) {
-        int num = 0;
-        int num2 = *(ushort*)lpString;
-        num = ((num2 < 55296 || num2 > 57343) ? ((num2 < 56320) ? num : ((num2 > 57343) ? num : 1)) : 1);
-        return num;
-    }
 
     internal static unsafe std.tr1.NativeBlock84* AssignBlock(std.tr1.NativeBlock84* self, std.tr1.NativeBlock84* _Right) {
         beyn((std.tr1.LongBlock06*)self, (std.tr1.LongBlock06*)_Right);

@@ -722,20 +722,6 @@ internal partial class Module1
 		return ;
 	}
 
-	internal static unsafe bool IsFontFamilyAvailable(CmString* inFamilyName)
-	{
-		bool result;
-		try
-		{
-			new System.Drawing.FontFamily(atbh(inFamilyName));
-			result = true;
-		}
-		catch (ArgumentException)
-		{
-			result = false;
-		}
-		return result;
-	}
 
 	internal static unsafe CmFont* GetFontPointer2(FontHolder* self)
 	{

@@ -854,12 +854,6 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsQualityIdInRange(int inQualityID)
-	{
-		return (uint)(inQualityID - 4) <= 4u;
-	}
-
 	internal unsafe static void ConstructColorSettingPtr(std.tr1.hf* target, CmColorSetting* _Px, std.tr1._Ref_count_base* _Rx)
 	{
 		Module1.akqy((std.tr1.ky*)target, _Px, _Rx);

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Gdiplus;
 
-internal class Module1
+internal partial class Module1
 {
     [FixedAddressValueType]
     internal static d.RenderSurface PrimaryBuffer;
@@ -40,105 +40,48 @@ internal class Module1
     internal static e.Progress.State LastProgress;
 
     [FixedAddressValueType]
-    internal static ulong __exit_list_size_app_domain;
-
-    [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitbegin_app_domain;
-
-    [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitend_app_domain;
-
-    [FixedAddressValueType]
     internal static int ExitCode;
 
     [FixedAddressValueType]
     internal unsafe static void* ExitHandle;
 
 
-    [DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
-    [SuppressUnmanagedCodeSecurity]
-    [SecurityCritical]
-    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    public unsafe static extern void* DecodePointer(void* Ptr);
-
-    [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_encoded_null")]
-    [SecurityCritical]
-    [SuppressUnmanagedCodeSecurity]
-    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    public unsafe static extern void* _encoded_null();
-
-    [DllImport("KERNEL32.dll", EntryPoint = "EncodePointer")]
-    [SuppressUnmanagedCodeSecurity]
-    [SecurityCritical]
-    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    public unsafe static extern void* EncodePointer(void* Ptr);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", EntryPoint = "??0exception@std@@QEAA@XZ", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern std.exception* bgfp(std.exception* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCP100.dll", EntryPoint = "?_Xlength_error@std@@YAXPEBD@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void bgfq(sbyte* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCP100.dll", EntryPoint = "?_Xout_of_range@std@@YAXPEBD@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void bgfr(sbyte* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCP100.dll", EntryPoint = "?_Orphan_all@_Container_base0@std@@QEAAXXZ", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void bgfs(std._Container_base0* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", EntryPoint = "??0exception@std@@QEAA@AEBQEBD@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern std.exception* bgfp(std.exception* p0, sbyte** p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCP100.dll", EntryPoint = "?_Xbad_alloc@std@@YAXXZ", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void bgft();
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int __CxxQueryExceptionSize();
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int __CxxDetectRethrow(void* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", EntryPoint = "??1exception@std@@UEAA@XZ", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void bgfu(std.exception* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", EntryPoint = "??0exception@std@@QEAA@AEBV01@@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern std.exception* bgfp(std.exception* p0, std.exception* p1);
@@ -155,11 +98,6 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmException* ajmm(CmException* p0, sbyte* p1, tagEVRAVIKError p2, CmString* p3);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
-
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern int bgfy(CmString* p0, CmString* p1);
@@ -169,7 +107,7 @@ internal class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static extern bool bgfz(CmString* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", EntryPoint = "??2@YAPEAX_K@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void* @new(ulong p0);
@@ -182,15 +120,10 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmObject* akjt(CmObject* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", EntryPoint = "??_V@YAXPEAX@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void bggb(void* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void delete(void* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -208,7 +141,7 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmString* bggd(CmString* p0, CmString* p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void* memmove(void* p0, void* p1, ulong p2);
@@ -232,10 +165,6 @@ internal class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmExSetting* bggh(CmExSetting* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern tagEVRAVIK_LOCALE GetDefaultLanguage();
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -426,7 +355,7 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmPrintOptionData* bghu(CmPrintOptionData* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern float ceilf(float p0);
@@ -453,10 +382,6 @@ internal class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal unsafe static extern double round(double p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern ImageHandle* bghz(ImageHandle* p0, ImageHandle* p1, int p2, int p3, int p4, int p5);
 
     [SuppressUnmanagedCodeSecurity]
@@ -470,10 +395,6 @@ internal class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern ImageHandle* bgic(ImageHandle* p0, ImageHandle* p1, ImageHandle* p2);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern float roundf(float p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -494,11 +415,6 @@ internal class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern EVRAVIK_ROTATE_TYPE bgih(EVRAVIK_ROTATE_TYPE p0, EVRAVIK_ROTATE_TYPE p1, [MarshalAs(UnmanagedType.U1)] bool p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int _purecall();
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -710,15 +626,6 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern uint bgjw(CmDIBData* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int FreeLibrary(HINSTANCE__* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal unsafe static extern HINSTANCE__* LoadCurrentLibrary(char* p0);
-
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [return: MarshalAs(UnmanagedType.U1)]
@@ -727,11 +634,6 @@ internal class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern std.tr1.ImageDataRef* bgjy(std.tr1.ImageDataRef* p0, std.tr1.ImageDataRef* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int TranslateColors(void* p0, tagCOLOR* p1, uint p2, COLORTYPE p3, tagCOLOR* p4, COLORTYPE p5);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -873,11 +775,6 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmString* bgla(CmString* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int wcstol(char* p0, char** p1, int p2);
-
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmDeviceInfo* bglb(CmDeviceInfo* p0);
@@ -891,7 +788,7 @@ internal class Module1
     [return: MarshalAs(UnmanagedType.U2)]
     internal unsafe static extern char bgld(CmString* p0, int p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCP100.dll", EntryPoint = "?_Swap_all@_Container_base0@std@@QEAAXAEAU12@@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void bgle(std._Container_base0* p0, std._Container_base0* p1);
@@ -917,45 +814,15 @@ internal class Module1
     [return: MarshalAs(UnmanagedType.U2)]
     internal unsafe static extern char bgli(CmString* p0, int p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int wcsncat_s(char* p0, ulong p1, char* p2, ulong p3);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int wcsncpy_s(char* p0, ulong p1, char* p2, ulong p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int ClosePrinter(void* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetPrinterDriverW(void* p0, char* p1, uint p2, byte* p3, uint p4, uint* p5);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int OpenPrinterW(char* p0, void** p1, _PRINTER_DEFAULTSW* p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetDefaultPrinterW(char* p0, uint* p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static extern bool SplitEVRAVIKResourcesFile(CmString* p0, CmString* p1, CmString* p2, CmString* p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetColorDirectoryW(char* p0, char* p1, uint* p2);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -1003,10 +870,6 @@ internal class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal unsafe static extern int GetPictureInfoStringFromAPP1(byte* p0, AR_PICTINFOSTRING* p1, uint p2);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern ARPhotoColorType bglu(CmDIBData* p0);
 
     [SuppressUnmanagedCodeSecurity]
@@ -1039,10 +902,6 @@ internal class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern tagEVRAVIK_LOCALE GetCurrentLanguage();
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmDIBData* bgkf(CmDIBData* p0, uint p1, uint p2, ARPixelFormat p3, std.tr1.FunctionRef* p4, void* p5, [MarshalAs(UnmanagedType.U1)] bool p6);
 
     [SuppressUnmanagedCodeSecurity]
@@ -1057,12 +916,12 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmString* bgme(CmString* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("OLEAUT32.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("OLEAUT32.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void VariantInit(tagVARIANT* p0);
@@ -1071,36 +930,16 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern void _com_issue_error(int p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void Sleep(uint p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetDeviceCaps(HDC__* p0, int p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void* __RTtypeid(void* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", EntryPoint = "??8type_info@@QEBA_NAEBV0@@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static extern bool bgmf(type_info* p0, type_info* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern HDC__* CreateDCW(char* p0, char* p1, char* p2, _devicemodeW* p3);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -1109,11 +948,6 @@ internal class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmString* bgmg(CmString* p0, CmString* p1, int p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetPrinterW(void* p0, uint p1, byte* p2, uint p3, uint* p4);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -1141,10 +975,6 @@ internal class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern int ConvertEVRAVIKLocaleToLCID(tagEVRAVIK_LOCALE p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern int bgmm(CmString* p0, int p1, int p2);
 
     [SuppressUnmanagedCodeSecurity]
@@ -1159,12 +989,7 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern std.tr1.StringListRef* bgmp(std.tr1.StringListRef* p0, CmString* p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int EnumColorProfilesW(char* p0, tagENUMTYPEW* p1, byte* p2, uint* p3, uint* p4);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int wcscpy_s(char* p0, ulong p1, char* p2);
@@ -1179,274 +1004,49 @@ internal class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static extern bool NeedXpsEssentialsPack();
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern void* bgmd(ulong p0, std.nothrow_t* p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern char* wcstok_s(char* p0, char* p1, char** p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void free(void* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int wcscat_s(char* p0, ulong p1, char* p2);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void* calloc(ulong p0, ulong p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int DeleteDC(HDC__* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int EndPage(HDC__* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int StartPage(HDC__* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int EndDoc(HDC__* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int StartDocW(HDC__* p0, _DOCINFOW* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern HBRUSH__* CreateSolidBrush(uint p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern HPEN__* CreatePen(int p0, int p1, uint p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int StretchDIBits(HDC__* p0, int p1, int p2, int p3, int p4, int p5, int p6, int p7, int p8, void* p9, tagBITMAPINFO* p10, uint p11, uint p12);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern uint bgms(CmDIBPartData* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern HFONT__* CreateFontIndirectW(tagLOGFONTW* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetObjectW(void* p0, int p1, void* p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int Rectangle(HDC__* p0, int p1, int p2, int p3, int p4);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void* GetStockObject(int p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int AbortDoc(HDC__* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("gdiplus.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void GdiplusShutdown(ulong p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int DeleteObject(void* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void* SelectObject(HDC__* p0, void* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("gdiplus.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern Status GdiplusStartup(ulong* p0, GdiplusStartupInput* p1, GdiplusStartupOutput* p2);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipDeleteFont(GpFont* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipCreateFontFromDC(HDC__* p0, GpFont** p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipGetRegionBounds(GpRegion* p0, GpGraphics* p1, RectF* p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipDeleteRegion(GpRegion* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipCreateRegion(GpRegion** p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipMeasureCharacterRanges(GpGraphics* p0, char* p1, int p2, GpFont* p3, RectF* p4, GpStringFormat* p5, int p6, GpRegion** p7);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipDrawString(GpGraphics* p0, char* p1, int p2, GpFont* p3, RectF* p4, GpStringFormat* p5, GpBrush* p6);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipSetPageUnit(GpGraphics* p0, Unit p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipRotateWorldTransform(GpGraphics* p0, float p1, MatrixOrder p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipTranslateWorldTransform(GpGraphics* p0, float p1, float p2, MatrixOrder p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipResetWorldTransform(GpGraphics* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipDeleteGraphics(GpGraphics* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipCreateFromHDC(HDC__* p0, GpGraphics** p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("gdiplus.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern Status GdipClonePath(GpPath* p0, GpPath** p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipStringFormatGetGenericTypographic(GpStringFormat** p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipGetStringFormatMeasurableCharacterRangeCount(GpStringFormat* p0, int* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipSetStringFormatMeasurableCharacterRanges(GpStringFormat* p0, int p1, CharacterRange* p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipDeleteStringFormat(GpStringFormat* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipCloneStringFormat(GpStringFormat* p0, GpStringFormat** p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipCreateSolidFill(uint p0, GpSolidFill** p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipCloneBrush(GpBrush* p0, GpBrush** p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern Status GdipDeleteBrush(GpBrush* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("gdiplus.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void* GdipAlloc(ulong p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void GdipFree(void* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern CmFont* bgmt(CmFont* p0, tagEVRAVIK_FONT_TYPE p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int CloseColorProfile(void* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int DeleteColorTransform(void* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void* CreateMultiProfileTransform(void** p0, uint p1, uint* p2, uint p3, uint p4, uint p5);
-
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern HINSTANCE__* LoadSystemLibrary(char* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void* CreateColorTransformW(tagLOGCOLORSPACEW* p0, void* p1, void* p2, uint p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void* OpenColorProfileW(tagPROFILE* p0, uint p1, uint p2, uint p3);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -1464,234 +1064,28 @@ internal class Module1
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern void bgmw(CmDIBData* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern HFONT__* CreateFontW(int p0, int p1, int p2, int p3, int p4, uint p5, uint p6, uint p7, uint p8, uint p9, uint p10, uint p11, uint p12, char* p13);
-
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal unsafe static extern void bgmx(CmFont* p0, void* p1);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int MulDiv(int p0, int p1, int p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("KERNEL32.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int GetVersionExW(_OSVERSIONINFOW* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int RegCloseKey(HKEY__* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int RegQueryValueExW(HKEY__* p0, char* p1, uint* p2, uint* p3, byte* p4, uint* p5);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool IsWow64();
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int RemoveDirectoryW(char* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int MoveFileW(char* p0, char* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int WritePrivateProfileStringW(char* p0, char* p1, char* p2, char* p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int MoveFileExW(char* p0, char* p1, uint p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int DeleteFileW(char* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern uint GetTempFileNameW(char* p0, char* p1, uint p2, char* p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int SHGetSpecialFolderPathW(HWND__* p0, char* p1, int p2, int p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetColorProfileElement(void* p0, uint p1, uint p2, uint* p3, void* p4, int* p5);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int IsColorProfileTagPresent(void* p0, uint p1, int* p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int FindClose(void* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int FindNextFileW(void* p0, _WIN32_FIND_DATAW* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetColorProfileHeader(void* p0, tagPROFILEHEADER* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void* FindFirstFileW(char* p0, _WIN32_FIND_DATAW* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int RegEnumValueW(HKEY__* p0, uint p1, char* p2, uint* p3, uint* p4, uint* p5, byte* p6, uint* p7);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int RegQueryInfoKeyW(HKEY__* p0, char* p1, uint* p2, uint* p3, uint* p4, uint* p5, uint* p6, uint* p7, uint* p8, uint* p9, uint* p10, _FILETIME* p11);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int RegCreateKeyW(HKEY__* p0, char* p1, HKEY__** p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern int SelectCMM(uint p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int ReleaseDC(HWND__* p0, HDC__* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetICMProfileW(HDC__* p0, uint* p1, char* p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern HDC__* GetDC(HWND__* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int PathAppendW(char* p0, char* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern uint GetTempPathW(uint p0, char* p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal unsafe static extern CmString* ConvertLocaleForWebManual(CmString* p0, tagEVRAVIK_LOCALE p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int VerQueryValueW(void* p0, char* p1, void** p2, uint* p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int GetFileVersionInfoW(char* p0, uint p1, uint p2, void* p3);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern uint GetFileVersionInfoSizeW(char* p0, uint* p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void GetLocalTime(_SYSTEMTIME* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern HINSTANCE__* LoadLibraryW(char* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static extern bool IsEVRAVIKResourcesPath(CmString* p0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern double wcstod(char* p0, char** p1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCP100.dll", EntryPoint = "?_Register@facet@locale@std@@QEAAXXZ", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void bgmy(std.locale.facet* p0);
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("MSVCR100.dll", EntryPoint = "?__ExceptionPtrCopy@@YAXPEAXPEBX@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void __ExceptionPtrCopy(void* p0, void* p1);
 
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal unsafe static extern void* _getFiberPtrId();
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void _amsg_exit(int p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern void __security_init_cookie();
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void _cexit();
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void terminate();
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 }

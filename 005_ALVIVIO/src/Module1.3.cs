@@ -14,10 +14,6 @@ using System.Runtime.CompilerServices;
 using System.Security;
 internal partial class Module1
 {
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void delete(void* p0);
 	/// <summary>
 	/// Constructs a slot at _Ptr from _Val. A null _Ptr is a no-op. The destination is zeroed
 	/// before _Val is read, so every early return leaves it as an empty slot rather than holding

@@ -858,10 +858,6 @@ partial class Module1
         noz((std.amg*)map);
     }
 
-    internal unsafe static tagEVRAVIK_POSTDATATYPE GetPostDataType(ARMainToPrintOptionPostData* postData)
-    {
-        return (tagEVRAVIK_POSTDATATYPE)11;
-    }
 
     internal unsafe static ARMainToPrintOptionPostData* AssignPostDataBase(ARMainToPrintOptionPostData* target, ARMainToPrintOptionPostData* source)
     {

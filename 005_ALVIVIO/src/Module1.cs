@@ -165,7 +165,7 @@ internal partial class Module1
 	/// is nonzero, a failure raises std::bad_cast instead of returning, so callers asking for a
 	/// reference must expect an exception.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* __RTDynamicCast(void* inPtr, int vfDelta, void* sourceType, void* targetType, int isReference);
@@ -174,7 +174,7 @@ internal partial class Module1
 	/// Takes a null-terminated narrow message as sbyte*, not UTF-16. Managed callers must pass a
 	/// byte buffer rather than a pinned string.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCP100.dll", EntryPoint = "?_Xlength_error@std@@YAXPBD@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void ThrowLengthError(sbyte* message);
@@ -183,7 +183,7 @@ internal partial class Module1
 	/// Same narrow-message shape as ThrowLengthError. The message pointer must stay valid until the
 	/// call has finished.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCP100.dll", EntryPoint = "?_Xout_of_range@std@@YAXPBD@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void ThrowOutOfRange(sbyte* message);
@@ -192,7 +192,7 @@ internal partial class Module1
 	/// ThisCall passes self as the hidden this pointer in a register, so self must be the container
 	/// object itself and not a copy or a pointer to one of its fields.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[DllImport("MSVCP100.dll", EntryPoint = "?_Orphan_all@_Container_base0@std@@QAEXXZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void OrphanAll(std._Container_base0* self);
@@ -201,7 +201,7 @@ internal partial class Module1
 	/// The message arrives by reference, as the address of a char pointer. The variable holding
 	/// that pointer must therefore still be alive during the call, not only the text it points to.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[DllImport("MSVCR100.dll", EntryPoint = "??0exception@std@@QAE@ABQBD@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.exception* ExceptionConstruct(std.exception* self, sbyte** message);
@@ -210,7 +210,7 @@ internal partial class Module1
 	/// Takes no arguments and returns void. Callers reach it when an allocation cannot be
 	/// satisfied, as the name indicates.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCP100.dll", EntryPoint = "?_Xbad_alloc@std@@YAXXZ", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ThrowBadAlloc();
@@ -220,7 +220,7 @@ internal partial class Module1
 	/// it, the second argument chooses an empty exception, a message reference, or a copy of
 	/// another exception.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[DllImport("MSVCR100.dll", EntryPoint = "??0exception@std@@QAE@ABV01@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.exception* ExceptionConstruct(std.exception* self, std.exception* source);
@@ -273,7 +273,7 @@ internal partial class Module1
 	/// rethrow flag tells it whether the handled object is being thrown again, which decides
 	/// whether that object is released now.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void __CxxUnregisterExceptionObject(void* exceptionObject, int rethrow);
@@ -282,7 +282,7 @@ internal partial class Module1
 	/// Takes no arguments and returns an int size. It describes the storage area that is passed as
 	/// the storage argument when an exception object is registered below.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int __CxxQueryExceptionSize();
@@ -291,7 +291,7 @@ internal partial class Module1
 	/// Inspects the exception pointers to detect a rethrow. The result feeds the rethrow argument
 	/// when the exception object is later unregistered.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __CxxDetectRethrow(void* exceptionPointers);
@@ -301,7 +301,7 @@ internal partial class Module1
 	/// __CxxUnregisterExceptionObject, which takes a pointer to that same storage when the handler
 	/// ends.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __CxxRegisterExceptionObject(void* exceptionPointers, void* storage);
@@ -310,7 +310,7 @@ internal partial class Module1
 	/// Decides whether the current native exception matches a catch of the given type. adjectives
 	/// carries the catch's qualifiers and buildObject says where a matched object should be built.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __CxxExceptionFilter(void* exceptionPointers, void* type, int adjectives, void* buildObject);
@@ -319,7 +319,7 @@ internal partial class Module1
 	/// Raises a C++ exception described by the throw info and does not return normally.
 	/// pExceptionObject must stay valid while the stack unwinds to a handler.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void _CxxThrowException(void* pExceptionObject, _s__ThrowInfo* pThrowInfo);
@@ -328,7 +328,7 @@ internal partial class Module1
 	/// Destructor for an std.exception constructed through one of the ExceptionConstruct overloads.
 	/// ThisCall passes self as the this pointer.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[DllImport("MSVCR100.dll", EntryPoint = "??1exception@std@@UAE@XZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void ExceptionDestruct(std.exception* self);
@@ -337,7 +337,7 @@ internal partial class Module1
 	/// Default constructor overload, with no message. The other two fill self from a message
 	/// reference or from another exception.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[DllImport("MSVCR100.dll", EntryPoint = "??0exception@std@@QAE@XZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.exception* ExceptionConstruct(std.exception* self);
@@ -346,7 +346,7 @@ internal partial class Module1
 	/// Native allocation with a 32-bit size, so a single request must be below 4 GB. Memory from
 	/// here is released with delete, never with free or DeleteArray.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", EntryPoint = "??2@YAPAXI@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* @new(uint size);
@@ -371,12 +371,12 @@ internal partial class Module1
 	/// For memory obtained from an array allocation. C++ leaves it undefined to release such memory
 	/// with plain delete, or a single object with the array form.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", EntryPoint = "??_V@YAXPAX@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void DeleteArray(void* memory);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", EntryPoint = "??3@YAXPAX@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void delete(void* memory);
@@ -449,7 +449,7 @@ internal partial class Module1
 	/// Copies count bytes even when source and destination overlap, unlike a plain block copy.
 	/// count is uint, so a negative int cast to it becomes a huge size.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* memmove(void* destination, void* source, uint count);
@@ -1157,7 +1157,7 @@ internal partial class Module1
 	/// <summary>
 	/// Rounds up toward positive infinity: ceil(2.1) is 3 and ceil(-2.1) is -2.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern double ceil(double value);
@@ -1285,7 +1285,7 @@ internal partial class Module1
 	/// C runtime handler called when a pure virtual function is invoked, for example through an
 	/// object still being constructed or already destroyed. By default it ends the process.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int _purecall();
@@ -1514,7 +1514,7 @@ internal partial class Module1
 	/// Releases memory that came from calloc. The C standard makes free of a null pointer do
 	/// nothing.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void free(void* memory);
@@ -1699,7 +1699,7 @@ internal partial class Module1
 	/// Lowers the module's reference count. The module is unloaded only when the count reaches
 	/// zero, so each successful load needs exactly one call.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int FreeLibrary(HINSTANCE__* module);
@@ -2088,7 +2088,7 @@ internal partial class Module1
 	/// Secure CRT concatenation. destinationSize counts characters including the terminator. On
 	/// failure it returns an error code and clears the destination to an empty string.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int wcsncat_s(char* destination, uint destinationSize, char* source, uint count);
@@ -2097,7 +2097,7 @@ internal partial class Module1
 	/// Secure bounded copy. destinationSize counts characters, not bytes, and count caps how many
 	/// characters are copied.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int wcsncpy_s(char* destination, uint destinationSize, char* source, uint count);
@@ -2105,7 +2105,7 @@ internal partial class Module1
 	/// <summary>
 	/// Closes a handle from OpenPrinterW. Each successful open needs one close.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("WINSPOOL.DRV", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int ClosePrinter(void* printer);
@@ -2114,7 +2114,7 @@ internal partial class Module1
 	/// Two-call pattern: call first with a zero size to learn bytesNeeded, allocate that many
 	/// bytes, then call again to fill driverInfo.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("WINSPOOL.DRV", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetPrinterDriverW(void* printer, char* environment, uint level, byte* driverInfo, uint bufferSize, uint* bytesNeeded);
@@ -2123,7 +2123,7 @@ internal partial class Module1
 	/// Opens the named printer and writes the handle through printer. That handle is what
 	/// GetPrinterW, GetPrinterDriverW and ClosePrinter take.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("WINSPOOL.DRV", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int OpenPrinterW(char* printerName, void** printer, _PRINTER_DEFAULTSW* defaults);
@@ -2132,7 +2132,7 @@ internal partial class Module1
 	/// bufferSize counts characters, including the terminator. When the buffer is too small the
 	/// call fails and writes the required size back.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("WINSPOOL.DRV", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetDefaultPrinterW(char* buffer, uint* bufferSize);
@@ -2149,7 +2149,7 @@ internal partial class Module1
 	/// <summary>
 	/// bufferSize is in bytes, not characters. A null machineName means the local computer.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetColorDirectoryW(char* machineName, char* buffer, uint* bufferSize);
@@ -2165,7 +2165,7 @@ internal partial class Module1
 	/// end receives the position where parsing stopped. A radix of 0 reads the base from the
 	/// prefix, so "0x1A" gives 26 and "017" gives 15.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int wcstol(char* text, char** end, int radix);
@@ -2231,7 +2231,7 @@ internal partial class Module1
 	/// <summary>
 	/// ThisCall with self as this. The two containers exchange contents rather than copying them.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+	[DllImport("MSVCP100.dll", EntryPoint = "?_Swap_all@_Container_base0@std@@QAEXAAU12@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void SwapContainer(std._Container_base0* self, std._Container_base0* other);
@@ -2413,7 +2413,7 @@ internal partial class Module1
 	/// Called first with multiByteLength 0, it returns the size needed. A wideLength of -1 includes
 	/// the terminator in the count. For UTF-8, defaultChar and usedDefaultChar must be null.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int WideCharToMultiByte(uint codePage, uint flags, char* wideText, int wideLength, sbyte* multiByteText, int multiByteLength, sbyte* defaultChar, int* usedDefaultChar);
@@ -2449,7 +2449,7 @@ internal partial class Module1
 	/// <summary>
 	/// Blocks the calling thread. On the UI thread it freezes the window for the whole interval.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void Sleep(uint milliseconds);
@@ -2458,7 +2458,7 @@ internal partial class Module1
 	/// Queries one capability of a device context, such as pixels per logical inch, used to size
 	/// fonts and pages for the printer.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetDeviceCaps(HDC__* deviceContext, int index);
@@ -2467,7 +2467,7 @@ internal partial class Module1
 	/// A DC from here must be released with DeleteDC, not ReleaseDC, because ReleaseDC only pairs
 	/// with GetDC.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern HDC__* CreateDCW(char* driver, char* device, char* output, _devicemodeW* initData);
@@ -2483,7 +2483,7 @@ internal partial class Module1
 	/// Two-call pattern: a zero-size call reports bytesNeeded, then a second call fills
 	/// printerInfo.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("WINSPOOL.DRV", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetPrinterW(void* printer, uint level, byte* printerInfo, uint bufferSize, uint* bytesNeeded);
@@ -2564,7 +2564,7 @@ internal partial class Module1
 	/// Allocates count times size bytes filled with zeros and returns null on failure, including
 	/// when the product overflows. Release the memory with free.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* calloc(uint count, uint size);
@@ -2573,7 +2573,7 @@ internal partial class Module1
 	/// Two-call pattern: bufferSize is in bytes. profileCount reports how many names the buffer
 	/// holds.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int EnumColorProfilesW(char* machineName, tagENUMTYPEW* enumRecord, byte* buffer, uint* bufferSize, uint* profileCount);
@@ -2582,7 +2582,7 @@ internal partial class Module1
 	/// Secure copy of the whole source. It fails instead of truncating when destinationSize is too
 	/// small.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int wcscpy_s(char* destination, uint destinationSize, char* source);
@@ -2606,7 +2606,7 @@ internal partial class Module1
 	/// Pass text on the first call and null on later calls with the same context. The call writes
 	/// terminators into text, so text must be a writable buffer.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern char* wcstok_s(char* text, char* delimiters, char** context);
@@ -2615,7 +2615,7 @@ internal partial class Module1
 	/// Secure append. It fails and clears the destination when the result would not fit in
 	/// destinationSize characters.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int wcscat_s(char* destination, uint destinationSize, char* source);
@@ -2623,7 +2623,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases DCs from CreateDCW. Objects selected into the DC should be deselected first.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int DeleteDC(HDC__* deviceContext);
@@ -2632,7 +2632,7 @@ internal partial class Module1
 	/// Ends the current page. Every StartPage needs a matching EndPage before the next page or
 	/// EndDoc.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int EndPage(HDC__* deviceContext);
@@ -2640,7 +2640,7 @@ internal partial class Module1
 	/// <summary>
 	/// Begins a page, between StartDocW and EndPage.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int StartPage(HDC__* deviceContext);
@@ -2648,7 +2648,7 @@ internal partial class Module1
 	/// <summary>
 	/// Completes the print job after its last EndPage.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int EndDoc(HDC__* deviceContext);
@@ -2657,7 +2657,7 @@ internal partial class Module1
 	/// Opens the job and returns a job identifier greater than zero on success. Only then should
 	/// pages start.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int StartDocW(HDC__* deviceContext, _DOCINFOW* docInfo);
@@ -2666,7 +2666,7 @@ internal partial class Module1
 	/// Takes a COLORREF, with red in the low byte: pure red is 0x000000FF. That differs from the
 	/// ARGB order that GdipCreateSolidFill uses.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern HBRUSH__* CreateSolidBrush(uint color);
@@ -2675,7 +2675,7 @@ internal partial class Module1
 	/// Pen colour is a COLORREF too. Delete the pen with DeleteObject once it is no longer
 	/// selected.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern HPEN__* CreatePen(int style, int width, uint color);
@@ -2684,7 +2684,7 @@ internal partial class Module1
 	/// A positive biHeight in bitmapInfo means rows are stored bottom-up, and a negative one means
 	/// top-down. It returns the number of scan lines copied, or 0 on failure.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int StretchDIBits(HDC__* deviceContext, int destinationX, int destinationY, int destinationWidth, int destinationHeight, int sourceX, int sourceY, int sourceWidth, int sourceHeight, void* bits, tagBITMAPINFO* bitmapInfo, uint usage, uint rasterOperation);
@@ -2700,7 +2700,7 @@ internal partial class Module1
 	/// Builds a font from a LOGFONTW. GetObjectW can fill one from an existing font, so a copy with
 	/// changed fields can be made.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern HFONT__* CreateFontIndirectW(tagLOGFONTW* logFont);
@@ -2708,7 +2708,7 @@ internal partial class Module1
 	/// <summary>
 	/// size is the byte size of buffer. Filling a LOGFONTW needs its full size.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetObjectW(void* handle, int size, void* buffer);
@@ -2717,7 +2717,7 @@ internal partial class Module1
 	/// Outlines with the selected pen and fills with the selected brush. The right and bottom edges
 	/// are excluded from the drawn area.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int Rectangle(HDC__* deviceContext, int left, int top, int right, int bottom);
@@ -2725,7 +2725,7 @@ internal partial class Module1
 	/// <summary>
 	/// Stock objects are owned by the system and must not be passed to DeleteObject.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* GetStockObject(int index);
@@ -2733,7 +2733,7 @@ internal partial class Module1
 	/// <summary>
 	/// Cancels the job and is used in place of EndDoc after a failure.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int AbortDoc(HDC__* deviceContext);
@@ -2742,7 +2742,7 @@ internal partial class Module1
 	/// Ends GDI+ for the token that GdiplusStartup returned. All GDI+ objects must be deleted
 	/// before this call.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void GdiplusShutdown(uint token);
@@ -2750,7 +2750,7 @@ internal partial class Module1
 	/// <summary>
 	/// Fails while the object is still selected into a DC. Select the previous object back first.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int DeleteObject(void* handle);
@@ -2759,7 +2759,7 @@ internal partial class Module1
 	/// Returns the object it replaced. Keep that return value and select it back before deleting
 	/// the new object.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* SelectObject(HDC__* deviceContext, void* handle);
@@ -2767,7 +2767,7 @@ internal partial class Module1
 	/// <summary>
 	/// Must succeed before any other Gdip call. The token it writes is needed by GdiplusShutdown.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdiplusStartup(uint* token, Gdiplus.GdiplusStartupInput* input, Gdiplus.GdiplusStartupOutput* output);
@@ -2775,7 +2775,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases a font from GdipCreateFontFromDC.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipDeleteFont(Gdiplus.GpFont* font);
@@ -2784,7 +2784,7 @@ internal partial class Module1
 	/// Uses the font currently selected into the DC, so CreateFontW or CreateFontIndirectW plus
 	/// SelectObject come first.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipCreateFontFromDC(HDC__* deviceContext, Gdiplus.GpFont** font);
@@ -2793,7 +2793,7 @@ internal partial class Module1
 	/// Bounds are reported in the world coordinates of graphics, so a transform set on graphics
 	/// changes the result.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipGetRegionBounds(Gdiplus.GpRegion* region, Gdiplus.GpGraphics* graphics, Gdiplus.RectF* bounds);
@@ -2801,7 +2801,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases a region from GdipCreateRegion.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipDeleteRegion(Gdiplus.GpRegion* region);
@@ -2809,7 +2809,7 @@ internal partial class Module1
 	/// <summary>
 	/// Each region passed to GdipMeasureCharacterRanges must be created here beforehand.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipCreateRegion(Gdiplus.GpRegion** region);
@@ -2819,7 +2819,7 @@ internal partial class Module1
 	/// GdipGetStringFormatMeasurableCharacterRangeCount reports. GDI+ allows at most 32 ranges per
 	/// format.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipMeasureCharacterRanges(Gdiplus.GpGraphics* graphics, char* text, int length, Gdiplus.GpFont* font, Gdiplus.RectF* layoutRect, Gdiplus.GpStringFormat* format, int regionCount, Gdiplus.GpRegion** regions);
@@ -2827,7 +2827,7 @@ internal partial class Module1
 	/// <summary>
 	/// A length of -1 means text is null-terminated. Layout follows layoutRect and format.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipDrawString(Gdiplus.GpGraphics* graphics, char* text, int length, Gdiplus.GpFont* font, Gdiplus.RectF* layoutRect, Gdiplus.GpStringFormat* format, Gdiplus.GpBrush* brush);
@@ -2835,7 +2835,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sets the unit used by later drawing and measuring on this graphics.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipSetPageUnit(Gdiplus.GpGraphics* graphics, Gdiplus.Unit unit);
@@ -2844,7 +2844,7 @@ internal partial class Module1
 	/// order decides whether the rotation applies before or after the existing transform. Rotate
 	/// then translate lands text in a different place from translate then rotate.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipRotateWorldTransform(Gdiplus.GpGraphics* graphics, float angle, Gdiplus.MatrixOrder order);
@@ -2852,7 +2852,7 @@ internal partial class Module1
 	/// <summary>
 	/// Moves the world origin. Combined with a rotation, it turns text about a chosen point.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipTranslateWorldTransform(Gdiplus.GpGraphics* graphics, float offsetX, float offsetY, Gdiplus.MatrixOrder order);
@@ -2860,7 +2860,7 @@ internal partial class Module1
 	/// <summary>
 	/// Clears accumulated transforms so the next draw starts from identity.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipResetWorldTransform(Gdiplus.GpGraphics* graphics);
@@ -2868,7 +2868,7 @@ internal partial class Module1
 	/// <summary>
 	/// Delete the graphics before the DC it was made from is released or deleted.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipDeleteGraphics(Gdiplus.GpGraphics* graphics);
@@ -2876,7 +2876,7 @@ internal partial class Module1
 	/// <summary>
 	/// Wraps a DC for GDI+ drawing. The DC must outlive the graphics.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipCreateFromHDC(HDC__* deviceContext, Gdiplus.GpGraphics** graphics);
@@ -2885,7 +2885,7 @@ internal partial class Module1
 	/// Gives the generic typographic format. Clone it before setting ranges, so changes stay on a
 	/// private copy.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipStringFormatGetGenericTypographic(Gdiplus.GpStringFormat** format);
@@ -2893,7 +2893,7 @@ internal partial class Module1
 	/// <summary>
 	/// Reports how many ranges the format holds. GdipMeasureCharacterRanges needs that same count.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipGetStringFormatMeasurableCharacterRangeCount(Gdiplus.GpStringFormat* format, int* count);
@@ -2901,7 +2901,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sets the ranges that the next measurement will report regions for.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipSetStringFormatMeasurableCharacterRanges(Gdiplus.GpStringFormat* format, int rangeCount, Gdiplus.CharacterRange* ranges);
@@ -2909,7 +2909,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases a format from GdipCloneStringFormat.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipDeleteStringFormat(Gdiplus.GpStringFormat* format);
@@ -2917,7 +2917,7 @@ internal partial class Module1
 	/// <summary>
 	/// Makes a separate format that can be changed and deleted on its own.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipCloneStringFormat(Gdiplus.GpStringFormat* format, Gdiplus.GpStringFormat** clone);
@@ -2926,7 +2926,7 @@ internal partial class Module1
 	/// Colour is ARGB with alpha in the high byte: opaque red is 0xFFFF0000. An alpha of 0 draws
 	/// nothing.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipCreateSolidFill(uint color, Gdiplus.GpSolidFill** brush);
@@ -2934,7 +2934,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies a brush into a new one that needs its own GdipDeleteBrush.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipCloneBrush(Gdiplus.GpBrush* brush, Gdiplus.GpBrush** clone);
@@ -2942,7 +2942,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases brushes from GdipCreateSolidFill or GdipCloneBrush.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern Gdiplus.Status GdipDeleteBrush(Gdiplus.GpBrush* brush);
@@ -2950,7 +2950,7 @@ internal partial class Module1
 	/// <summary>
 	/// Memory from GdipAlloc must go back through GdipFree, not free or delete.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* GdipAlloc(uint size);
@@ -2958,7 +2958,7 @@ internal partial class Module1
 	/// <summary>
 	/// The release half of GdipAlloc.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("gdiplus.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void GdipFree(void* memory);
@@ -2974,7 +2974,7 @@ internal partial class Module1
 	/// Converts count colours from inputType to outputType through a transform from
 	/// CreateColorTransformW or CreateMultiProfileTransform.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int TranslateColors(void* transform, tagCOLOR* inputColors, uint count, COLORTYPE inputType, tagCOLOR* outputColors, COLORTYPE outputType);
@@ -3012,7 +3012,7 @@ internal partial class Module1
 	/// <summary>
 	/// Closes a handle from OpenColorProfileW.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int CloseColorProfile(void* profile);
@@ -3020,7 +3020,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases a handle from either transform creator.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int DeleteColorTransform(void* transform);
@@ -3028,7 +3028,7 @@ internal partial class Module1
 	/// <summary>
 	/// Builds a transform from a logical colour space and two profile handles.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* CreateColorTransformW(tagLOGCOLORSPACEW* colorSpace, void* destinationProfile, void* targetProfile, uint flags);
@@ -3037,7 +3037,7 @@ internal partial class Module1
 	/// profiles is an array of profileCount handles in conversion order. intents supplies the
 	/// rendering intents.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* CreateMultiProfileTransform(void** profiles, uint profileCount, uint* intents, uint intentCount, uint flags, uint cmmToUse);
@@ -3045,7 +3045,7 @@ internal partial class Module1
 	/// <summary>
 	/// Opens a profile described by tagPROFILE. Each successful open needs CloseColorProfile.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* OpenColorProfileW(tagPROFILE* profile, uint desiredAccess, uint shareMode, uint creationMode);
@@ -3089,7 +3089,7 @@ internal partial class Module1
 	/// <summary>
 	/// Succeeds only for an empty directory, so its files must be deleted first.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int RemoveDirectoryW(char* path);
@@ -3097,7 +3097,7 @@ internal partial class Module1
 	/// <summary>
 	/// Fails when the destination already exists. MoveFileExW with flags is needed to replace it.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int MoveFileW(char* existingFileName, char* newFileName);
@@ -3105,7 +3105,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null value deletes the key, and a null key deletes the whole section.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int WritePrivateProfileStringW(char* section, char* key, char* value, char* fileName);
@@ -3113,7 +3113,7 @@ internal partial class Module1
 	/// <summary>
 	/// flags control replacing an existing file and moving across volumes.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int MoveFileExW(char* existingFileName, char* newFileName, uint flags);
@@ -3121,7 +3121,7 @@ internal partial class Module1
 	/// <summary>
 	/// Fails for read-only files and files that are open without delete sharing.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int DeleteFileW(char* fileName);
@@ -3130,7 +3130,7 @@ internal partial class Module1
 	/// With unique set to 0 it creates an empty file and returns its name. tempFileName needs room
 	/// for MAX_PATH characters.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern uint GetTempFileNameW(char* path, char* prefix, uint unique, char* tempFileName);
@@ -3138,7 +3138,7 @@ internal partial class Module1
 	/// <summary>
 	/// path needs room for MAX_PATH characters. A nonzero create makes the folder if it is missing.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("SHELL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int SHGetSpecialFolderPathW(HWND__* owner, char* path, int folder, int create);
@@ -3146,7 +3146,7 @@ internal partial class Module1
 	/// <summary>
 	/// Two-call pattern: a null buffer reports the needed size through size.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetColorProfileElement(void* profile, uint tag, uint offset, uint* size, void* buffer, int* reference);
@@ -3154,7 +3154,7 @@ internal partial class Module1
 	/// <summary>
 	/// Check a tag with this before reading it with GetColorProfileElement.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int IsColorProfileTagPresent(void* profile, uint tag, int* present);
@@ -3162,7 +3162,7 @@ internal partial class Module1
 	/// <summary>
 	/// Closes search handles from FindFirstFileW. CloseHandle is not the matching call.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int FindClose(void* findHandle);
@@ -3170,7 +3170,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns zero when no files remain, which ends the loop.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int FindNextFileW(void* findHandle, _WIN32_FIND_DATAW* findData);
@@ -3178,7 +3178,7 @@ internal partial class Module1
 	/// <summary>
 	/// Fills a fixed-size profile header without a size query.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetColorProfileHeader(void* profile, tagPROFILEHEADER* header);
@@ -3187,7 +3187,7 @@ internal partial class Module1
 	/// Returns INVALID_HANDLE_VALUE on failure rather than null, so a null check alone misses
 	/// errors.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* FindFirstFileW(char* fileName, _WIN32_FIND_DATAW* findData);
@@ -3196,7 +3196,7 @@ internal partial class Module1
 	/// Iterate index from 0 until it returns ERROR_NO_MORE_ITEMS. Name and data lengths are in-out
 	/// and must be reset before each call.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int RegEnumValueW(HKEY__* key, uint index, char* valueName, uint* valueNameLength, uint* reserved, uint* type, byte* data, uint* dataLength);
@@ -3204,7 +3204,7 @@ internal partial class Module1
 	/// <summary>
 	/// Reports the longest value name and data, so RegEnumValueW buffers can be sized once.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int RegQueryInfoKeyW(HKEY__* key, char* className, uint* classLength, uint* reserved, uint* subKeyCount, uint* maxSubKeyLength, uint* maxClassLength, uint* valueCount, uint* maxValueNameLength, uint* maxValueLength, uint* securityDescriptorLength, _FILETIME* lastWriteTime);
@@ -3212,7 +3212,7 @@ internal partial class Module1
 	/// <summary>
 	/// Opens the key, creating it if missing. Close the handle with RegCloseKey.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int RegCreateKeyW(HKEY__* key, char* subKey, HKEY__** result);
@@ -3220,7 +3220,7 @@ internal partial class Module1
 	/// <summary>
 	/// Selects the colour management module used by later transforms.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("MSCMS.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int SelectCMM(uint cmmId);
@@ -3228,7 +3228,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases only DCs from GetDC.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("USER32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int ReleaseDC(HWND__* window, HDC__* deviceContext);
@@ -3236,7 +3236,7 @@ internal partial class Module1
 	/// <summary>
 	/// bufferSize counts characters. Calling it with a null fileName returns the needed size.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetICMProfileW(HDC__* deviceContext, uint* bufferSize, char* fileName);
@@ -3244,7 +3244,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null window gives a DC for the whole screen. Pair it with ReleaseDC.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("USER32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern HDC__* GetDC(HWND__* window);
@@ -3252,7 +3252,7 @@ internal partial class Module1
 	/// <summary>
 	/// Closes keys from RegOpenKeyExW or RegCreateKeyW.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int RegCloseKey(HKEY__* key);
@@ -3260,7 +3260,7 @@ internal partial class Module1
 	/// <summary>
 	/// Two-call pattern: a null data pointer returns the size through dataLength.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int RegQueryValueExW(HKEY__* key, char* valueName, uint* reserved, uint* type, byte* data, uint* dataLength);
@@ -3268,7 +3268,7 @@ internal partial class Module1
 	/// <summary>
 	/// On success writes the key into result. Close it with RegCloseKey.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("ADVAPI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int RegOpenKeyExW(HKEY__* key, char* subKey, uint options, uint desiredAccess, HKEY__** result);
@@ -3277,7 +3277,7 @@ internal partial class Module1
 	/// A negative height selects by character height, a positive one by cell height. For 10 points
 	/// at 96 dpi, -MulDiv(10, 96, 72) gives -13.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("GDI32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern HFONT__* CreateFontW(int height, int width, int escapement, int orientation, int weight, uint italic, uint underline, uint strikeOut, uint charSet, uint outputPrecision, uint clipPrecision, uint quality, uint pitchAndFamily, char* faceName);
@@ -3294,7 +3294,7 @@ internal partial class Module1
 	/// rounding: MulDiv(10, 96, 72) is 13, since 960/72 is 13.33. It returns -1 on overflow or a
 	/// zero denominator.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int MulDiv(int number, int numerator, int denominator);
@@ -3302,7 +3302,7 @@ internal partial class Module1
 	/// <summary>
 	/// path must have room for MAX_PATH characters, because the result is written back into it.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("SHLWAPI.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int PathAppendW(char* path, char* more);
@@ -3311,7 +3311,7 @@ internal partial class Module1
 	/// The result ends with a backslash. The return is the length without the terminator, or the
 	/// needed size if the buffer is too small.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern uint GetTempPathW(uint bufferLength, char* buffer);
@@ -3327,7 +3327,7 @@ internal partial class Module1
 	/// Pointers returned through buffer point into block, so block must stay alive while they are
 	/// used.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("VERSION.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int VerQueryValueW(void* block, char* subBlock, void** buffer, uint* length);
@@ -3335,7 +3335,7 @@ internal partial class Module1
 	/// <summary>
 	/// Fills data, which must be at least the size GetFileVersionInfoSizeW reported.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("VERSION.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetFileVersionInfoW(char* fileName, uint handle, uint length, void* data);
@@ -3343,7 +3343,7 @@ internal partial class Module1
 	/// <summary>
 	/// First step of version reading: the size, then GetFileVersionInfoW, then VerQueryValueW.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("VERSION.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern uint GetFileVersionInfoSizeW(char* fileName, uint* handle);
@@ -3352,7 +3352,7 @@ internal partial class Module1
 	/// A null module gives the running executable. A buffer that is too small truncates the path,
 	/// and the return then equals size.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern uint GetModuleFileNameW(HINSTANCE__* module, char* fileName, uint size);
@@ -3360,7 +3360,7 @@ internal partial class Module1
 	/// <summary>
 	/// Local time, which differs from UTC by the machine's time zone.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void GetLocalTime(_SYSTEMTIME* systemTime);
@@ -3368,7 +3368,7 @@ internal partial class Module1
 	/// <summary>
 	/// Each successful load raises the module's reference count and needs one FreeLibrary.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern HINSTANCE__* LoadLibraryW(char* fileName);
@@ -3385,7 +3385,7 @@ internal partial class Module1
 	/// Reads the decimal point of the current C locale, so "1.5" can parse as 1 under a
 	/// comma-decimal locale. end marks where parsing stopped.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern double wcstod(char* text, char** end);
@@ -3400,7 +3400,7 @@ internal partial class Module1
 	/// <summary>
 	/// C runtime fatal-error exit. It does not return.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _amsg_exit(int errorNumber);
@@ -3415,7 +3415,7 @@ internal partial class Module1
 	/// <summary>
 	/// Runs registered exit handlers and flushes streams without ending the process.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _cexit();
@@ -3423,7 +3423,7 @@ internal partial class Module1
 	/// <summary>
 	/// Ends the process through the installed terminate handler.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", EntryPoint = "?terminate@@YAXXZ", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void terminate();
@@ -3432,7 +3432,7 @@ internal partial class Module1
 	/// Filter used during native frame unwinding. It receives the exception pointers of the
 	/// exception being unwound.
 	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
