@@ -14,7 +14,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
-internal partial class @Module
+internal partial class Module1
 {
 	/// <summary>
 	/// Copies the int words at indexes 2 to 12 from other into self, then passes the field at byte

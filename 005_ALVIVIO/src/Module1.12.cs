@@ -5,9 +5,9 @@ internal partial class Module1
 	/// range check is made, so any stored integer comes back as an enum value, whether or not it
 	/// has a name. The getters below follow the same pattern at offsets 40, 44, 48 and 52.
 	/// </summary>
-	internal static unsafe EVRAVIK_ROTATE_TYPE oxn(CmPreviewSlotFrameData* self) => (EVRAVIK_ROTATE_TYPE)*(int*)((nint)self + 32);
+	internal static unsafe EVRAVIK_ROTATE_TYPE oxn(CmPreviewSlotFrameData* self) => (EVRAVIK_ROTATE_TYPE)(*(int*)((nint)self + 32));
 	
-	internal static unsafe EVRAVIK_LBMODE oxo(CmPreviewSlotFrameData* self) => (EVRAVIK_LBMODE)*(int*)((nint)self + 40);
+	internal static unsafe EVRAVIK_LBMODE oxo(CmPreviewSlotFrameData* self) => (EVRAVIK_LBMODE)(*(int*)((nint)self + 40));
 	
 	/// <summary>
 	/// Reinterprets the four bytes at offset 44 as a float instead of converting an integer, so the
@@ -15,7 +15,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe float oxp(CmPreviewSlotFrameData* self) => *(float*)((nint)self + 44);
 	
-	internal static unsafe tagEVRAVIK_TEXTSLOTTYPE oxq(CmPreviewSlotFrameData* self) => (tagEVRAVIK_TEXTSLOTTYPE)*(int*)((nint)self + 48);
+	internal static unsafe tagEVRAVIK_TEXTSLOTTYPE oxq(CmPreviewSlotFrameData* self) => (tagEVRAVIK_TEXTSLOTTYPE)(*(int*)((nint)self + 48));
 	
 	internal static unsafe int oxr(CmPreviewSlotFrameData* self) => *(int*)((nint)self + 52);
 	
@@ -481,7 +481,7 @@ internal partial class Module1
 		{
 			uint index = (uint)(int)((nint)_Val - *(int*)((nint)self + 0) >> 3);
 			if ((int)last == *(int*)((nint)self + 8)) pkf(self, 1u);
-			ppg((std.aud*)((nint)self + 12), *(int*)((nint)self + 4), (int)(index * 8u) + *(int*)((nint)self + 0));
+			ppg((std.aud*)((nint)self + 12), (std.tr1.xn*)*(int*)((nint)self + 4), (std.tr1.xn*)((int)(index * 8u) + *(int*)((nint)self + 0)));
 		}
 		else
 		{
@@ -548,12 +548,12 @@ internal partial class Module1
 		{
 			uint index = (uint)(int)((nint)_Val - *(int*)((nint)self + 0) >> 3);
 			if ((int)last == *(int*)((nint)self + 8)) pkf(self, 1u);
-			pph((std.aud*)((nint)self + 12), *(int*)((nint)self + 4), (int)(index * 8u) + *(int*)((nint)self + 0));
+			pph((std.aud*)((nint)self + 12), (std.tr1.xn*)*(int*)((nint)self + 4), (std.tr1.xn*)((int)(index * 8u) + *(int*)((nint)self + 0)));
 		}
 		else
 		{
 			if ((int)last == *(int*)((nint)self + 8)) pkf(self, 1u);
-			prp(*(int*)((nint)self + 4), _Val);
+			prp((std.tr1.xn*)*(int*)((nint)self + 4), _Val);
 		}
 		*(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 8;
 	}
@@ -717,12 +717,12 @@ internal partial class Module1
 		{
 			uint index = (uint)(int)((nint)_Val - *(int*)((nint)self + 0) >> 3);
 			if ((int)last == *(int*)((nint)self + 8)) pkl(self, 1u);
-			ppi((std.aue*)((nint)self + 12), *(int*)((nint)self + 4), (int)(index * 8u) + *(int*)((nint)self + 0));
+			ppi((std.aue*)((nint)self + 12), (std.tr1.jn*)*(int*)((nint)self + 4), (std.tr1.jn*)((int)(index * 8u) + *(int*)((nint)self + 0)));
 		}
 		else
 		{
 			if ((int)last == *(int*)((nint)self + 8)) pkl(self, 1u);
-			prq(*(int*)((nint)self + 4), _Val);
+			prq((std.tr1.jn*)*(int*)((nint)self + 4), _Val);
 		}
 		*(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 8;
 	}

@@ -3,9 +3,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Windows;
-using Selnevel.Ptpc.Sdk;
 using GarlaZo.PrintEngine.Xps;
-using CnAddinCipe;
 using std;
 using std.tr1;
 

@@ -51,12 +51,12 @@ internal partial class Module1 {
     internal static unsafe std.tr1.NativeBlock69* PassPointerBlock(std.tr1.NativeBlock69* _Arg) => _Arg;
 
     internal static unsafe void DestroyItemRange(std.tr1.NativeBlock04* _First, std.tr1.NativeBlock04* _Last, std.PointerAllocator* _Al) {
-        std._Nonscalar_ptr_iterator_tag tag;
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         bele(_First, _Last, _Al, tag);
     }
 
     internal static unsafe HandleSlot* CopyHandleRange(HandleSlot* _First, HandleSlot* _Last, HandleSlot* _Dest) {
-        std._Nonscalar_ptr_iterator_tag tag;
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         return belg(_First, _Last, _Dest, tag);
     }
 
@@ -85,7 +85,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyElementRange(std.tr1.ElementRef* _First, std.tr1.ElementRef* _Last, std.ElementAllocator* _Al) {
-        std._Nonscalar_ptr_iterator_tag tag;
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         belu(_First, _Last, _Al, tag);
     }
 
@@ -137,7 +137,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.tr1.NativeBlock04* CopyItemRange(std.tr1.NativeBlock04* _First, std.tr1.NativeBlock04* _Last, std.tr1.NativeBlock04* _Dest, std.PointerAllocator* _Al) {
-        std._Nonscalar_ptr_iterator_tag tag;
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         return berd(_First, _Last, _Dest, _Al, 0L, tag);
     }
 
@@ -174,26 +174,26 @@ internal partial class Module1 {
     internal static unsafe std.tr1.ElementRef* PassElementCursor(std.tr1.ElementRef* _Arg) => _Arg;
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag MakeNonScalarTag(std.tr1.NativeBlock04* first, std.tr1.NativeBlock04* last) {
-        std._Nonscalar_ptr_iterator_tag result;
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag MakeElementNonScalarTag(std.tr1.ElementRef* first, std.tr1.ElementRef* last) {
-        std._Nonscalar_ptr_iterator_tag result;
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
 
     internal static unsafe std.ObjectSlot** PassObjectSlot(std.ObjectSlot** _Arg) => _Arg;
 
     internal static unsafe HandleSlot* CopyHandleRangeWithAllocator(HandleSlot* _First, HandleSlot* _Last, HandleSlot* _Dest, std.NativeAllocator* _Al) {
-        std._Nonscalar_ptr_iterator_tag tag;
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         return beri(_First, _Last, _Dest, _Al, 0L, tag);
     }
 
     internal static unsafe std.PointerSlot** PassPointerSlot(std.PointerSlot** _Arg) => _Arg;
 
     internal static unsafe std.tr1.ElementRef* CopyElementRangeWithAllocator(std.tr1.ElementRef* _First, std.tr1.ElementRef* _Last, std.tr1.ElementRef* _Dest, std.ElementAllocator* _Al) {
-        std._Nonscalar_ptr_iterator_tag tag;
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         return berk(_First, _Last, _Dest, _Al, 0L, tag);
     }
 
@@ -506,7 +506,7 @@ internal partial class Module1 {
     internal static uint MakeArgb(byte a, byte r, byte g, byte b) => (((uint)a << 8 | (uint)r) << 8 | (uint)g) << 8 | (uint)b;
 
     internal static unsafe void DeleteStringFormatHandle(Gdiplus.StringFormat* self) {
-        GdipDeleteStringFormat(*(long*)self);
+        GdipDeleteStringFormat((Gdiplus.GpStringFormat*)*(long*)self);
     }
 
     internal static unsafe void SetGraphicsPathHandle(Gdiplus.GraphicsPath* self, Gdiplus.GpPath* nativePath) {
@@ -514,7 +514,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DeleteGraphicsHandle(Gdiplus.Graphics* self) {
-        GdipDeleteGraphics(*(long*)self);
+        GdipDeleteGraphics((Gdiplus.GpGraphics*)*(long*)self);
     }
 
     internal static unsafe void SetGraphicsHandle(Gdiplus.Graphics* self, Gdiplus.GpGraphics* graphics) {
@@ -522,7 +522,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DeleteRegionHandle(Gdiplus.Region* self) {
-        GdipDeleteRegion(*(long*)self);
+        GdipDeleteRegion((Gdiplus.GpRegion*)*(long*)self);
     }
 
     internal static unsafe void SetRegionHandle(Gdiplus.Region* self, Gdiplus.GpRegion* nativeRegion) {
@@ -530,7 +530,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DeleteFontHandle(Gdiplus.Font* self) {
-        GdipDeleteFont(*(long*)self);
+        GdipDeleteFont((Gdiplus.GpFont*)*(long*)self);
     }
 
     internal static unsafe void SetFontHandle(Gdiplus.Font* self, Gdiplus.GpFont* Font) {
@@ -701,7 +701,7 @@ internal partial class Module1 {
     internal static unsafe char** PassStringAddress(char** _Arg) => _Arg;
 
     internal static unsafe std._Scalar_ptr_iterator_tag MakeScalarIteratorTag(char** first, char** last) {
-        std._Scalar_ptr_iterator_tag result;
+        std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
         return result;
     }
 

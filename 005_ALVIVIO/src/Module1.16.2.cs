@@ -10,32 +10,15 @@ using System.Security.Permissions;
 using std.tr1;
 using Microsoft.Win32;
 using System.Runtime.CompilerServices;
-using CM_USN_MANAGE;
 using d;
 using std;
-using Selnevel.Ara.SustainableConsumables.Implementation;
-using CM_LANG_HIS;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using ZENTEVEL;
-using CM_RESOURCE_MANAGE;
-using CM_ADV_FONT_HANDLE;
 using System.Windows.Media;
-using CM_PL_XPS_CTRL_HANDLE;
-using CM_PL_DOC_HANDLE;
-using CM_PL_PRINT_BASE_HANDLE;
-using CM_PL_PROFILE_HANDLE;
-using CM_MSXPS_HANDLE;
-using PPDGStructManager;
-using CNPSPWINSDK;
-using PPDTypes;
-using PPDGCTRLManager;
-using PPDGObject;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Selnevel.Ara.SustainableConsumables;
 
 internal partial class Module1
 {
@@ -641,30 +624,30 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe bz* PassThroughBz(bz* _Arg)
+	internal static unsafe std.bz* PassThroughBz(std.bz* _Arg)
 	{
-		bz* result;
+		std.bz* result;
 		result = _Arg;
 		return result;
 	}
 
-	internal static unsafe bool AlwaysEqualBz(bz* self, bz* other)
+	internal static unsafe bool AlwaysEqualBz(std.bz* self, std.bz* other)
 	{
 		bool result;
 		result = true;
 		return result;
 	}
 
-	internal static unsafe bool NeverEqualBz(bz* _Left, bz* _Right)
+	internal static unsafe bool NeverEqualBz(std.bz* _Left, std.bz* _Right)
 	{
 		bool result;
 		result = false;
 		return result;
 	}
 
-	internal static unsafe bz* ReturnSecondBz(ccs* self, bz* other)
+	internal static unsafe std.bz* ReturnSecondBz(ccs* self, std.bz* other)
 	{
-		bz* result;
+		std.bz* result;
 		result = other;
 		return result;
 	}
@@ -704,7 +687,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ccz* InitStringAllocator(ccz* self, bz* _Al)
+	internal static unsafe ccz* InitStringAllocator(ccz* self, std.bz* _Al)
 	{
 		ccz* result;
 		result = self;

@@ -31,8 +31,8 @@ internal partial class Module1
                 _Ptra = _Ptr;
                 // The count block is read before the object pointer, because the null test and the
                 // jii test both depend on it.
-                std.tr1._Ref_count_base* ptr2 = *(int*)((nint)_Val + 4);
-                CmPreviewSlotFrameData* ptr3 = *(int*)_Val;
+                std.tr1._Ref_count_base* ptr2 = (std.tr1._Ref_count_base*)*(int*)((nint)_Val + 4);
+                CmPreviewSlotFrameData* ptr3 = (CmPreviewSlotFrameData*)*(int*)_Val;
                 if (ptr2 == null)
                 {
                     flag = true;
@@ -77,7 +77,7 @@ internal partial class Module1
             vyk((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag _Alloc2 = default(std._Nonscalar_ptr_iterator_tag);
             qmv(*(int*)a, *(int*)((nint)a + 4), (std.axw*)((nint)a + 12), _Alloc2);
-            delete(*(int*)a);
+            delete((void*)*(int*)a);
         }
 
         *(int*)a = 0;
@@ -97,7 +97,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void qni(std.tr1.aya* a)
     {
-        std.aco* ptr = *(int*)((nint)a + 12);
+        std.aco* ptr = (std.aco*)*(int*)((nint)a + 12);
         if (ptr != null)
         {
             if (*(int*)ptr != 0)
@@ -105,7 +105,7 @@ internal partial class Module1
                 vyk((std._Container_base0*)ptr);
                 std._Nonscalar_ptr_iterator_tag _Alloc = default(std._Nonscalar_ptr_iterator_tag);
                 qmv(*(int*)ptr, *(int*)((nint)ptr + 4), (std.axw*)((nint)ptr + 12), _Alloc);
-                delete(*(int*)ptr);
+                delete((void*)*(int*)ptr);
             }
 
             *(int*)ptr = 0;
@@ -142,12 +142,12 @@ internal partial class Module1
                 // The count word is swapped before the object word, and the finished state is the
                 // same as swapping them in the other order.
                 std.tr1._Ref_count_base** ptr2 = (std.tr1._Ref_count_base**)ptr;
-                std.tr1._Ref_count_base* intPtr = *(int*)ptr2;
+                std.tr1._Ref_count_base* intPtr = (std.tr1._Ref_count_base*)*(int*)ptr2;
                 *(int*)ptr2 = *(int*)((nint)_Src + 4);
-                *(int*)((nint)_Src + 4) = intPtr;
-                CmPreviewSlotFrameData* ptr3 = *(int*)_Pdest;
+                *(int*)((nint)_Src + 4) = (int)intPtr;
+                CmPreviewSlotFrameData* ptr3 = (CmPreviewSlotFrameData*)*(int*)_Pdest;
                 *(int*)_Pdest = *(int*)_Src;
-                *(int*)_Src = ptr3;
+                *(int*)_Src = (int)ptr3;
                 flag = true;
                 return;
             }
@@ -389,12 +389,12 @@ internal partial class Module1
                     if (ptr != _Val)
                     {
                         std.tr1._Ref_count_base** refPtr = (std.tr1._Ref_count_base**)_Pdest;
-                        std.tr1._Ref_count_base* intPtr = *(int*)refPtr;
+                        std.tr1._Ref_count_base* intPtr = (std.tr1._Ref_count_base*)*(int*)refPtr;
                         *(int*)refPtr = *(int*)((nint)_Val + 4);
-                        *(int*)((nint)_Val + 4) = intPtr;
-                        CmPreviewSlotFrameData* ptr3 = *(int*)ptr;
+                        *(int*)((nint)_Val + 4) = (int)intPtr;
+                        CmPreviewSlotFrameData* ptr3 = (CmPreviewSlotFrameData*)*(int*)ptr;
                         *(int*)ptr = *(int*)_Val;
-                        *(int*)_Val = ptr3;
+                        *(int*)_Val = (int)ptr3;
                     }
                 }
 
@@ -421,7 +421,7 @@ internal partial class Module1
             qmi(a, 1u);
         }
 
-        qnt((std.axw*)((nint)a + 12), *(int*)((nint)a + 4), (int)(num2 * 8) + *(int*)a);
+        qnt((std.axw*)((nint)a + 12), (std.tr1.aen*)*(int*)((nint)a + 4), (std.tr1.aen*)((int)(num2 * 8) + *(int*)a));
         *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 8;
     }
 
@@ -502,8 +502,8 @@ internal partial class Module1
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
-        std.tr1._Ref_count_base* ptr = *(int*)((nint)_Other + 4);
-        COLORMODULE_FUNCLIST* ptr2 = *(int*)_Other;
+        std.tr1._Ref_count_base* ptr = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        COLORMODULE_FUNCLIST* ptr2 = (COLORMODULE_FUNCLIST*)*(int*)_Other;
         if (ptr != null && jii(ptr))
         {
             qsz((std.tr1.ayr*)a, ptr2, ptr);
@@ -676,8 +676,8 @@ internal partial class Module1
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
-        std.tr1._Ref_count_base* ptr = *(int*)((nint)_Other + 4);
-        std.ayw* ptr2 = *(int*)_Other;
+        std.tr1._Ref_count_base* ptr = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        std.ayw* ptr2 = (std.ayw*)*(int*)_Other;
         if (ptr != null && jii(ptr))
         {
             qvi((std.tr1.aza*)a, ptr2, ptr);
@@ -697,7 +697,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.ayw* quf(std.tr1.ayv* a)
     {
-        return *(int*)a;
+        return (std.ayw*)*(int*)a;
     }
 
     /// <summary>
@@ -708,8 +708,8 @@ internal partial class Module1
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
-        std.tr1._Ref_count_base* ptr = *(int*)((nint)_Other + 4);
-        ARColorImageProcessingModule* ptr2 = *(int*)_Other;
+        std.tr1._Ref_count_base* ptr = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        ARColorImageProcessingModule* ptr2 = (ARColorImageProcessingModule*)*(int*)_Other;
         if (ptr != null && jii(ptr))
         {
             qvj((std.tr1.azb*)a, ptr2, ptr);
@@ -730,7 +730,7 @@ internal partial class Module1
 
     internal static unsafe ARCCProcess* quk(std.tr1.ayx* a)
     {
-        return *(int*)a;
+        return (ARCCProcess*)*(int*)a;
     }
 
     /// <summary>
@@ -769,7 +769,7 @@ internal partial class Module1
                 qux(a, 1u);
             }
 
-            qvf((std.ayz*)((nint)a + 12), *(int*)((nint)a + 4), (int)(num2 * 8) + *(int*)a);
+            qvf((std.ayz*)((nint)a + 12), (std.tr1.ayy*)*(int*)((nint)a + 4), (std.tr1.ayy*)((int)(num2 * 8) + *(int*)a));
             *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 8;
             return;
         }
@@ -781,7 +781,7 @@ internal partial class Module1
             qux(a, 1u);
         }
 
-        qvo(*(int*)((nint)a + 4), _Val);
+        qvo((std.tr1.ayy*)*(int*)((nint)a + 4), _Val);
         *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 8;
     }
 
@@ -802,15 +802,15 @@ internal partial class Module1
 
     internal static unsafe CmDIBPartData* qur(std.tr1.ayy* a)
     {
-        return *(int*)a;
+        return (CmDIBPartData*)*(int*)a;
     }
 
     internal static unsafe std.tr1.aub* qus(std.tr1.aub* a, std.tr1.aub* _Other)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
-        std.tr1._Ref_count_base* ptr = *(int*)((nint)_Other + 4);
-        CmColor* ptr2 = *(int*)_Other;
+        std.tr1._Ref_count_base* ptr = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        CmColor* ptr2 = (CmColor*)*(int*)_Other;
         if (ptr != null && jii(ptr))
         {
             pwd((std.tr1.avb*)a, ptr2, ptr);
@@ -827,12 +827,12 @@ internal partial class Module1
         *(int*)((nint)ptr + 4) = 0;
         if (ptr != _Val2)
         {
-            std.tr1._Ref_count_base* intPtr = *(int*)((nint)ptr + 4);
+            std.tr1._Ref_count_base* intPtr = (std.tr1._Ref_count_base*)*(int*)((nint)ptr + 4);
             *(int*)((nint)ptr + 4) = *(int*)((nint)_Val2 + 4);
-            *(int*)((nint)_Val2 + 4) = intPtr;
-            CmColor* ptr2 = *(int*)ptr;
+            *(int*)((nint)_Val2 + 4) = (int)intPtr;
+            CmColor* ptr2 = (CmColor*)*(int*)ptr;
             *(int*)ptr = *(int*)_Val2;
-            *(int*)_Val2 = ptr2;
+            *(int*)_Val2 = (int)ptr2;
         }
 
         return a;
@@ -895,8 +895,8 @@ internal partial class Module1
                 *(int*)_Pdest = 0;
                 *(int*)((nint)_Pdest + 4) = 0;
                 _Pdesta = _Pdest;
-                std.tr1._Ref_count_base* ptr = *(int*)((nint)_Src + 4);
-                CmDIBPartData* ptr2 = *(int*)_Src;
+                std.tr1._Ref_count_base* ptr = (std.tr1._Ref_count_base*)*(int*)((nint)_Src + 4);
+                CmDIBPartData* ptr2 = (CmDIBPartData*)*(int*)_Src;
                 if (ptr == null)
                 {
                     flag = true;
@@ -952,8 +952,8 @@ internal partial class Module1
                 *(int*)_Ptr = 0;
                 *(int*)((nint)_Ptr + 4) = 0;
                 _Ptra = _Ptr;
-                std.tr1._Ref_count_base* ptr = *(int*)((nint)_Val + 4);
-                CmDIBPartData* ptr2 = *(int*)_Val;
+                std.tr1._Ref_count_base* ptr = (std.tr1._Ref_count_base*)*(int*)((nint)_Val + 4);
+                CmDIBPartData* ptr2 = (CmDIBPartData*)*(int*)_Val;
                 if (ptr == null)
                 {
                     flag = true;
@@ -993,7 +993,7 @@ internal partial class Module1
             vyk((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag _Alloc2 = default(std._Nonscalar_ptr_iterator_tag);
             qvn(*(int*)a, *(int*)((nint)a + 4), (std.ayz*)((nint)a + 12), _Alloc2);
-            delete(*(int*)a);
+            delete((void*)*(int*)a);
         }
 
         *(int*)a = 0;
@@ -1015,8 +1015,8 @@ internal partial class Module1
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
-        std.tr1._Ref_count_base* ptr = *(int*)((nint)_Other + 4);
-        CmDIBPartData* ptr2 = *(int*)_Other;
+        std.tr1._Ref_count_base* ptr = (std.tr1._Ref_count_base*)*(int*)((nint)_Other + 4);
+        CmDIBPartData* ptr2 = (CmDIBPartData*)*(int*)_Other;
         if (ptr != null && jii(ptr))
         {
             qvz((std.tr1.azd*)a, ptr2, ptr);
@@ -1036,7 +1036,7 @@ internal partial class Module1
             qux(a, 1u);
         }
 
-        std.tr1.ayy* ptr = *(int*)((nint)a + 4);
+        std.tr1.ayy* ptr = (std.tr1.ayy*)*(int*)((nint)a + 4);
         std.tr1.ayy* ptr2 = ptr;
         bool flag = false;
         try
@@ -1045,8 +1045,8 @@ internal partial class Module1
             {
                 *(int*)ptr = 0;
                 *(int*)((nint)ptr + 4) = 0;
-                std.tr1._Ref_count_base* ptr3 = *(int*)((nint)_Val + 4);
-                CmDIBPartData* ptr4 = *(int*)_Val;
+                std.tr1._Ref_count_base* ptr3 = (std.tr1._Ref_count_base*)*(int*)((nint)_Val + 4);
+                CmDIBPartData* ptr4 = (CmDIBPartData*)*(int*)_Val;
                 if (ptr3 != null && jii(ptr3))
                 {
                     qvz((std.tr1.azd*)ptr, ptr4, ptr3);
@@ -1089,12 +1089,12 @@ internal partial class Module1
                 }
 
                 std.tr1._Ref_count_base** ptr2 = (std.tr1._Ref_count_base**)ptr;
-                std.tr1._Ref_count_base* intPtr = *(int*)ptr2;
+                std.tr1._Ref_count_base* intPtr = (std.tr1._Ref_count_base*)*(int*)ptr2;
                 *(int*)ptr2 = *(int*)((nint)_Src + 4);
-                *(int*)((nint)_Src + 4) = intPtr;
-                CmDIBPartData* ptr3 = *(int*)_Pdest;
+                *(int*)((nint)_Src + 4) = (int)intPtr;
+                CmDIBPartData* ptr3 = (CmDIBPartData*)*(int*)_Pdest;
                 *(int*)_Pdest = *(int*)_Src;
-                *(int*)_Src = ptr3;
+                *(int*)_Src = (int)ptr3;
                 flag = true;
                 return;
             }
@@ -1161,12 +1161,12 @@ internal partial class Module1
                 std.tr1.ayy* ptr6;
                 do
                 {
-                    std.tr1._Ref_count_base* intPtr2 = *(int*)((nint)intPtr + 4);
+                    std.tr1._Ref_count_base* intPtr2 = (std.tr1._Ref_count_base*)*(int*)((nint)intPtr + 4);
                     *(int*)((nint)intPtr + 4) = *(int*)((nint)ptr3 + 4);
-                    *(int*)((nint)ptr3 + 4) = intPtr2;
-                    CmDIBPartData* ptr5 = *(int*)intPtr;
+                    *(int*)((nint)ptr3 + 4) = (int)intPtr2;
+                    CmDIBPartData* ptr5 = (CmDIBPartData*)*(int*)intPtr;
                     *(int*)intPtr = *(int*)ptr3;
-                    *(int*)ptr3 = ptr5;
+                    *(int*)ptr3 = (int)ptr5;
                     intPtr = ptr3;
                     // num6 counts the elements left from ptr3 to _Last. A step that would reach or
                     // pass _Last wraps to _First plus the overshoot.
@@ -1201,7 +1201,7 @@ internal partial class Module1
         uint num = *(uint*)((nint)a + 4);
         if (num != 0)
         {
-            FreeLibrary(num);
+            FreeLibrary((HINSTANCE__*)num);
             *(int*)((nint)a + 4) = 0;
         }
     }
@@ -1211,7 +1211,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void qwn(std.tr1.azk* a)
     {
-        delete(*(int*)((nint)a + 12));
+        delete((void*)*(int*)((nint)a + 12));
     }
 
     /// <summary>
@@ -1292,7 +1292,7 @@ internal partial class Module1
 
     internal static unsafe CmDIBDivider* qyf(std.tr1.gd* a)
     {
-        return *(int*)a;
+        return (CmDIBDivider*)*(int*)a;
     }
 
     /// <summary>
@@ -1315,7 +1315,7 @@ internal partial class Module1
         if (*(int*)a != 0)
         {
             vyk((std._Container_base0*)a);
-            delete(*(int*)a);
+            delete((void*)*(int*)a);
         }
 
         *(int*)a = 0;

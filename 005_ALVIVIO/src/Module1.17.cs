@@ -1188,7 +1188,7 @@ internal partial class Module1
       {
         rpe(self, 1);
       }
-      rsg((std.bei*)((nint)self + 12), *(int*)((nint)self + 4), (int)(index * 8) + *(int*)self);
+      rsg((std.bei*)((nint)self + 12), (std.tr1.bdy*)*(int*)((nint)self + 4), (std.tr1.bdy*)((int)(index * 8) + *(int*)self));
       *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 8;
     }
     else
@@ -1199,7 +1199,7 @@ internal partial class Module1
       }
       // The outside path copies directly from `_Val` into the slot at last, and then last advances
       // by one element.
-      rtn(*(int*)((nint)self + 4), _Val);
+      rtn((std.tr1.bdy*)*(int*)((nint)self + 4), _Val);
       *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 8;
     }
   }

@@ -12,7 +12,6 @@ using System.Diagnostics;
 using System.Security;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
-using Selnevel.Ptpc.Sdk;
 using GarlaZo.PrintEngine.Xps;
 
 internal partial class Module1
@@ -571,9 +570,9 @@ internal partial class Module1
         // Arithmetic on int* steps 4 bytes at a time, so manager + 1 reads bytes 4 to 7, and that
         // 32-bit value is turned back into a GCHandle.
         GCHandle gCHandle = (GCHandle)((IntPtr)(*((int*)manager + 1)));
-        if (!((ICIPEPrinter)gCHandle.Target).TryGetDefaultAutoMaticCutting(ref inAutoMaticCutting))
+        if (!((ICIPEPrinter)gCHandle.Target).TryGetDefaultAutoMaticCutting(out inAutoMaticCutting))
         {
-            // Overwriting here discards anything the failed call may have written through the ref,
+            // Overwriting here discards anything the failed call may have written through the out,
             // so a failed lookup always yields exactly 1.
             inAutoMaticCutting = 1U;
         }
@@ -602,10 +601,10 @@ internal partial class Module1
     {
         bool outNoSpacesTopBottom = false;
         GCHandle gCHandle = (GCHandle)((IntPtr)(*((int*)manager + 1)));
-        if (!((ICIPEPrinter)gCHandle.Target).TryGetDefaultNoSpacesTopBottom(ref outNoSpacesTopBottom))
+        if (!((ICIPEPrinter)gCHandle.Target).TryGetDefaultNoSpacesTopBottom(out outNoSpacesTopBottom))
         {
             // The explicit reset makes a failed lookup return false even if the interface method
-            // set the ref before failing.
+            // set the out argument before failing.
             outNoSpacesTopBottom = false;
         }
         return outNoSpacesTopBottom;
@@ -675,7 +674,7 @@ internal partial class Module1
     {
         uint uRollPaperWidth = 0U;
         GCHandle gCHandle = (GCHandle)((IntPtr)(*((int*)manager + 1)));
-        if (!((ICIPEPrinter)gCHandle.Target).TryGetDefaultRollPaperWidth(ref uRollPaperWidth))
+        if (!((ICIPEPrinter)gCHandle.Target).TryGetDefaultRollPaperWidth(out uRollPaperWidth))
         { 
             uRollPaperWidth = 0x17;
         }

@@ -1319,8 +1319,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Filled counterpart of DrawXpsRectangle: the brush comes from vmy on offset 116 and the panel
-	/// from vna on offset 124. Every exception is caught and dropped, and the rectangle is added
+	/// Filled counterpart of DrawXpsRectangle: the brush comes from GetBrush on offset 116 and the panel
+	/// from GetCanvas on offset 124. Every exception is caught and dropped, and the rectangle is added
 	/// last, so a failure leaves the page without it.
 	/// </summary>
 	internal unsafe static void FillXpsRectangle(CmWinXPSContext* context, int inLeft, int inTop, int inRight, int inBottom)
@@ -1330,11 +1330,11 @@ internal partial class Module1
 			Rectangle rectangle = new Rectangle();
 			rectangle.Width = (double)(inRight - inLeft) * 96.0 / *(double*)((uint)context + 24U);
 			rectangle.Height = (double)(inBottom - inTop) * 96.0 / *(double*)((uint)context + 32U);
-			rectangle.Fill = (Brush)vmy((bsu*)((uint)context + 116U));
+			rectangle.Fill = (Brush)GetBrush((bsu*)((uint)context + 116U));
 			double top = (double)inTop * 96.0 / *(double*)((uint)context + 32U);
 			double left = (double)inLeft * 96.0 / *(double*)((uint)context + 24U);
 			rectangle.RenderTransform = new TranslateTransform(left, top);
-			UIElementCollection children = vna((bsv*)((uint)context + 124U)).Children;
+			UIElementCollection children = GetCanvas((bsv*)((uint)context + 124U)).Children;
 			children.Add(rectangle);
 		}
 		catch (Exception)

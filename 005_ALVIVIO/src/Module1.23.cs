@@ -124,7 +124,7 @@ internal partial class Module1 {
     internal static unsafe void TidyPartInfoVector(std.bsw* self) {
         if (*(int*)self != 0) {
             vyk((std._Container_base0*)self);
-            delete(*(int*)self);
+            delete((void*)*(int*)self);
         }
         *(int*)self = 0;
         *(int*)((nint)self + 0x4) = 0;
@@ -170,7 +170,7 @@ internal partial class Module1 {
     internal static unsafe CmString* CopyStrings(std.yj* self, std.xb _First, std.xb _Last, CmString* _Ptr) {
         std._Nonscalar_ptr_iterator_tag tag;
         std.xb last, first;
-        std._Nonscalar_ptr_iterator_tag defaultTag;
+        std._Nonscalar_ptr_iterator_tag defaultTag = default(std._Nonscalar_ptr_iterator_tag);
         last = _Last;
         first = _First;
         tag = defaultTag;
@@ -204,17 +204,17 @@ bool inPrintMode) {
         uint secondProfile, firstProfile, transform;
         transform = (uint)(*(int*)((nint)self + 0x38));
         if (transform != 0u) {
-            DeleteColorTransform(transform);
+            DeleteColorTransform((void*)transform);
             *(int*)((nint)self + 0x38) = 0;
         }
         firstProfile = (uint)(*(int*)((nint)self + 0x30));
         if (firstProfile != 0u) {
-            CloseColorProfile(firstProfile);
+            CloseColorProfile((void*)firstProfile);
             *(int*)((nint)self + 0x30) = 0;
         }
         secondProfile = (uint)(*(int*)((nint)self + 0x34));
         if (secondProfile != 0u) {
-            CloseColorProfile(secondProfile);
+            CloseColorProfile((void*)secondProfile);
             *(int*)((nint)self + 0x34) = 0;
         }
     }
@@ -234,7 +234,7 @@ bool inPrintMode) {
     internal static unsafe void TidyColorVector(std.bti* self) {
         if (*(int*)self != 0) {
             vyk((std._Container_base0*)self);
-            delete(*(int*)self);
+            delete((void*)*(int*)self);
         }
         *(int*)self = 0;
         *(int*)((nint)self + 0x4) = 0;
@@ -250,7 +250,7 @@ bool inPrintMode) {
     /// Hands the copy to vpc, using the allocator at offset 0xc of the colour vector.
     /// </summary>
     internal static unsafe tagCOLOR* CopyColors(std.bti* self, tagCOLOR* _First, tagCOLOR* _Last, tagCOLOR* _Ptr) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag, defaultTag = default(std._Nonscalar_ptr_iterator_tag);
         tag = defaultTag;
         return vpc(_First, _Last, _Ptr, (std.btj*)((nint)self + 0xc), 0, tag);
     }
@@ -479,7 +479,7 @@ bool inPrintMode) {
     /// Forwards the copy to vrx, using the allocator at offset 0xc of the vector.
     /// </summary>
     internal static unsafe std.tr1.bua* CopySharedPtrs(std.btz* self, std.tr1.bua* _First, std.tr1.bua* _Last, std.tr1.bua* _Ptr) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag, defaultTag = default(std._Nonscalar_ptr_iterator_tag);
         tag = defaultTag;
         return vrx(_First, _Last, _Ptr, (std.bub*)((nint)self + 0xc), 0, tag);
     }
@@ -519,12 +519,12 @@ bool inPrintMode) {
     /// and a vector with a null begin skips straight to the zeroing.
     /// </summary>
     internal static unsafe void* DeleteSharedPtrVector(std.btz* self, uint flags) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag, defaultTag = default(std._Nonscalar_ptr_iterator_tag);
         if (*(int*)self != 0) {
             vyk((std._Container_base0*)self);
             tag = defaultTag;
             vrj(*(int*)self, *(int*)((nint)self + 0x4), (std.bub*)((nint)self + 0xc), tag);
-            delete(*(int*)self);
+            delete((void*)*(int*)self);
         }
         *(int*)self = 0;
         *(int*)((nint)self + 0x4) = 0;
@@ -540,7 +540,7 @@ bool inPrintMode) {
     /// pointer does nothing.
     /// </summary>
     internal static unsafe void DeleteOwnedSharedPtrVector(std.tr1.bud* self) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag, defaultTag = default(std._Nonscalar_ptr_iterator_tag);
         std.btz* vector;
         vector = (std.btz*)(*(int*)((nint)self + 0xc));
         if (vector != (void*)0) {
@@ -548,7 +548,7 @@ bool inPrintMode) {
                 vyk((std._Container_base0*)vector);
                 tag = defaultTag;
                 vrj(*(int*)vector, *(int*)((nint)vector + 0x4), (std.bub*)((nint)vector + 0xc), tag);
-                delete(*(int*)vector);
+                delete((void*)*(int*)vector);
             }
             *(int*)vector = 0;
             *(int*)((nint)vector + 0x4) = 0;
@@ -613,12 +613,12 @@ bool inPrintMode) {
     /// the vector reads as empty.
     /// </summary>
     internal static unsafe void TidyPositionInfoVector(std.buf* self) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag, defaultTag = default(std._Nonscalar_ptr_iterator_tag);
         if (*(int*)self != 0) {
             vyk((std._Container_base0*)self);
             tag = defaultTag;
             vtb(*(int*)self, *(int*)((nint)self + 0x4), (std.buh*)((nint)self + 0xc), tag);
-            delete(*(int*)self);
+            delete((void*)*(int*)self);
         }
         *(int*)self = 0;
         *(int*)((nint)self + 0x4) = 0;
@@ -684,7 +684,7 @@ bool inPrintMode) {
     /// Forwards the copy to vti together with the allocator at offset 0xc.
     /// </summary>
     internal static unsafe std.tr1.bug* CopyPositionInfoPtrs(std.buf* self, std.tr1.bug* _First, std.tr1.bug* _Last, std.tr1.bug* _Ptr) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag, defaultTag = default(std._Nonscalar_ptr_iterator_tag);
         tag = defaultTag;
         return vti(_First, _Last, _Ptr, (std.buh*)((nint)self + 0xc), 0, tag);
     }
@@ -836,7 +836,7 @@ bool inPrintMode) {
     /// Forwards the copy to vue, using the allocator at offset 0xc of the vector.
     /// </summary>
     internal static unsafe ARWinXPSDrawPosition.TagPartInfo* CopyPartInfos(std.bsw* self, ARWinXPSDrawPosition.TagPartInfo* _First, ARWinXPSDrawPosition.TagPartInfo* _Last, ARWinXPSDrawPosition.TagPartInfo* _Ptr) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag, defaultTag = default(std._Nonscalar_ptr_iterator_tag);
         tag = defaultTag;
         return vue(_First, _Last, _Ptr, (std.bsz*)((nint)self + 0xc), 0, tag);
     }
@@ -925,7 +925,7 @@ bool inPrintMode) {
     internal static unsafe void TidyXmlValueTypeVector(std.bul* self) {
         if (*(int*)self != 0) {
             vyk((std._Container_base0*)self);
-            delete(*(int*)self);
+            delete((void*)*(int*)self);
         }
         *(int*)self = 0;
         *(int*)((nint)self + 0x4) = 0;

@@ -17,7 +17,7 @@ internal partial class Module1
 
     internal static unsafe arn* AssignArn(arn* self, arn* _Right)
     {
-        aqzq((art*)self, (art*)_Right);
+        aqzq((std.tr1.art*)self, (std.tr1.art*)_Right);
         return self;
     }
 

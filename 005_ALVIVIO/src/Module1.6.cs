@@ -1047,7 +1047,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RefreshPrimaryCallbacks(ARUIMainWindowManager* a)
     {
-        qbe(*(int*)((nint)a + 112));
+        qbe((uint)*(int*)((nint)a + 112));
         ldc((xe*)a);
         ldy((xc*)a, tabEVRAVIKCallBackType.EVRAVIK_CALLBACK_17, true);
         ldy((xc*)a, tabEVRAVIKCallBackType.EVRAVIK_CALLBACK_106, true);
