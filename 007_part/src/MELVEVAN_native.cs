@@ -2,8 +2,10 @@
  * Declares the native types that the bridge handles without reading them field by field: the
  * blocks behind the Win* data classes' mpNative pointers, the block views their release and
  * access entry points take, and the engine's enums that only the bridge casts the CS_* values
- * into (the enums the native core's MSIL also uses are in MELVEVAN_shared.cs). Like MELVEVAN.cs, each struct declares one private long and sets its full byte count in
- * StructLayout Size; every block here is 16 bytes, the size the Sized/Block16 names carry. The
+ * into (the enums the native core's MSIL also uses are declared beside that code, in
+ * 005_ALVIVIO/src/NativeTypes.Enums.cs). Like MELVEVAN.cs, each struct declares one private long
+ * and sets its full byte count in StructLayout Size; every block here is 16 bytes, the size the
+ * Sized/Block16 names carry. The
  * enums name only the members the bridge itself uses; every other value passes through a cast
  * unchanged, so each CS_* value must equal the engine's value of the same meaning.
  */
