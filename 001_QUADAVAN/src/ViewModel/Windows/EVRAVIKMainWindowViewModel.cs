@@ -295,6 +295,14 @@ namespace QUADAVAN.ViewModel.Windows
             _userFavoriteViewModel = new UserFavoriteViewModel(uiController, opener, dataModel.FavoriteSetting);
             _userPrintPanelViewModel = new UserPrintPanelViewModel(dataModel, uiController, _windowOpener);
             _userInformationPanelViewModel = new UserInformationPanelViewModel(dataModel, uiController);
+
+            // The engine's copy count (CallbackPrintOptionWindowNumOfCopyUpdate) reaches the copies
+            // field through NumberOfCopy; only the user's edits go back through SetNumOfCopy.
+            dataModel.PrintOption.Subscribe("NumOfCopy", model =>
+            {
+                _numberOfCopy = ((PrintOptionContext)model).NumOfCopy;
+                RaisePropertyChanged("NumberOfCopy");
+            });
         }
 		#endregion
 
