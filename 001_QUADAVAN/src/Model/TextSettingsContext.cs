@@ -221,8 +221,8 @@ namespace QUADAVAN.Model
 
         /// <summary>
         /// Maps a property name raised by any section context to one controller call, tagged with
-        /// that section's type. UseText and Text are sent with the LAYOUT window type, while the
-        /// font, alignment, vertical position and color setters take only the section type.
+        /// that section's type. UseText and Text are sent with the TEXTSETTINGS window type, while
+        /// the font, alignment, vertical position and color setters take only the section type.
         /// </summary>
         private void SetCommonSettings(CS_TEXTSETTINGSTYPE settingType, TextSettingsContextBase context, string propertyName)
         {
@@ -230,7 +230,7 @@ namespace QUADAVAN.Model
             {
                 // Set use text
                 case "UseText":
-                    this._uiController.SetUseTextTypeWithWindowType(CS_WINDOWTYPE.MAIN, settingType, context.UseText.Value);
+                    this._uiController.SetUseTextTypeWithWindowType(CS_WINDOWTYPE.TEXTSETTINGS, settingType, context.UseText.Value);
                     break;
 
                 // Set font
@@ -255,7 +255,7 @@ namespace QUADAVAN.Model
 
                 // Set text
                 case "Text":
-                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.MAIN, settingType, context.Text);
+                    this._uiController.SetTextWithWindowType(CS_WINDOWTYPE.TEXTSETTINGS, settingType, context.Text);
                     break;
                         
                 // Set color
@@ -321,10 +321,10 @@ namespace QUADAVAN.Model
             SetCommonSettings(CS_TEXTSETTINGSTYPE.FOOTER, FooterSettings, e.PropertyName);
 
             // SetCommonSettings passes over UsePrintInfo, so this footer-only flag is forwarded
-            // here with the LAYOUT window type.
+            // here with the TEXTSETTINGS window type.
             if (e.PropertyName == "UsePrintInfo")       // 印刷情報 使用する/しない
             {
-                this._uiController.SetUsePrintInfoWithWindowType(CS_WINDOWTYPE.MAIN, FooterSettings.UsePrintInfo);
+                this._uiController.SetUsePrintInfoWithWindowType(CS_WINDOWTYPE.TEXTSETTINGS, FooterSettings.UsePrintInfo);
             }
         }
 
@@ -340,10 +340,10 @@ namespace QUADAVAN.Model
             SetCommonSettings(CS_TEXTSETTINGSTYPE.PAGE, PageSettings, e.PropertyName);
 
             // SetCommonSettings passes over UseTotalPage, so this page-number-only flag is
-            // forwarded here with the LAYOUT window type.
+            // forwarded here with the TEXTSETTINGS window type.
             if (e.PropertyName == "UseTotalPage")   // ページ番号 合計ページを使用する?
             {
-                this._uiController.SetUseTotalPageWithWindowType(CS_WINDOWTYPE.MAIN, PageSettings.UseTotalPage);
+                this._uiController.SetUseTotalPageWithWindowType(CS_WINDOWTYPE.TEXTSETTINGS, PageSettings.UseTotalPage);
             }
         }
 
@@ -400,7 +400,7 @@ namespace QUADAVAN.Model
                 {
                     foreach (PhotoInformation info in InformationSettings.PhotoInfoFlagItems)
                     {
-                        this._uiController.SetUsePhotoInfoWithWindowType(CS_WINDOWTYPE.MAIN, info.InfoType, info.IsChecked);
+                        this._uiController.SetUsePhotoInfoWithWindowType(CS_WINDOWTYPE.TEXTSETTINGS, info.InfoType, info.IsChecked);
                     }
                 }
             }
@@ -415,13 +415,13 @@ namespace QUADAVAN.Model
         private void SetUseLayout(CS_WINDOWTYPE type, CS_TEXTSETTINGSTYPE settingType, bool isUse)
         {
             // Unlike SetCommonSettings, this passes the caller's window type through. The font
-            // panel handler uses it with FONT.
+            // panel handler uses it with MAIN.
             this._uiController.SetUseTextTypeWithWindowType(type, settingType, isUse);
         }
 
         /// <summary>
         /// Handles the free layout font panel. Each check box or text property name maps to a
-        /// controller call with the FONT window type and the section named in the property.
+        /// controller call with the MAIN window type and the section named in the property.
         /// UseFileName toggles only the FILENAME photo info item, and any other name breaks into an
         /// attached debugger or is dropped.
         /// </summary>
