@@ -4698,9 +4698,11 @@ namespace QUADAVAN.CallbackReceivers
         {
             if (_mainWindow != null)
             {
-                // Opens the text-setting window and reports OK at once; the editing takes place in
-                // that window.
-                _mainWindow.OpenSubWindow(CS_WINDOWTYPE.TEXTSETTINGS, null);
+                // Opens the text-setting window on its Header tab (the window reads TabType) and
+                // reports OK at once; the editing takes place in that window.
+                Dictionary<string, object> args = new Dictionary<string, object>();
+                args.Add("TabType", QUADAVAN.View.Windows.TextSettingWindow.TabHeader.Header);
+                _mainWindow.OpenSubWindow(CS_WINDOWTYPE.TEXTSETTINGS, args);
             }
             return CS_SIMPLEDLG_RETURNCODE.YES;
         }
