@@ -1700,7 +1700,7 @@ namespace QUADAVAN.Model
         public UIStateWrapper PreviewTypePrintArea
         {
             // Registered under PREVIEW_TYPE_PRINTAREA.
-            set { this._previewTypePrintableArea = value; this.RaisePropertyChanged("PreviewTypePrintableArea"); }
+            set { this._previewTypePrintableArea = value; this.RaisePropertyChanged("PreviewTypePrintArea"); }
             get { return this._previewTypePrintableArea; }
         }
 
@@ -1852,7 +1852,7 @@ namespace QUADAVAN.Model
         public UIStateWrapper MainDlg_FooterText_UsePrintInfo
         {
             // Registered under MAINDLG_HT_FOOTER_PRINTINFO.
-            set { this._mainDlg_FooterText_UserPrintInfo = value; this.RaisePropertyChanged("MainDlg_FooterText_UserPrintInfo"); }
+            set { this._mainDlg_FooterText_UserPrintInfo = value; this.RaisePropertyChanged("MainDlg_FooterText_UsePrintInfo"); }
             get { return this._mainDlg_FooterText_UserPrintInfo; }
         }
 
