@@ -1700,7 +1700,7 @@ namespace QUADAVAN.Model
         public UIStateWrapper PreviewTypePrintArea
         {
             // Registered under PREVIEW_TYPE_PRINTAREA.
-            set { this._previewTypePrintableArea = value; this.RaisePropertyChanged("PreviewTypePrintableArea"); }
+            set { this._previewTypePrintableArea = value; this.RaisePropertyChanged("PreviewTypePrintArea"); }
             get { return this._previewTypePrintableArea; }
         }
 
