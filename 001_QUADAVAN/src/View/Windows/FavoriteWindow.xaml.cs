@@ -35,6 +35,15 @@ namespace QUADAVAN.View.Windows
             this.listViewItem.Focus();
         }
 
+        /// <summary>ウインドウクラスを返す</summary>
+        /// <returns>ウインドウクラス</returns>
+        protected override CS_WINDOWTYPE WindowType()
+        {
+            // The type OpenSubWindow opens this window under, also sent with its open and close
+            // notices.
+            return CS_WINDOWTYPE.FAVORITES;
+        }
+
         /// <summary>
         /// A null dictionary leaves the dialog unchanged. Otherwise the dictionary must hold the
         /// favourite-name key, or the indexer below throws KeyNotFoundException. Every other key
