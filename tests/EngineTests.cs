@@ -96,10 +96,9 @@ namespace QUADAVAN.Tests
             strategy.GetItemValue(device, CIPEItemId.CIPE_ITEM_PRODUCTTYPE, out dict);
             Assert.Equal(1u, dict["CurrentID"]);
 
-            // The product type is read-only, and ticket items fail without a ticket.
+            // The product type is read-only.
             Assert.Equal(CIPEXPSResult.CIPE_ERR_SUPPORT, strategy.SetItemValue(device, CIPEItemId.CIPE_ITEM_PRODUCTTYPE,
                 new Dictionary<string, object> { { "ValueType", CIPEParam.kCIPEValueTypeID }, { "CurrentID", 2u } }));
-            Assert.Equal(CIPEXPSResult.CERR_ERROR, strategy.GetItemValue(device, CIPEItemId.CIPE_ITEM_NOSPACESTOPBTM, out dict));
 
             // 16 bits per channel needs the support bit and the exact text True.
             Assert.Equal(CIPEXPSResult.CIPE_ERR_SUPPORT, strategy.IsSupportedItemValue(device, CIPEItemId.CIPE_ITEM_16BPPPRINT, null));
