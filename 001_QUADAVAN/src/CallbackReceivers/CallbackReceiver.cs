@@ -3514,8 +3514,8 @@ namespace QUADAVAN.CallbackReceivers
                                         correctionSetting.GetContrast();
                 _dataModel.PatternPrintSetting.CorrectionSetting.Highlight =
                                         correctionSetting.GetHighlight();
-                _dataModel.PatternPrintSetting.CorrectionSetting.Contrast =
-                                        correctionSetting.GetContrast();
+                _dataModel.PatternPrintSetting.CorrectionSetting.Shadow =
+                                        correctionSetting.GetShadow();
                 _dataModel.PatternPrintSetting.CorrectionSetting.MonochromePoint = new Point(
                                         correctionSetting.GetMonochromeX(),
                                         correctionSetting.GetMonochromeY());
