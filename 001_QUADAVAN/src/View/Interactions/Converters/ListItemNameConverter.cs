@@ -1,8 +1,8 @@
 /*
  * Gives the display name of an engine list item for combo boxes: the bridge's items (printer,
- * media, paper size, paper source, roll paper width, auto cut) carry their names behind Get
- * methods, which a binding path cannot call. Any other value shows as its ToString, null as an
- * empty string.
+ * media, paper size, paper source, roll paper width, auto cut, the ID/string choices of the
+ * settings panels, printer profiles) carry their names behind Get methods, which a binding path
+ * cannot call. Any other value shows as its ToString, null as an empty string.
  */
 using System;
 using System.Windows.Data;
@@ -31,6 +31,14 @@ namespace QUADAVAN.View.Interactions.Converters
             if (value is WinCIPEIDItem)
             {
                 return ((WinCIPEIDItem)value).GetName();
+            }
+            if (value is WinIDStringItem)
+            {
+                return ((WinIDStringItem)value).GetString();
+            }
+            if (value is WinProfileData)
+            {
+                return ((WinProfileData)value).GetProfilePath();
             }
             return (value == null) ? string.Empty : value.ToString();
         }
