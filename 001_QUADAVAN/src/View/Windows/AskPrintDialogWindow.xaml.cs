@@ -114,6 +114,10 @@ namespace QUADAVAN.View.Windows
             {
                 textBlock4.Visibility = System.Windows.Visibility.Collapsed;
             }
+
+            // The view model raises no change notices, so both text bindings are read again here.
+            textBlock3.GetBindingExpression(TextBlock.TextProperty).UpdateTarget();
+            textBlock4.GetBindingExpression(TextBlock.TextProperty).UpdateTarget();
         }
 
         // PageSetup食い違い時にOKを押されたら

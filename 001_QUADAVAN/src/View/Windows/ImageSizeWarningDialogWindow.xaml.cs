@@ -53,6 +53,8 @@ namespace QUADAVAN.View.Windows
         public void SetWarningMessage(string message)
         {
             ((WarningMessage)this.DataContext).WarningMessageText = message;
+            // WarningMessage raises no change notice, so the text binding is read again here.
+            this.textBlock1.GetBindingExpression(System.Windows.Controls.TextBlock.TextProperty).UpdateTarget();
         }
     }
 }
