@@ -3,7 +3,7 @@
  * it in Application.Current.Resources["SplashScreen"], where the main window gives it an owner and
  * closes it once loaded. It then creates the main window in the mode the controller reports (patch
  * mode or not), hands it the host's function list and where it was started from, and runs it until
- * the application shuts down.
+ * the application shuts down; then it disposes the main window.
  */
 namespace QUADAVAN
 {
@@ -22,7 +22,7 @@ namespace QUADAVAN
 
         /// <summary>
         /// Starts the plug-in on the calling thread, which must be an STA thread, and returns
-        /// when the application shuts down.
+        /// when the application shuts down, once the main window is disposed.
         /// </summary>
         /// <param name="funcList">The host's function list.</param>
         /// <param name="startupFrom">0 when started from the plug-in, 1 when started from the host editor.</param>
@@ -41,7 +41,9 @@ namespace QUADAVAN
             application.MainWindow = mainWindow;
             application.ShutdownMode = ShutdownMode.OnMainWindowClose;
 
-            return application.Run(mainWindow);
+            int exitCode = application.Run(mainWindow);
+            mainWindow.Dispose();
+            return exitCode;
         }
     }
 }
