@@ -505,7 +505,10 @@ namespace QUADAVAN.CallbackReceivers
                             break;
                     }
 
-                    icon = new BitmapImage(new Uri(urlString, UriKind.Absolute));
+                    if( urlString.Length > 0 )
+                    {
+                        icon = new BitmapImage(new Uri(urlString, UriKind.Absolute));
+                    }
                 }
 
                 LayoutComboBoxItem newItem = new LayoutComboBoxItem(
