@@ -57,7 +57,7 @@ namespace QUADAVAN.Converter
                 inputInt = MinValue;
             }
 
-            return inputInt.ToString();
+            return inputInt;
         }
     }
 }
