@@ -50,6 +50,7 @@ namespace QUADAVAN.Dialogs
                 }
             }
             BitmapSource about_iconSource = Imaging.CreateBitmapSourceFromBitmap(about_icon);
+            about_icon.Dispose();
             imageAppIcon.Source = about_iconSource;
         }
 
