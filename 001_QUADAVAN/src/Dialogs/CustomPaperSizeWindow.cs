@@ -157,8 +157,8 @@ namespace QUADAVAN.Dialogs
                 metricDenominator = 2540;
             }
             
-            int wNewCustomWidth = (int) ( (double) CurrentWidthUpDown.Value * metricDenominator);
-            int hNewCustomHeight = (int) ( (double) CurrentHeightUpDown.Value * metricDenominator);
+            int wNewCustomWidth = (int) ( CurrentWidthUpDown.Value * (Decimal) metricDenominator);
+            int hNewCustomHeight = (int) ( CurrentHeightUpDown.Value * (Decimal) metricDenominator);
             context.CustomPaperSizeSettings.CurrentWidth = wNewCustomWidth;
             context.CustomPaperSizeSettings.CurrentHeight = hNewCustomHeight;
             context.UIController.SetCustomPaperWidth(wNewCustomWidth);
