@@ -195,8 +195,8 @@ namespace QUADAVAN.Dialogs
                 // 表示しない
             }
 
-            DialogResult = false;
             DialogClosedByButton = true;
+            DialogResult = false;
         }
 
         protected virtual void Button_Default_Click(object sender, RoutedEventArgs e)
@@ -742,7 +742,10 @@ namespace QUADAVAN.Dialogs
                 case "PreviewImageHeight":
                     break;
                 default:
-                    System.Diagnostics.Debugger.Break();
+                    if (System.Diagnostics.Debugger.IsAttached)
+                    {
+                        System.Diagnostics.Debugger.Break();
+                    }
                     break;
             }
         }
