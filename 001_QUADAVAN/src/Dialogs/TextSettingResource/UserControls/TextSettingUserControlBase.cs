@@ -27,7 +27,7 @@ namespace QUADAVAN.Dialogs.TextSettingResource.UserControls
             } while (!(elemet is TabControl));
 
             CS_TEXTSETTINGSTYPE tabType = CS_TEXTSETTINGSTYPE.NONE;
-            TextSettingWindow.TabHeader tabIndex = (TextSettingWindow.TabHeader)((TabControl)elemet).SelectedIndex;
+            TextSettingWindow.TabHeader tabIndex = (TextSettingWindow.TabHeader)(((TabControl)elemet).SelectedIndex + 1);
             switch (tabIndex) {
                 case TextSettingWindow.TabHeader.Header:
                     tabType = CS_TEXTSETTINGSTYPE.HEADER;
