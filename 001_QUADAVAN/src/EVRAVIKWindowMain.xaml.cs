@@ -492,7 +492,9 @@ namespace QUADAVAN
             }
             // 画面内に主要な部分が表示されるように位置を調整する
             var workingArea = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
-            var rect = new System.Drawing.Rectangle((int)this.Left, (int)this.Top, (int)this.Width, (int)this.Height);
+            var compositionTarget = PresentationSource.FromVisual(this).CompositionTarget;
+            Rect deviceRect = Rect.Transform(new Rect(this.Left, this.Top, this.Width, this.Height), compositionTarget.TransformToDevice);
+            var rect = new System.Drawing.Rectangle((int)deviceRect.Left, (int)deviceRect.Top, (int)deviceRect.Width, (int)deviceRect.Height);
             if (!System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Contains(rect))
             {
                 var newRect = QUADAVAN.Util.WindowRectUtility.AdjustWindowRectToScreen(
@@ -500,10 +502,11 @@ namespace QUADAVAN
                     rect,
                     new System.Drawing.Size(1024, 700));
 
-                this.Left = newRect.Left;
-                this.Top = newRect.Top;
-                this.Width = newRect.Width;
-                this.Height = newRect.Height;
+                Rect wpfRect = Rect.Transform(new Rect(newRect.Left, newRect.Top, newRect.Width, newRect.Height), compositionTarget.TransformFromDevice);
+                this.Left = wpfRect.Left;
+                this.Top = wpfRect.Top;
+                this.Width = wpfRect.Width;
+                this.Height = wpfRect.Height;
             }
         }
 
@@ -1176,7 +1179,15 @@ namespace QUADAVAN
             // 余白での呼び出しが行われなかったため、余白のボタンにも同等の処理を入れることで対応する。
 
             // WM_BEGINSLOTFRAMEEDITING
-            Event_TrimBegan(null, null);
+            try
+            {
+                this.mWinUIController.BeginSlotFrameEditingWithWindowType(
+                                                        CS_WINDOWTYPE.CS_WINDOWTYPE_MAIN,
+                                                        false);
+            }
+            catch (Exception)
+            {
+            }
 
             // WM_SETLAYOUTMARGIN
             try
