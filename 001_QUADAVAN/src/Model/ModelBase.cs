@@ -223,7 +223,7 @@ namespace QUADAVAN.Model
             {
                 // Callbacks run in subscription order, since List keeps insertion order, and each
                 // gets this model as its argument.
-                foreach (Action<object> callback in this._callbacks[key])
+                foreach (Action<object> callback in this._callbacks[key].ToArray())
                 {
                     //コールバック実行
                     callback(this);
