@@ -35,6 +35,10 @@ namespace QUADAVAN.Model
         public NotifiableCollection(IEnumerable<T> collection)
             : base(collection)
         {
+            foreach (T item in this.Items)
+            {
+                item.PropertyChanged += new PropertyChangedEventHandler(ItemPropertyChanged);
+            }
         }
 
 		/// <summary>
@@ -44,6 +48,10 @@ namespace QUADAVAN.Model
         public NotifiableCollection(List<T> list)
             : base(list)
         {
+            foreach (T item in this.Items)
+            {
+                item.PropertyChanged += new PropertyChangedEventHandler(ItemPropertyChanged);
+            }
         }
 
 		/// <summary>
