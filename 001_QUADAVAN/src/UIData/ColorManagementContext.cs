@@ -108,6 +108,7 @@ namespace QUADAVAN.UIData
             {
                 _AmbientLightList = value;
                 OnPropertyChanged("AmbientLightList");
+                OnPropertyChanged("ToolTipKyuanosProfile");
             }
         }
 
