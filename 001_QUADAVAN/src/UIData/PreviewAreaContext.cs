@@ -305,12 +305,12 @@ namespace QUADAVAN.UIData
                 
             }
 
-            if (width < 0)
+            if (width < 0 || double.IsNaN(width))
             
                       width = 0;
             
             
-            if (height < 0)
+            if (height < 0 || double.IsNaN(height))
             
                      height = 0;
 
