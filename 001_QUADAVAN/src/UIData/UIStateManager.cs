@@ -1461,7 +1461,7 @@ namespace QUADAVAN.UIData
             set
             {
                 _MainDlg_FooterText_UserPrintInfo = value;
-                OnPropertyChanged("MainDlg_FooterText_UserPrintInfo");
+                OnPropertyChanged("MainDlg_FooterText_UsePrintInfo");
             }
             get
             {
@@ -1604,7 +1604,7 @@ namespace QUADAVAN.UIData
             set
             {
                 _FavoriteAdd = value;
-                OnPropertyChanged("FavoriteAdd");
+                OnPropertyChanged("Favorite_Add");
             }
             get
             {
@@ -1617,7 +1617,7 @@ namespace QUADAVAN.UIData
             set
             {
                 _FavoriteDelete = value;
-                OnPropertyChanged("FavoriteDelete");
+                OnPropertyChanged("Favorite_Delete");
             }
             get
             {
@@ -1630,7 +1630,7 @@ namespace QUADAVAN.UIData
             set
             {
                 _FavoriteInfo = value;
-                OnPropertyChanged("FavoriteInfo");
+                OnPropertyChanged("Favorite_Info");
             }
             get
             {
