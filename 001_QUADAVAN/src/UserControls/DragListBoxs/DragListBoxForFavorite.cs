@@ -258,6 +258,14 @@ namespace QUADAVAN.UserControls.DragListBoxs
 		/// </summary>
 		private void AddIBeamAdorner()
 		{
+			if (beamGhost != null)
+			{
+				AdornerLayer oldLayer = VisualTreeHelper.GetParent(beamGhost) as AdornerLayer;
+				if (oldLayer != null)
+				{
+					oldLayer.Remove(beamGhost);
+				}
+			}
 			beamGhost = new IBeamAdorner(this, 0, 0, 0, 0, 4, 0, 1, new SolidColorBrush(Colors.White));
 			beamGhost.Opacity = 0.0;
 			AdornerLayer beamAdorner = AdornerLayer.GetAdornerLayer(this);
@@ -420,7 +428,7 @@ namespace QUADAVAN.UserControls.DragListBoxs
 				if (sv != null) { cyn = sv.ContentVerticalOffset; cxn = sv.ContentHorizontalOffset; }
 
 				Size lvSize = ListViewSize();
-				Point nowPos = CursorInfo.GetNowPosition(sv);
+				Point nowPos = CursorInfo.GetNowPosition(sv != null ? (Visual)sv : this);
 
 				var mw = System.Windows.Application.Current.MainWindow;
 
@@ -649,7 +657,7 @@ namespace QUADAVAN.UserControls.DragListBoxs
 		public static class CursorInfo
 		{
 			[StructLayout(LayoutKind.Sequential)]
-			private struct POINT { public uint X, Y; }
+			private struct POINT { public int X, Y; }
 
 			[DllImport("user32.dll")]
 			private static extern void GetCursorPos(out POINT pt);
