@@ -140,6 +140,7 @@ namespace QUADAVAN.UserControls.DragListBoxs
         {
             // VirtualizingStackPanelだとScrollViewerがControlのサイズによって
             // 適切にスクロールバーが表示されないので、親ScrollViewerのHeight制限を無し
+            (this.Parent as ScrollViewer).PreviewMouseWheel -= DragListBoxForLayout_PreviewMouseWheel;
             (this.Parent as ScrollViewer).PreviewMouseWheel += DragListBoxForLayout_PreviewMouseWheel;
 
             this.AddIBeamAdorner();
@@ -162,6 +163,14 @@ namespace QUADAVAN.UserControls.DragListBoxs
         */
         private void AddIBeamAdorner()
         {
+            if (null != this.beamGhost)
+            {
+                AdornerLayer oldLayer = this.beamGhost.Parent as AdornerLayer;
+                if (null != oldLayer)
+                {
+                    oldLayer.Remove(this.beamGhost);
+                }
+            }
             this.beamGhost = new IBeamAdorner(this, 0, 0, 0, 0, 4, 0, 1, brush: new SolidColorBrush(Colors.White));
             this.beamGhost.Opacity = 0;
 
@@ -649,8 +658,8 @@ namespace QUADAVAN.UserControls.DragListBoxs
             // 構造体
             private struct POINT
             {
-                public uint X;
-                public uint Y;
+                public int X;
+                public int Y;
             }
         }
 
