@@ -52,6 +52,14 @@ namespace QUADAVAN.UserControls.DragListBoxs
         private void AddIBeamAdorner()
         {
 
+			if(this.beamGhost != null)
+			{
+				AdornerLayer oldLayer = this.beamGhost.Parent as AdornerLayer;
+				if(oldLayer != null)
+				{
+					oldLayer.Remove(this.beamGhost);
+				}
+			}
 			this.beamGhost = new IBeamAdorner(this,
 									0.0, 0.0, 0.0, 0.0, 4.0, 1.0, 1.0,
 											  new SolidColorBrush(Colors.Black));
@@ -165,8 +173,8 @@ namespace QUADAVAN.UserControls.DragListBoxs
 		
 			struct POINT
             {
-				public uint X;
-				public uint Y;
+				public int X;
+				public int Y;
             }
 
 			public static System.Windows.Point GetNowPosition(System.Windows.Media.Visual v)
@@ -342,7 +350,7 @@ namespace QUADAVAN.UserControls.DragListBoxs
 					YOffset = scrollView.ContentVerticalOffset;
 				}
 				Size size = ListViewSize();
-				Point mouseTop = CursorInfo.GetNowPosition(scrollView);
+				Point mouseTop = CursorInfo.GetNowPosition(scrollView ?? (Visual)this);
 				
 				var topPoint = this.PointFromScreen(this.PointToScreen(new Point(0, 0)));
 				dragGhost.LeftOffset = mouseTop.X - topPoint.X + XOffset;
