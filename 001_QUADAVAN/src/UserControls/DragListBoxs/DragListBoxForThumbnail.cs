@@ -270,6 +270,22 @@ namespace QUADAVAN.UserControls.DragListBoxs
         }
         private void DragListBoxForThumbnail_Loaded(object sender, RoutedEventArgs e)
         {
+            if (beamGhost != null)
+            {
+                AdornerLayer oldLayer = VisualTreeHelper.GetParent(beamGhost) as AdornerLayer;
+                if (oldLayer != null)
+                {
+                    oldLayer.Remove(beamGhost);
+                }
+            }
+            if (dragRect != null)
+            {
+                Panel oldPanel = dragRect.Parent as Panel;
+                if (oldPanel != null)
+                {
+                    oldPanel.Children.Remove(dragRect);
+                }
+            }
             this.AddIBeamAdorner();
             this.AddDragRect();
         }
@@ -701,6 +717,17 @@ namespace QUADAVAN.UserControls.DragListBoxs
                         var lbi = this.ItemContainerGenerator.ContainerFromIndex(targetIndex) as ListBoxItem;
                         Point endPt = this.PointFromScreen(lbi.PointToScreen(new Point(0, lbi.ActualWidth / 2)));
                         if (pt.X < endPt.X + (lbi.ActualWidth / 2))
+                        {
+                            break;
+                        }
+                    }
+                    break;
+                default:
+                    for (; targetIndex < items.Count; targetIndex++)
+                    {
+                        var lbi = this.ItemContainerGenerator.ContainerFromIndex(targetIndex) as ListBoxItem;
+                        Point topLeft = this.PointFromScreen(lbi.PointToScreen(new Point(0, 0)));
+                        if (pt.Y < topLeft.Y || (pt.Y < topLeft.Y + lbi.ActualHeight && pt.X < topLeft.X + (lbi.ActualWidth / 2)))
                         {
                             break;
                         }
