@@ -56,7 +56,7 @@ namespace QUADAVAN.UserControls
 				e.Effects = DragDropEffects.None;
 			}
 
-			base.OnDragEnter(e);
+			base.OnDragOver(e);
 		}
 
 		private static bool IsDataValid(IDataObject data)
