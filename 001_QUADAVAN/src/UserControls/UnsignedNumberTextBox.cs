@@ -43,7 +43,7 @@ namespace QUADAVAN.UserControls
                 e.Effects = DragDropEffects.None;
             }
 
-            base.OnDragEnter(e);
+            base.OnDragOver(e);
         }
 
         private static bool IsDataValid(System.Windows.IDataObject data)
