@@ -19,7 +19,7 @@ namespace QUADAVAN.UserControls
     public partial class UserFont : UserControl
     {
         #region DependencyProperty
-        public static readonly DependencyProperty IsDetailPrintProperty = DependencyProperty.Register("IsDetailPrintInfo", typeof(Boolean), typeof(UserFont), new UIPropertyMetadata(false));
+        public static readonly DependencyProperty IsDetailPrintProperty = DependencyProperty.Register("IsDetailPrint", typeof(Boolean), typeof(UserFont), new UIPropertyMetadata(false));
         public static readonly DependencyProperty IsPrintHeaderProperty = DependencyProperty.Register("IsPrintHeader", typeof(Boolean), typeof(UserFont), new UIPropertyMetadata(false));
         public static readonly DependencyProperty HeaderPrintStringProperty = DependencyProperty.Register("HeaderPrintString", typeof(String), typeof(UserFont), new UIPropertyMetadata(""));
         public static readonly DependencyProperty IsPrintFooterProperty = DependencyProperty.Register("IsPrintFooter", typeof(Boolean), typeof(UserFont), new UIPropertyMetadata(false));
