@@ -157,6 +157,25 @@ namespace QUADAVAN.UserControls
             InitializeComponent();
 
             mAnimationEndHandler = mPageTransitionStoryboard_Completed;
+            Loaded += UserInnerPreviewArea_Loaded;
+            Unloaded += UserInnerPreviewArea_Unloaded;
+        }
+
+        private void UserInnerPreviewArea_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (mContext != null && DataContext == mContext)
+            {
+                mContext.MainWindowSetting.MainWindowPreviewAreaContext.ImageChanged -= context_ImageChanged;
+                mContext.MainWindowSetting.MainWindowPreviewAreaContext.ImageChanged += context_ImageChanged;
+            }
+        }
+
+        private void UserInnerPreviewArea_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if (mContext != null)
+            {
+                mContext.MainWindowSetting.MainWindowPreviewAreaContext.ImageChanged -= context_ImageChanged;
+            }
         }
 
 
@@ -183,6 +202,11 @@ namespace QUADAVAN.UserControls
 
         private void MyView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            NWFUIDataContext oldContext = e.OldValue as NWFUIDataContext;
+            if (oldContext != null)
+            {
+                oldContext.MainWindowSetting.MainWindowPreviewAreaContext.ImageChanged -= context_ImageChanged;
+            }
             if (e.NewValue is NWFUIDataContext)
             {
                 mContext = e.NewValue as NWFUIDataContext;
