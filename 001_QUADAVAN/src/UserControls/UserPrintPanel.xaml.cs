@@ -31,12 +31,21 @@ namespace QUADAVAN.UserControls
         private void UserPrintPanel_DataContextChanged(object sender,
             DependencyPropertyChangedEventArgs e)
         {
+            NWFUIDataContext oldContext = e.OldValue as NWFUIDataContext;
+            if (oldContext != null)
+            {
+                oldContext.LayoutSetting.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(LayoutSetting_PropertyChanged);
+            }
             setupEvents();
         }
 
         private void setupEvents()
         {
             NWFUIDataContext context = this.DataContext as NWFUIDataContext;
+            if (context == null)
+            {
+                return;
+            }
             context.LayoutSetting.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(LayoutSetting_PropertyChanged);
         }
 
