@@ -58,6 +58,10 @@ namespace QUADAVAN.Util
 
         private void _timer_Tick(object sender, ElapsedEventArgs e)
         {
+            if (System.Threading.Interlocked.CompareExchange(ref _pollBusy, 1, 0) != 0)
+            {
+                return;
+            }
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
@@ -66,7 +70,9 @@ namespace QUADAVAN.Util
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs args)
         {
-            string newProfile = args.Result as string;
+            try
+            {
+            string newProfile = args.Error == null ? args.Result as string : _CurrentProfile;
             // A null _CurrentProfile means there was no earlier read, so no event fires. Equals on
             // a null newProfile returns false, so a path becoming null counts as a change.
             // Example: "A" then "B" raises with "B"; null then "A" raises nothing.
@@ -75,6 +81,11 @@ namespace QUADAVAN.Util
                 ProfileChanged(newProfile);
             }
             _CurrentProfile = newProfile;
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref _pollBusy, 0);
+            }
         }
 
         private void worker_DoWork(object sender, DoWorkEventArgs args)
@@ -92,5 +103,6 @@ namespace QUADAVAN.Util
 
         private Timer _timer ;
         private string _CurrentProfile;
+        private int _pollBusy;
     }
 }
