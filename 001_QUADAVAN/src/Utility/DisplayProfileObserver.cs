@@ -123,7 +123,7 @@ namespace QUADAVAN.Utility
             // Example: a first result "A" is only stored, "A" again raises nothing, and "B" raises
             // the event with "B". A null result after "A" raises the event with null, and because
             // the stored path is then null, the next non-null result is stored without an event.
-            string newPath = args.Result as string;
+            string newPath = args.Error == null ? args.Result as string : _currentProfile;
 
             //以前と、パスが変わっていたら、イベントを送る
             if (_currentProfile != null && !_currentProfile.Equals(newPath)) {
@@ -177,6 +177,8 @@ namespace QUADAVAN.Utility
                         _backgroundWorker = null;
                     }
                 }
+                _disposed = true;
+                base.Dispose(disposing);
             }
         }
     }
