@@ -87,7 +87,12 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs {
         /// </summary>
         private void DragListBoxForLayout_Loaded(object sender, RoutedEventArgs e) {
             // ※スクロール時の親CoboBoxのスクロールを防止
+            (this.Parent as ScrollViewer).PreviewMouseWheel -= DragListBoxForLayout_PreviewMouseWheel;
             (this.Parent as ScrollViewer).PreviewMouseWheel += DragListBoxForLayout_PreviewMouseWheel;
+            var oldLayer = _beamGhost != null ? VisualTreeHelper.GetParent(_beamGhost) as AdornerLayer : null;
+            if (oldLayer != null) {
+                oldLayer.Remove(_beamGhost);
+            }
             //IBeamAdoneの挿入
             AddIBeamAdorner();
         }
@@ -304,6 +309,7 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs {
             catch {
             }
             _rollbackGuardFlag = false;
+            _dragItem = null;
 
             // フォーカスが残りっぱなしになる時があるので.
             CloseComboBox();
