@@ -59,6 +59,10 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
 
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
+            var oldLayer = _beamGhost != null ? VisualTreeHelper.GetParent(_beamGhost) as AdornerLayer : null;
+            if (oldLayer != null) {
+                oldLayer.Remove(_beamGhost);
+            }
             AddIBeamAdorner();
         }
 
@@ -102,10 +106,14 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
                     var pos = this.PointFromScreen(item.PointToScreen(new Point(0, 0)));
                     double itemTop = pos.Y;
                     double itemBottom = this.PointFromScreen(item.PointToScreen(new Point(0, item.ActualHeight))).Y;
+                    bool horizon = GetListType() == ListType.HORIZON;
+                    double itemStart = horizon ? pos.X : itemTop;
+                    double itemEnd = horizon ? this.PointFromScreen(item.PointToScreen(new Point(item.ActualWidth, 0))).X : itemBottom;
+                    double cursor = horizon ? position.X : position.Y;
 
                     pos = this.PointFromScreen(item.PointToScreen(new Point(item.ActualHeight / 2.0, 0)));
 
-                    if (itemTop < position.Y && position.Y < itemBottom)
+                    if (itemStart < cursor && cursor < itemEnd)
                     {
                         // Hovering over the dragged item itself hides the bar and refuses the
                         // drop, so releasing there moves nothing.
@@ -124,7 +132,7 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
                         // The upper half of an item puts the bar at its top edge and the lower
                         // half at its bottom edge. For example, an item spanning Y 40 to 80 with
                         // the cursor at 55 puts the bar at 40.
-                        if (position.Y < (itemTop + itemBottom) / 2.0)
+                        if (cursor < (itemStart + itemEnd) / 2.0)
                         {
                             this._beamGhost.Top = itemTop;
                             break;
