@@ -176,6 +176,16 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
         /// </summary>
         protected override void AddIBeamAdorner()
         {
+            if (_beamGhostHorizontal != null)
+            {
+                AdornerLayer oldLayer = VisualTreeHelper.GetParent(_beamGhostHorizontal) as AdornerLayer;
+                if (oldLayer != null)
+                {
+                    oldLayer.Remove(_beamGhost);
+                    oldLayer.Remove(_beamGhostHorizontal);
+                }
+            }
+
             // Both markers are created fully transparent and stay hidden until a drag begins;
             // _beamGhost gets its Height and _beamGhostHorizontal its Width from the list size at
             // drag start.
@@ -259,6 +269,12 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
         /// </summary>
         private void AddDragRect()
         {
+            Panel oldPanel = _dragRect.Parent as Panel;
+            if (oldPanel != null)
+            {
+                oldPanel.Children.Remove(_dragRect);
+            }
+
             _dragRect = new Rectangle();
             _dragRect.HorizontalAlignment = HorizontalAlignment.Left;
             _dragRect.VerticalAlignment = VerticalAlignment.Top;
@@ -400,6 +416,7 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
             {
                 // AI RPT Check Box Checked
                 e.Handled = true;
+                _selectionAdded = true;
                 // The toggle is manual because the event is handled before the check box sees it;
                 // a null IsChecked stays null, since negating a null bool? yields null.
                 checkboxElement.IsChecked = !checkboxElement.IsChecked;
@@ -840,6 +857,8 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
                     {
                         double left = 0;
                         double right = 0;
+                        double top = Math.Min(pt.Y, _ptLisBoxDragStart.Y);
+                        double bottom = Math.Max(pt.Y, _ptLisBoxDragStart.Y);
 
                         if (pt.X > _ptLisBoxDragStart.X)
                         {
@@ -858,9 +877,11 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
                             var pointStart = this.PointFromScreen(item.PointToScreen(new Point(0, 0)));
                             double rframe = pointStart.X;
                             double rframe1 = this.PointFromScreen(item.PointToScreen(new Point(item.ActualWidth, 0))).X;
+                            double rframeTop = pointStart.Y;
+                            double rframeBottom = this.PointFromScreen(item.PointToScreen(new Point(0, item.ActualHeight))).Y;
                             var ri = (DragListBoxForThumbnailItemViewModel)item.DataContext;
 
-                            if (rframe <= right && rframe1 >= left)
+                            if (rframe <= right && rframe1 >= left && rframeTop <= bottom && rframeBottom >= top)
                             {
                                 if (!list.Contains(ri))
                                 {
