@@ -83,7 +83,7 @@ namespace QUADAVAN.View.Interactions.Converters
 				// 最小値を下回る場合は最小値を返す
 				result = this.MinValue;
 			}
-			return result.ToString();
+			return result;
 		}
 	}
 }
