@@ -79,6 +79,7 @@ namespace QUADAVAN.View.Styles.CustomTitle
            int dpiY = NativeMethods.GetDeviceCaps(hDC, (int)NativeMethods.DeviceCap.LOGPIXELSY);
            _dpiRatioX = 96f / dpiX;
            _dpiRatioY = 96f / dpiY;
+           NativeMethods.ReleaseDC(IntPtr.Zero, hDC);
        }
 
        /// <summary> OSビスタ以降だったらtrue </summary>
@@ -291,10 +292,10 @@ namespace QUADAVAN.View.Styles.CustomTitle
            }
 
            //PC上のX,Y座標を取得
-           int x = (short)((lParam.ToInt32()) & 0xffff);
+           int x = (short)((unchecked((int)lParam.ToInt64())) & 0xffff);
            // The cast to short keeps negative coordinates from monitors left of or above the
            // primary one. lParam 0xFFF60014 gives x 20 and y -10.
-           int y = (short)(((lParam.ToInt32()) & 0xffff0000) >> 16);
+           int y = (short)(((unchecked((int)lParam.ToInt64())) & 0xffff0000) >> 16);
            System.Windows.Point mousePos = new System.Windows.Point(x, y);
 
            //座標をウィンドウ座標系に変換
@@ -419,7 +420,7 @@ namespace QUADAVAN.View.Styles.CustomTitle
 
                        case WindowState.Minimized: {
                                NativeMethods.EnableMenuItem(hMenu, NativeMethods.SC.SC_RESTORE, NativeMethods.MF.MF_BYCOMMAND);
-                               NativeMethods.EnableMenuItem(hMenu, NativeMethods.SC.SC_MOUSEMENU, NativeMethods.MF.MF_GRAYED | NativeMethods.MF.MF_DISABLED);
+                               NativeMethods.EnableMenuItem(hMenu, NativeMethods.SC.SC_MOVE, NativeMethods.MF.MF_GRAYED | NativeMethods.MF.MF_DISABLED);
                                NativeMethods.EnableMenuItem(hMenu, NativeMethods.SC.SC_SIZE, NativeMethods.MF.MF_GRAYED | NativeMethods.MF.MF_DISABLED);
                                NativeMethods.EnableMenuItem(hMenu, NativeMethods.SC.SC_MINIMIZE, NativeMethods.MF.MF_GRAYED | NativeMethods.MF.MF_DISABLED);
                                NativeMethods.EnableMenuItem(hMenu, NativeMethods.SC.SC_MAXIMIZE, (isMax ? NativeMethods.MF.MF_ENABLED : (NativeMethods.MF.MF_GRAYED | NativeMethods.MF.MF_DISABLED)));
@@ -476,8 +477,8 @@ namespace QUADAVAN.View.Styles.CustomTitle
 
        /// <summary> 現在の値カーソル位置の判定 </summary>
        private IntPtr HitTestNCA(IntPtr hWnd, IntPtr wParam, IntPtr lParam) {
-           int x = (short)((lParam.ToInt32()) & 0xffff);
-           int y = (short)(((lParam.ToInt32()) & 0xffff0000) >> 16);
+           int x = (short)((unchecked((int)lParam.ToInt64())) & 0xffff);
+           int y = (short)(((unchecked((int)lParam.ToInt64())) & 0xffff0000) >> 16);
            // Works in screen coordinates scaled to WPF units. The window rectangle below is scaled
            // the same way, so the edge widths are compared in those units.
            Point mousePos = PointConvertDPI(new System.Windows.Point(x, y));
@@ -717,8 +718,8 @@ namespace QUADAVAN.View.Styles.CustomTitle
        /// </summary>
        private void SetMaxWindowRect(Rect? rect) {
            if (rect != null) {
-               _window.MaxWidth = ((Rect)rect).Width;
-               _window.MaxHeight = ((Rect)rect).Height;
+               _window.MaxWidth = ((Rect)rect).Width * _dpiRatioX;
+               _window.MaxHeight = ((Rect)rect).Height * _dpiRatioY;
            }
            // メインウィンドウの最大サイズを設定なし
            else {
