@@ -53,7 +53,9 @@ namespace QUADAVAN.View.UserControls {
                 eArg.RoutedEvent = MouseWheelEvent;
                 eArg.Source = sender;
                 var parent = ((Control)sender).Parent as UIElement;
-                parent.RaiseEvent(eArg);
+                if (parent != null) {
+                    parent.RaiseEvent(eArg);
+                }
             }
         }
     }
