@@ -1,8 +1,8 @@
 /*
  * Connects the thumbnail drag list box to the view model held in DataContext. A drag reorder is
  * passed on as a reorder of thumbnails, and a plain mouse click jumps to the last selected
- * thumbnail whose IsUse is true. Handlers are attached in the constructor and detached on
- * Unloaded. Both handlers look up the view model on every event and do nothing when DataContext is
+ * thumbnail whose IsUse is true. Handlers are attached in the constructor and on each Loaded, and
+ * detached on Unloaded. Both handlers look up the view model on every event and do nothing when DataContext is
  * not an ImageThumbnailViewModel.
  */
 using System;
@@ -29,6 +29,16 @@ namespace QUADAVAN.View.UserControls
 			this.ListBoxImageThumbnail.MouseUp += new System.Windows.Input.MouseButtonEventHandler(ListBoxImageThumbnail_MouseUp);
 
 			this.Unloaded += new RoutedEventHandler(ImageThumbnail_Unloaded);
+			this.Loaded += new RoutedEventHandler(ImageThumbnail_Loaded);
+		}
+
+		void ImageThumbnail_Loaded(object sender, RoutedEventArgs e)
+		{
+			// Detach first so that handlers attached in the constructor are not attached twice.
+			this.ListBoxImageThumbnail.SequenceChanged -= new BRILEBEX.SequenceChangedEventHandler(ListBoxImageThumbnail_SequenceChanged);
+			this.ListBoxImageThumbnail.MouseUp -= new System.Windows.Input.MouseButtonEventHandler(ListBoxImageThumbnail_MouseUp);
+			this.ListBoxImageThumbnail.SequenceChanged += new BRILEBEX.SequenceChangedEventHandler(ListBoxImageThumbnail_SequenceChanged);
+			this.ListBoxImageThumbnail.MouseUp += new System.Windows.Input.MouseButtonEventHandler(ListBoxImageThumbnail_MouseUp);
 		}
 
 		void ImageThumbnail_Unloaded(object sender, RoutedEventArgs e)
