@@ -92,7 +92,7 @@ namespace QUADAVAN.View.UserControls
                 e.Handled = true;
                 e.Effects = DragDropEffects.None;
             }
-            base.OnDragEnter(e);
+            base.OnDragOver(e);
         }
 
         /// <summary>
