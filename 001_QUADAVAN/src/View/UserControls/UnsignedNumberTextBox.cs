@@ -43,7 +43,7 @@ namespace QUADAVAN.View.UserControls
 				e.Handled = true;
 				e.Effects = DragDropEffects.None;
 			}
-			base.OnDragEnter(e);
+			base.OnDragOver(e);
 		}
 
 		private static bool IsDataValid(IDataObject data)
