@@ -22,7 +22,7 @@ namespace QUADAVAN.View.UserControls
         }
 
         /// <summary>
-        /// Handlers are attached once, on the first Loaded, and this handler removes itself.
+        /// Handlers are attached on each Loaded, and this handler removes itself until the next Unloaded.
         /// Removal with a new delegate works because delegates compare equal by target and method.
         /// </summary>
         void UserFavorite_Loaded(object sender, RoutedEventArgs e)
@@ -40,6 +40,7 @@ namespace QUADAVAN.View.UserControls
         void UserFavorite_Unloaded(object sender, RoutedEventArgs e)
         {
             this.Unloaded -= new RoutedEventHandler(UserFavorite_Unloaded);
+            this.Loaded += new RoutedEventHandler(UserFavorite_Loaded);
             this.FavoriteList.ApplyButtonClick -= new RoutedEventHandler(UserFavorite_ApplyButtonClick);
             this.FavoriteList.RegisterButtonClick -= new RoutedEventHandler(UserFavorite_RegisterButtonClick);
         }
