@@ -83,7 +83,7 @@ namespace QUADAVAN.View.UserControls
         /// shows nothing checked and empty fields.
         /// </summary>
         public static readonly DependencyProperty IsDetailPrintProperty =
-                    DependencyProperty.Register("IsDetailPrintInfo", typeof(bool), typeof(UserFont), new UIPropertyMetadata(false));
+                    DependencyProperty.Register("IsDetailPrint", typeof(bool), typeof(UserFont), new UIPropertyMetadata(false));
 
         public bool IsDetailPrint
         {
