@@ -3,8 +3,8 @@
  * controller. Each expander's open or closed state and the dragged height of the favorites area
  * are stored for the main window. A change of CurrentLayoutTemplate on the view model's layout
  * settings is passed on as a layout selection. The view model is cached whenever DataContext
- * changes. The LayoutSetting subscription is moved to the new view model at that point and dropped
- * on Unloaded. While no UserPrintPanelViewModel is attached, every handler does nothing.
+ * changes. The LayoutSetting subscription is moved to the new view model at that point, dropped
+ * on Unloaded and restored on Loaded. While no UserPrintPanelViewModel is attached, every handler does nothing.
  */
 using System;
 using System.Windows;
@@ -52,6 +52,7 @@ namespace QUADAVAN.View.UserControls
             // Unloaded only detaches the LayoutSetting handler; the cached view model stays
             // assigned.
             this.Unloaded += new RoutedEventHandler(OnUserPrintPanelUnloaded);
+            this.Loaded += new RoutedEventHandler(OnUserPrintPanelLoaded);
             this.DataContextChanged += new DependencyPropertyChangedEventHandler(OnUserPrintPanelDataContextChanged);
         }
 
@@ -78,6 +79,16 @@ namespace QUADAVAN.View.UserControls
         {
             // 通知を削除
             RemoveEvents();
+        }
+
+        /// <summary>
+        /// ユーザー印刷パネル ロード時
+        /// </summary>
+        private void OnUserPrintPanelLoaded(object sender, RoutedEventArgs e)
+        {
+            // Detach first so the handler is never attached twice.
+            RemoveEvents();
+            SetupEvents();
         }
 
         /// <summary>
