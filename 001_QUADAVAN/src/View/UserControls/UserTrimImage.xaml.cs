@@ -157,6 +157,8 @@ namespace QUADAVAN.View.UserControls
             trim.UpdateShowState();
             trim.InitialDrag = !(bool)args.NewValue;
             trim.UpdateTrimRect();
+            trim.UpdateShowState();
+            trim.UpdateViewElementVisibility();
         }));
 
         public bool TrimOn
@@ -1377,19 +1379,20 @@ namespace QUADAVAN.View.UserControls
                 if (_currentDragType != DragPointType.DRAG_POINT_NONE)
                 {
                     var ptScreen = e.GetPosition(imageData);
+                    var ptHit = e.GetPosition(this);
                     _startMousePoint = ptScreen;
                     (sender as UIElement).CaptureMouse();
 
                     // Collects every grip under the press point. When the frame is small, corner
                     // and edge grips overlap; for example, top-left, top and left can all be hit.
                     // If no grip is hit, the outer lines are tried next.
-                    _availableGrips = GetHittedElements<Border>(ptScreen)
+                    _availableGrips = GetHittedElements<Border>(ptHit)
                         .Where(x => _dragPointTable.ContainsKey(x))
                         .Select(x => _dragPointTable[x]);
 
                     if (!_availableGrips.Any())
                     {
-                        _availableGrips = GetHittedElements<DragLine>(ptScreen)
+                        _availableGrips = GetHittedElements<DragLine>(ptHit)
                             .Where(x => _dragPointTable.ContainsKey(x))
                             .Select(x => _dragPointTable[x]);
                     }
