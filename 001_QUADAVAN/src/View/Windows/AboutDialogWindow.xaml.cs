@@ -63,7 +63,7 @@ namespace QUADAVAN.View.Windows
                 // 変換したIconからBitmapを作成することで48×48サイズを正常に表示できるようにした。
                 // コードが回りくどく、メモリ効率が悪い。
                 
-                Stream stream = CommonUtility.GetResourceStream(new Uri("pack://application:,,,/QUADAVAN;component/Resources/PSP.ico"));
+                using (Stream stream = CommonUtility.GetResourceStream(new Uri("pack://application:,,,/QUADAVAN;component/Resources/PSP.ico")))
 
                 //パッケージの中からアイコンファイルを取得
                 using (Icon icon = new Icon(stream, 48, 48))
