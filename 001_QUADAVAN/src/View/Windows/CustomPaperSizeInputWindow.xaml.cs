@@ -286,7 +286,7 @@ namespace QUADAVAN.View.Windows
             // NumericUpDownのImeModeはOSでIMEオフにしたりしていると、入力日本語モードとなり変な値になるので
             // それを計算で使用しないようにする
 
-            if ((decimal)vm.CustomPaperSizeWidth != CurrentWidthUpDown.Value && CurrentWidthUpDown.Value != 0)
+            if ((decimal)(vm.CustomPaperSizeWidth / divider) != CurrentWidthUpDown.Value && CurrentWidthUpDown.Value != 0)
             {
                 // The shown value is rounded to the control's DecimalPlaces, scaled back to 1/100
                 // mm and truncated to uint. In mm, 210.005 rounds to 210.01 and stores 21001; in
@@ -296,7 +296,7 @@ namespace QUADAVAN.View.Windows
                 vm.CustomPaperSizeChange = true;
             }
 
-            if ((decimal)vm.CustomPaperSizeHeight != CurrentHeightUpDown.Value && CurrentHeightUpDown.Value != 0)
+            if ((decimal)(vm.CustomPaperSizeHeight / divider) != CurrentHeightUpDown.Value && CurrentHeightUpDown.Value != 0)
             {
                 vm.CustomPaperSizeHeight = ((uint)((decimal)divider * Math.Round(CurrentHeightUpDown.Value, CurrentHeightUpDown.DecimalPlaces, MidpointRounding.AwayFromZero)));
                 vm.CustomPaperSizeChange = true;
