@@ -1009,7 +1009,8 @@ namespace QUADAVAN.View.Windows
             // プライマリモニタのワーキングエリア.
             System.Drawing.Rectangle primaryScreenRect = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
             // プラグイン起動時のウィンドウサイズ.
-            System.Drawing.Rectangle windowRect = new System.Drawing.Rectangle((int)this.Left, (int)this.Top, (int)this.Width, (int)this.Height);
+            Rect deviceRect = PixelScaleUtility.Current.WpfToDevice(new Rect(this.Left, this.Top, this.Width, this.Height));
+            System.Drawing.Rectangle windowRect = new System.Drawing.Rectangle((int)deviceRect.Left, (int)deviceRect.Top, (int)deviceRect.Width, (int)deviceRect.Height);
 
             // ウィンドウがディスプレイの表示領域内にある場合,移動する必要がないので何もしない.
             if (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Contains(windowRect))
@@ -1024,12 +1025,13 @@ namespace QUADAVAN.View.Windows
             var adjustedWindowRect = WindowRectUtility.AdjustWindowRectToScreen(primaryScreenRect, windowRect, new System.Drawing.Size(1024, 768));
 
             // The adjusted rectangle comes from `WindowRectUtility.AdjustWindowRectToScreen`,
-            // called with the working area, the truncated window rectangle and a size of 1024×768.
+            // called with the working area, the window rectangle in device pixels and a size of 1024×768.
             // All four window values are replaced at once.
-            this.Left = adjustedWindowRect.Left;
-            this.Top = adjustedWindowRect.Top;
-            this.Width = adjustedWindowRect.Width;
-            this.Height = adjustedWindowRect.Height;
+            Rect wpfRect = PixelScaleUtility.Current.DeviceToWpf(new Rect(adjustedWindowRect.Left, adjustedWindowRect.Top, adjustedWindowRect.Width, adjustedWindowRect.Height));
+            this.Left = wpfRect.Left;
+            this.Top = wpfRect.Top;
+            this.Width = wpfRect.Width;
+            this.Height = wpfRect.Height;
         }
 
         /// <summary>
@@ -1957,8 +1959,7 @@ namespace QUADAVAN.View.Windows
             try
             {
                 // The drag type comes from the dictionary in `OriginalSource`, and
-                // `DRAG_POINT_ALL` is passed to the controller as true. When called with null
-                // arguments, `e.OriginalSource` throws inside the `try` and the call does nothing.
+                // `DRAG_POINT_ALL` is passed to the controller as true.
                 Dictionary<string, object> dict = e.OriginalSource as Dictionary<string, object>;
                 if (dict != null && dict.ContainsKey("DragType"))
                 {
@@ -2091,9 +2092,14 @@ namespace QUADAVAN.View.Windows
                 return;
             }
 
-            // Called with null arguments, so as noted in `Event_TrimBegan`, this begin call has no
-            // effect.
-            this.Event_TrimBegan(null, null);
+            try
+            {
+                this._uiController.BeginSlotFrameEditingWithWindowType(CS_WINDOWTYPE.MAIN, false);
+            }
+            catch (Exception)
+            {
+                // 過剰に反応しない
+            }
 
             try
             {
@@ -4104,6 +4110,8 @@ namespace QUADAVAN.View.Windows
             {
                 if (disposing)
                 {
+                    AppDomain.CurrentDomain.UnhandledException -= this.AppDomainUnhandledException;
+
                     // 遅延イベントの捕捉を行わないように DispatchTimer の Tick ハンドラを登録解除する．
                     if (this._rectChangedTimer != null)
                     {
