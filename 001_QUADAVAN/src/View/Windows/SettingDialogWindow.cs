@@ -211,6 +211,11 @@ namespace QUADAVAN.View.Windows
             // AR操作ロック中ではなく、以下の場合に対処を行う。
             // 1)初回読み込み
             // 2)タイマー呼出し（AR操作ロック解除後）
+            if (_disposed && sender != null)
+            {
+                ((DispatcherTimer)sender).Stop();
+                return;
+            }
             if (_settingDialogWindowViewModel != null && !_settingDialogWindowViewModel.IsARLocked())
             {
                 // Example: a change arrives while locked and the lock is released 2.5 s later, so
@@ -346,8 +351,8 @@ namespace QUADAVAN.View.Windows
             }
 
             // ダイアログを閉じる
-            DialogResult = false;
             _dialogClosedByButton = true;
+            DialogResult = false;
         }
 
         /// <summary>
