@@ -93,7 +93,7 @@ namespace QUADAVAN.ViewModel.CustomControls
             // Picks the first item whose UI state is checked. For example, if none of three items
             // is checked, the first item is selected.
             ToolBarComboBoxItemViewModel selectedItem = null;
-            foreach (ToolBarComboBoxItemViewModel itemVm in Items)
+            foreach (ToolBarComboBoxItemViewModel itemVm in Items ?? Enumerable.Empty<ToolBarComboBoxItemViewModel>())
             {
                 if (itemVm.UIState.IsChecked)
                 {
@@ -174,6 +174,8 @@ namespace QUADAVAN.ViewModel.CustomControls
                     // The _disposed guard makes repeated calls detach the handler only once, while
                     // base.Dispose runs on every call.
                     _previewAreaContext.PropertyChanged -= _previewAreaContext_PropertyChanged;
+                    UIState.PreviewTypePrintArea.PropertyChanged -= PreviewTypePrintArea_PropertyChanged;
+                    UIState.PreviewTypeRollPaper.PropertyChanged -= PreviewTypePrintArea_PropertyChanged;
                 }
 
                 _disposed = true;
