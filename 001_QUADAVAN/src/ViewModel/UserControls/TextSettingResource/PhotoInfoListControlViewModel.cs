@@ -76,13 +76,14 @@ namespace QUADAVAN.ViewModel.UserControls.TextSettingResource
 
             // モデル
             _informationSettings = informationSettings;
-            // PhotoInfoList stays null until the model next raises PhotoInfoFlagItems, because
+            // PhotoInfoList is built once here after subscribing, because
             // ModelBase.Subscribe only stores the callback and does not run it for the current
             // items.
             _photoInfo = photoInfo;
 
             // UIに必要なモデルプロパティを監視
             _informationSettings.Subscribe("PhotoInfoFlagItems", OnPhotoInfoFlagItemsUpdated);
+            OnPhotoInfoFlagItemsUpdated(_informationSettings);
         }
 
         #endregion
