@@ -452,6 +452,8 @@ namespace QUADAVAN.ViewModel.UserControls
                     }
 
                     _correctionSetting = null;
+
+                    DataModel.MainPrintSetting.PropertyChanged -= MainPrintSetting_PropertyChanged;
                 }
 
                 _disposed = true;
@@ -853,6 +855,11 @@ namespace QUADAVAN.ViewModel.UserControls
                 }
                 catch (Exception) // ファイルの書込でエラーが発生した場合
                 {
+                    ResourceStringManager resourceManager = ResourceStringManager.GetStringManager();
+                    string msg = resourceManager.GetString("IDS_MESSAGE_ERR_CURVES_FILE");
+                    string caption = resourceManager.GetString("IDS_MAIN_APPNAME");
+
+                    System.Windows.MessageBox.Show(System.Windows.Application.Current.MainWindow, msg, caption, MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
             }
         }
