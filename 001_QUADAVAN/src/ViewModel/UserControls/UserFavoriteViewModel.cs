@@ -250,6 +250,7 @@ namespace QUADAVAN.ViewModel.UserControls
             // since the old selected row belongs to the disposed list.
             DragListBoxForFavoriteItemViewModel newIntoViewItem = GetIntoViewItem(FavoriteList, newFavoriteList);
             FavoriteList = new DragListBoxForFavoriteViewModel(newFavoriteList, _favoriteSetting);
+            CurrentItem = FavoriteList.FirstOrDefault(vm => vm.Favorite == _favoriteSetting.CurrentFavorite);
             SelectedItem = null;
             IntoViewItem = newIntoViewItem;
         }
@@ -261,7 +262,7 @@ namespace QUADAVAN.ViewModel.UserControls
         public void ApplySelectedFavorite()
         {
             // Does nothing when no row is selected. Otherwise only the model's CurrentFavorite is
-            // set here; CurrentItem changes only in OnCurrentFavoriteUpdated.
+            // set here; CurrentItem changes only in the model callbacks.
             if (SelectedItem != null)
             {
                 _favoriteSetting.CurrentFavorite = SelectedItem.Favorite;
