@@ -346,7 +346,6 @@ namespace QUADAVAN.ViewModel.UserControls
             // The items are copied into a new collection, so the Clear on the list below does not
             // empty the picker.
             _turnImageComboBoxViewModel.Items = new ObservableCollection<ToolBarComboBoxItemViewModel>(turnImageItems);
-            turnImageItems.ForEach((s) => s.Dispose());
             turnImageItems.Clear();
 
             // ScalePreset ComboBox
@@ -355,7 +354,6 @@ namespace QUADAVAN.ViewModel.UserControls
             // from ScalePresetTable in descending scale order.
             _scalePresetComboBoxViewModel = new ScalePresetComboBoxViewModel(UIController);
             _scalePresetComboBoxViewModel.Items = new ObservableCollection<ToolBarComboBoxItemViewModel>(scalePresetItems);
-            scalePresetItems.ForEach((s) => s.Dispose());
             scalePresetItems.Clear();
 
             // PageDirection ComboBox
@@ -520,6 +518,8 @@ namespace QUADAVAN.ViewModel.UserControls
             {
                 if (portraitLayoutViewModel != null) portraitLayoutViewModel.Dispose();
                 if (landscapeLayoutViewModel != null) landscapeLayoutViewModel.Dispose();
+
+                throw;
             }
 
             return items;
@@ -545,6 +545,8 @@ namespace QUADAVAN.ViewModel.UserControls
             catch
             {
                 if (viewModel != null) viewModel.Dispose();
+
+                throw;
             }
 
             return viewModel;
@@ -571,6 +573,8 @@ namespace QUADAVAN.ViewModel.UserControls
             catch
             {
                 if (viewModel != null) viewModel.Dispose();
+
+                throw;
             }
 
             return viewModel;
