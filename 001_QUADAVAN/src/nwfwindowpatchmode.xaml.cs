@@ -545,16 +545,18 @@ namespace QUADAVAN
             }
 
             var screenBounds = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
-            var windowBounds = new System.Drawing.Rectangle((int)Left, (int)Top, (int)Width, (int)Height);
+            var source = PresentationSource.FromVisual(this);
+            var toDevice = (source != null && source.CompositionTarget != null) ? source.CompositionTarget.TransformToDevice : System.Windows.Media.Matrix.Identity;
+            var windowBounds = new System.Drawing.Rectangle((int)(Left * toDevice.M11), (int)(Top * toDevice.M22), (int)(Width * toDevice.M11), (int)(Height * toDevice.M22));
             if (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Contains(windowBounds))
             {
                 return;
             }
             var newBounds = QUADAVAN.Util.WindowRectUtility.AdjustWindowRectToScreen(screenBounds, windowBounds, new System.Drawing.Size(1024, 700));
-            Left = newBounds.Left;
-            Top = newBounds.Top;
-            Width = newBounds.Width;
-            Height = newBounds.Height;
+            Left = newBounds.Left / toDevice.M11;
+            Top = newBounds.Top / toDevice.M22;
+            Width = newBounds.Width / toDevice.M11;
+            Height = newBounds.Height / toDevice.M22;
         }
 
         private void EVRAVIKWindowMain_LostFocus(object sender, RoutedEventArgs e)
@@ -1251,7 +1253,13 @@ namespace QUADAVAN
             {
                 return;
             }
-            Event_TrimBegan(null, null);
+            try
+            {
+                mWinUIController.BeginSlotFrameEditingWithWindowType(CS_WINDOWTYPE.CS_WTYPE_MAINWINDOW, false);
+            }
+            catch (Exception)
+            {
+            }
 
             try
             {
