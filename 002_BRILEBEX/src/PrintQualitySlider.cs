@@ -272,7 +272,10 @@ namespace BRILEBEX
 
         public AnchorCollection Clone()
         {
-            return (AnchorCollection)this.MemberwiseClone();
+            var clone = new AnchorCollection(this);
+            clone._selectedIndex = _selectedIndex;
+            clone._selectedAnchor = _selectedAnchor;
+            return clone;
         }
         public AnchorCollection Default()
         {
