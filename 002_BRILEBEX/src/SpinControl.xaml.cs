@@ -4,7 +4,7 @@
  * integer part. It also watches the template's PART_TextBox. When that text is empty, not an
  * integer, or outside the range, it queues a rewrite through the dispatcher to the current Value
  * or to the bound that was crossed. The CLR setters of the three status properties are private, so
- * inside this class they change only through the overrides below.
+ * inside this class they change only through the constructor and the overrides below.
  */
 using System;
 using System.Windows;
@@ -24,8 +24,7 @@ namespace BRILEBEX
         #region Public Properties
 
         /// <summary>
-        /// Defaults to false and is first computed on a Value change, so it reads false even if the
-        /// initial Value already equals Minimum.
+        /// Computed at construction and again whenever Value, Minimum or Maximum changes.
         /// </summary>
         public static readonly DependencyProperty IsMinimumValueProperty =
             DependencyProperty.Register("IsMinimumValue", typeof(bool), typeof(SpinControl),
@@ -64,6 +63,12 @@ namespace BRILEBEX
             DefaultStyleKeyProperty.OverrideMetadata(typeof(SpinControl), new FrameworkPropertyMetadata(typeof(SpinControl)));
         }
 
+        public SpinControl()
+        {
+            this.IsMinimumValue = this.Value == this.Minimum;
+            this.IsMaximumValue = this.Value == this.Maximum;
+        }
+
         #region Overrides
 
         public override void OnApplyTemplate()
@@ -99,6 +104,12 @@ namespace BRILEBEX
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
             base.OnPropertyChanged(e);
+
+            if (e.Property == Slider.MinimumProperty || e.Property == Slider.MaximumProperty)
+            {
+                this.IsMinimumValue = this.Value == this.Minimum;
+                this.IsMaximumValue = this.Value == this.Maximum;
+            }
 
             // Set bit number of maximum value. It use to format value that show in textbox.
             if (e.Property == Slider.MaximumProperty)
