@@ -700,11 +700,11 @@ namespace BRILEBEX
                 }
                 else  // ドット補完
                 {
-                    z_dst = xOrg % (i_nDstHi - 1);
+                    z_dst = xOrg % (i_nDstWi - 1);
 
-                    w_dst = i_nDstHi - 1 - z_dst;
+                    w_dst = i_nDstWi - 1 - z_dst;
                     w_org = z_dst;
-                    o_pDst[x].Y = (i_pSrc[z_org] * w_dst + i_pSrc[z_org + 1] * z_dst) / (i_nSrc - 1);
+                    o_pDst[x].Y = (i_pSrc[z_org] * w_dst + i_pSrc[z_org + 1] * w_org) * (i_nDstHi - 1) / ((i_nDstWi - 1) * (i_nSrc - 1));
                 }
             }
             // Always reports the full requested width as the point count.
@@ -1520,6 +1520,7 @@ namespace BRILEBEX
         {
             if (this._previewTimer != null)
             {
+                this._previewTimer.Stop();
                 this._previewTimer.Tick -= new EventHandler(OnPreviewTimerTick);
             }
             _previewTimer = new DispatcherTimer();
