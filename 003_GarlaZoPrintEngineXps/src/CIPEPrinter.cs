@@ -38,7 +38,7 @@ namespace GarlaZo.PrintEngine.Xps
 
         ~CIPEPrinter()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
         #endregion
@@ -641,11 +641,11 @@ namespace GarlaZo.PrintEngine.Xps
         }
 
         /// <summary>
-        /// Only DeviceData is checked here before the call goes to the strategy.
+        /// Only DeviceData and Strategy are checked here before the call goes to the strategy.
         /// </summary>
         public int BeginTransaction()
         {
-            if (this.DeviceData == null)
+            if ((this.DeviceData == null) || (this.Strategy == null))
             {
                 return CIPEValueResult.ECIPE_PT_E_WIN2000_NON_SUPPORTED;
             }
@@ -659,7 +659,7 @@ namespace GarlaZo.PrintEngine.Xps
         /// </summary>
         public int Commit(bool isUpdate)
         {
-            if (this.DeviceData == null)
+            if ((this.DeviceData == null) || (this.Strategy == null))
             {
                 return CIPEValueResult.ECIPE_PT_E_WIN2000_NON_SUPPORTED;
             }
