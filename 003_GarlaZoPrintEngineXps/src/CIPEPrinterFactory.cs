@@ -49,6 +49,11 @@ namespace GarlaZo.PrintEngine.Xps
                         // nothing matches.
                         if (errorCode == CIPEXPSResult.CIPE_ERR_MEMORY) {
                             cipePrinter?.Dispose ();
+                            printQueue.Dispose ();
+                            foreach (ICIPEPrinter collected in cipePrinters) {
+                                (collected as IDisposable)?.Dispose ();
+                            }
+                            availableQueues.Dispose ();
                             return null;
                         }
                     } catch (PrintSystemException) {
@@ -59,8 +64,12 @@ namespace GarlaZo.PrintEngine.Xps
                     if (cipePrinter != null) {
                         cipePrinter.UpdateItemValuesCB = updateItemValuesCB;
                         cipePrinters.Add (cipePrinter);
+                    } else {
+                        printQueue.Dispose ();
                     }
 
+                } else {
+                    printQueue.Dispose ();
                 }
             }
             return cipePrinters;
