@@ -489,7 +489,7 @@ namespace GarlaZo.PrintEngine.Xps
             {
                 return CIPEXPSResult.CIPE_ERR_SUPPORT;
             }
-            if (!ValueDictionary.ContainsKey("ValueRange3Min"))
+            if (!ValueDictionary.ContainsKey("ValueRange3Max"))
             {
                 return CIPEXPSResult.CIPE_ERR_SUPPORT;
             }
@@ -676,9 +676,8 @@ namespace GarlaZo.PrintEngine.Xps
                 {
                     if( !itemDictionary.ContainsKey("ItemID") )
                     {
-                        // The scan ends at the first entry without an ItemID, so entries after it
-                        // are not considered.
-                        break;
+                        // Entries without an ItemID are skipped, as in CheckValueDictionaryTypeID.
+                        continue;
                     }
                     if( currentId == (uint)itemDictionary["ItemID"] )
                     {
