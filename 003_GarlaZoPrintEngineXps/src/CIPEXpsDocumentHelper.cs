@@ -3,6 +3,7 @@
  * and placed as an Image on a new FixedPage. The overloads for a sequence, paginator, fixed
  * document, page and visual all lead to CreateImage. A null input returns null at each level.
  */
+using System;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
@@ -124,10 +125,14 @@ namespace GarlaZo.PrintEngine.Xps
 
             // Visual 全体の大きさを取得する
             Rect visalbounds = VisualTreeHelper.GetDescendantBounds(visual);
+            if (visalbounds.IsEmpty)
+            {
+                visalbounds = new Rect();
+            }
 
             // Visual のビットマップを作成する
-            RenderTargetBitmap visualBitmap = new RenderTargetBitmap((int)(visalbounds.Width * dpiX / 96.0),
-                                                                     (int)(visalbounds.Height * dpiY / 96.0),
+            RenderTargetBitmap visualBitmap = new RenderTargetBitmap(Math.Max(1, (int)(visalbounds.Width * dpiX / 96.0)),
+                                                                     Math.Max(1, (int)(visalbounds.Height * dpiY / 96.0)),
                                                                      dpiX,
                                                                      dpiY,
                                                                      PixelFormats.Pbgra32);
