@@ -1359,6 +1359,12 @@ namespace GarlaZo.PrintEngine.Xps
                 goto FINAL;
             }
 
+            if (capabilities.PageToneTypeCapability == null)
+            {
+                resultStatus = (int)CyroVex.Result.DEVICE_RESPONSE_ERROR;
+                goto FINAL;
+            }
+
             bool selectableTonedEnabled = false;
             // Stops at the first unconstrained ToneXY entry. A constrained one is
             // passed over, so a list that holds it only as constrained leaves the flag false.
