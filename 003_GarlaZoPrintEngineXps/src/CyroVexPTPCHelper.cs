@@ -195,6 +195,11 @@ namespace GarlaZo.PrintEngine.Xps
                 this.UpdatePrintCapabilities();
             }
 
+            if (beforePrintTicket != null && typeof(PTType) == typeof(PrintTicket))
+            {
+                return (beforePrintTicket.CurrentPrintTicket as PTType);
+            }
+
             return (beforePrintTicket as PTType);
         }
 
