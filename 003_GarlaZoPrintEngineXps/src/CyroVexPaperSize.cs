@@ -350,6 +350,8 @@ namespace GarlaZo.PrintEngine.Xps {
                     } else {
                         res = GetE2EPaperSizeBody(deviceData, printTicket, value);
                     }
+                } else {
+                    res = CIPEXPSResult.RESULT_NO_CONNECTED_DEVICE_ERROR;
                 }
             }
 
