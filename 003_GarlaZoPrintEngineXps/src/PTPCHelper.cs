@@ -175,7 +175,8 @@ namespace GarlaZo.PrintEngine.Xps
 
             // Compares the ticket's PageMediaSizeName enumeration value, converted to uint, with
             // the given ID.
-            return (uint)PrintTicket.PageMediaSize.PageMediaSizeName.Value == paperSizeId;
+            var pageMediaSizeName = PrintTicket.PageMediaSize?.PageMediaSizeName;
+            return pageMediaSizeName.HasValue && (uint)pageMediaSizeName.Value == paperSizeId;
         }
 
         // Helper methods
