@@ -96,7 +96,9 @@ namespace GarlaZo.PrintEngine.Xps {
             // CurrentID must be a boxed uint, as GetPaperSize produces. The rebuilt PageMediaSize
             // carries only the name, with no width or height, and the result of DeviceData.Commit
             // is returned unchanged.
-            printTicket.PageMediaSize = ConvertBackPaperSize(deviceData, (uint) currentID);
+            if ((uint) currentID != uint.MaxValue) {
+                printTicket.PageMediaSize = ConvertBackPaperSize(deviceData, (uint) currentID);
+            }
             res = deviceData.Commit<PrintTicket>(printTicket);
             return res;
         }
