@@ -760,10 +760,10 @@ namespace GarlaZo.PrintEngine.Xps
                 }
                 else
                 {
-                    // The 'as int?' conversion succeeds only for a boxed int. A null or any other
+                    // A boxed uint, as GetCopies stores, or a boxed int is kept. A null or any other
                     // boxed type gives null, which is then written to CopyCount and committed. The
                     // value is not checked against the range GetCopies reports.
-                    printTicket.CopyCount = (obj as int?);
+                    printTicket.CopyCount = (obj is uint) ? (int?)(int)(uint)obj : (obj as int?);
                     result2 = deviceData.Commit(printTicket);
                 }
             }
@@ -1197,9 +1197,10 @@ namespace GarlaZo.PrintEngine.Xps
                 }
                 else
                 {
-                    // Only a boxed int is kept. Any other type gives null, which is assigned and
-                    // committed. The value is not checked against the range GetPageScale reports.
-                    printTicket.PageScalingFactor = (obj as int?);
+                    // Only a boxed uint, as GetPageScale stores, or a boxed int is kept. Any other
+                    // type gives null, which is assigned and committed. The value is not checked
+                    // against the range GetPageScale reports.
+                    printTicket.PageScalingFactor = (obj is uint) ? (int?)(int)(uint)obj : (obj as int?);
                     result2 = deviceData.Commit(printTicket);
                 }
             }
