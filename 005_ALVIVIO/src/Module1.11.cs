@@ -274,7 +274,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool opk(ARUITrimmingWindowManager* self)
 	{
-		byte* trim = (byte*)self + 156;
+		byte* trim = (byte*)self + 152;
 		// Returns false as soon as either difference is zero. Otherwise the byte at 112 decides.
 		if (*(int*)(trim + 12) - *(int*)(trim + 4) != 0 && *(int*)(trim + 16) - *(int*)(trim + 8) != 0)
 		{
