@@ -419,13 +419,16 @@ internal partial class Module1 {
         FixedDocumentSequence fixedDocumentSequence = new FixedDocumentSequence();
         foreach (string xpsFileName in xpsFileNameList) {
             XpsDocument xpsDocument = new XpsDocument(xpsFileName, FileAccess.Read);
+            try {
             foreach (DocumentReference reference2 in xpsDocument.GetFixedDocumentSequence().References) {
                 DocumentReference reference3 = new DocumentReference();
                 ((IUriContext)reference3).BaseUri = ((IUriContext)reference2).BaseUri;
                 reference3.Source = reference2.Source;
                 fixedDocumentSequence.References.Add(reference3);
             }
-            xpsDocument.Close();
+            } finally {
+                xpsDocument.Close();
+            }
         }
         return fixedDocumentSequence;
     }
