@@ -1026,7 +1026,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringsDiffer(CmString* a, CmString* b)
     {
-        return !StringEqualsText(a, (char*)b);
+        return !StringEqualsText(a, vzg(b));
     }
 
     /// <summary>
