@@ -368,7 +368,10 @@ namespace PrintDialog
 				Cancel();
 				e.Cancel = true;
 			}
-			SetTaskBarProgress(0, TaskbarItemProgressState.None);
+			else
+			{
+				SetTaskBarProgress(0, TaskbarItemProgressState.None);
+			}
 		}
 	}
 }
