@@ -192,7 +192,7 @@ namespace CyroVex
         public XmlNode GetFeatureNode(string featureName, string namespaceUri = null)
         {
             // Builds the feature-node query from the feature name with the shared manager.
-            var xpath = PrintTicketHelper.GetxPathQueryForFeatureNode(featureName, null, m_NsManager);
+            var xpath = PrintTicketHelper.GetxPathQueryForFeatureNode(featureName, namespaceUri, m_NsManager);
             // Searches below the document element and returns the first match in document order,
             // or null when nothing matches.
             return m_pc.DocumentElement.SelectSingleNode(xpath, m_NsManager);
@@ -621,7 +621,7 @@ namespace CyroVex
                     foreach (IPageOrientation pageOrientationItem in this.GetFeature<IPageOrientation, PageOrientation>(
                         PageOrientation.xPath,
                         PageOrientation.FeatureName,
-                        PageOrientation.FeatureNamespace))
+                        PageOrientation.FeatureNamespace) ?? new CapabilityCollection<IPageOrientation>())
                     {
                         // Constrained orientations add nothing to the result.
                         if (pageOrientationItem.Constrained)
