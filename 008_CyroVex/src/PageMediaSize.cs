@@ -55,11 +55,10 @@ namespace CyroVex
         /// <returns></returns>
         public override string GetOptionName(int option)
         {
-            // With no ticket there are no capabilities to search; the table fallback is skipped
-            // too, and the result is null.
+            // With no ticket there are no capabilities to search, so only the table is used.
             if (m_printTicket == null)
             {
-                return null;
+                return base.GetOptionName(option);
             }
 
             string name = null;
