@@ -380,8 +380,8 @@ namespace CyroVex
         public int PageBrightness2
         {
             get { return GetParameter<int>("PageBrightness2", null); }
-            // Uses the keyword PageBrightness2 on both get and set; the delta lookup matches any
-            // ParameterInit whose name contains that text.
+            // Uses the keyword PageBrightness2 on both get and set; the delta lookup matches a
+            // ParameterInit with that name, with or without a prefix.
             set { SetParameter<int>("PageBrightness2", null, value); }
         }
 
@@ -455,7 +455,7 @@ namespace CyroVex
         public int PageDestinationColorProfileURIHash
         {
             get { return GetParameter<int>("psk:PageDestinationColorProfileURIHash", null); }
-            // The keyword carries the psk: prefix, so the contains() match in
+            // The keyword carries the psk: prefix, so the match in
             // UpdateDeltaPrintTicket is made on the prefixed text, for example
             // name='psk:PageDestinationColorProfileURIHash'.
             set { SetParameter<int>("psk:PageDestinationColorProfileURIHash", null, value); }
@@ -704,9 +704,10 @@ namespace CyroVex
         public void ResetDeltaPrintTicket()
         {
             // Before the first change the delta does not exist. In that case there is nothing to
-            // clear, and the feature caches are left as they are.
+            // clear, and only the feature caches are dropped.
             if (m_deltaPT == null)
             {
+                ResetProperties();
                 return;     // The print ticket has not been initialized. So nothing is here. 
             }
             XmlNode deltaPtRoot = m_deltaPT.DocumentElement;
@@ -748,7 +749,7 @@ namespace CyroVex
             if (scoredPropertyNode.FirstChild.Name == "psf:ParameterRef")       // IF the score property here is a parameter ref
             {
                 String paraName = scoredPropertyNode.FirstChild.Attributes["name"].Value;
-                // Exact name match here, unlike the contains() match used for parameter events.
+                // Exact name match here; parameter events also accept the name after a prefix.
                 String xPathStr = String.Format("//psf:ParameterInit [@name='{0}']", paraName);
 
                 XmlNode parentNode;         // Find the parameter def in the deltaPT.
@@ -829,10 +830,10 @@ namespace CyroVex
                 // here. The property name is the parameter keyword.
                 if (argElementName == "psf:ParameterInit")
                 {
-                    // contains() matches a ParameterInit whose name includes the keyword with any
-                    // prefix; for example 'PageContrast' matches name='ns0000:PageContrast'. The
+                    // A ParameterInit matches when its name equals the keyword, or equals it after
+                    // the prefix; for example 'PageContrast' matches name='ns0000:PageContrast'. The
                     // first match in document order is used.
-                    String xPathStr = String.Format("//psf:ParameterInit [contains(@name,'{0}')]", argPropName);
+                    String xPathStr = String.Format("//psf:ParameterInit [@name='{0}' or substring-after(@name,':')='{0}']", argPropName);
 
                     // Delta first, so repeated sets overwrite one node rather than adding another.
                     XmlNode parentNode = m_deltaPT.DocumentElement.SelectSingleNode(xPathStr, m_nsManager);
@@ -866,13 +867,13 @@ namespace CyroVex
                             // This is not the node from the current print ticket to be precise. 
                             // We need to search for the printcapabilities node first, add it to the delta printticket and then
                             // update the value.
-                            String tempXPath = String.Format("//psf:ParameterDef [contains(@name,'{0}')]", argPropName);
+                            String tempXPath = String.Format("//psf:ParameterDef [@name='{0}' or substring-after(@name,':')='{0}']", argPropName);
                             // Last resort, for parameters missing from the source ticket. The
                             // capabilities' ParameterDef supplies the full name, and its
                             // DefaultValue property supplies a value element to copy.
                             XmlNode parentParamDefNode = m_pc.DocumentElement.SelectSingleNode(tempXPath, m_nsManager);
 
-                            tempXPath = String.Format("//psf:ParameterDef [contains(@name,'{0}')]/psf:Property [@name='psf:DefaultValue']/psf:Value", argPropName);
+                            tempXPath = String.Format("//psf:ParameterDef [@name='{0}' or substring-after(@name,':')='{0}']/psf:Property [@name='psf:DefaultValue']/psf:Value", argPropName);
                             XmlNode defaultValueNode = m_pc.DocumentElement.SelectSingleNode(tempXPath, m_nsManager);   // query the Print Capabilities for the default node.
 
                             // Without a default value in the capabilities nothing is added, and
@@ -1360,9 +1361,9 @@ namespace CyroVex
             {
                 String xPathFeature = PrintTicketHelper.GetxPathQueryForFeatureNode(featureName, nms, m_nsManager);
 
-                // When no node matched by name, the first node the XPath selects is taken, or null
-                // when the ticket has none.
-                foundNode = m_pt.SelectSingleNode(xPath, m_nsManager);
+                // When no node matched by name, the feature-specific query is used, giving null
+                // when the ticket has no such feature.
+                foundNode = m_pt.SelectSingleNode(xPathFeature, m_nsManager);
                 if (foundNode == null)
                 {
                     // The tag doesnot exist in the current print ticket. Delta ticket will
