@@ -14,6 +14,7 @@ using System.Xml;
 using System.Windows;
 using System.Windows.Controls;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace CyroVex
 {
@@ -35,7 +36,7 @@ namespace CyroVex
                 String attributeValue = attr.Value;                
             
                 int f = attributeName.IndexOf(':');
-                String prefix = attributeName;
+                String prefix = String.Empty;
 
                 if (f != -1)
                 {
@@ -284,7 +285,7 @@ namespace CyroVex
                 {
                     XmlNode value = paramNode.SelectSingleNode(".//psf:Value", NsManager);
                     if (value != null)
-                        return (T)Convert.ChangeType(value.FirstChild.Value, typeof(T));
+                        return (T)Convert.ChangeType(value.FirstChild.Value, typeof(T), CultureInfo.InvariantCulture);
                 }
             }
             catch (Exception)
@@ -336,7 +337,7 @@ namespace CyroVex
                         return default(T);
                     }
                     else
-                        return (T)Convert.ChangeType(value.FirstChild.Value, typeof(T));
+                        return (T)Convert.ChangeType(value.FirstChild.Value, typeof(T), CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -508,7 +509,7 @@ namespace CyroVex
                 if (value != null)
                 {
                     // Converts the text under the value node, so text 1 with T int gives 1.
-                    return (T)Convert.ChangeType(value.FirstChild.Value, typeof(T));
+                    return (T)Convert.ChangeType(value.FirstChild.Value, typeof(T), CultureInfo.InvariantCulture);
                 }
             }
             // Reached when the property is missing, or when neither a direct value nor a
