@@ -134,7 +134,7 @@ namespace CyroVex
         /// </returns>
         public override bool Equals(object o)
         {
-            return this.m_result.Equals(o);
+            return (o is ValidationResult) && (this == (ValidationResult)o);
         }
 
         /// <summary>
