@@ -143,7 +143,7 @@ namespace QUADAVAN.ViewModel.CustomControls {
             ToolBarComboBoxItemViewModel selectedItemModel = null;
             // The first item whose UIState is checked becomes the selection. If no item is
             // checked, the first item in Items is used.
-            foreach (ToolBarComboBoxItemViewModel itemModel in Items) {
+            foreach (ToolBarComboBoxItemViewModel itemModel in Items ?? System.Linq.Enumerable.Empty<ToolBarComboBoxItemViewModel>()) {
                 //チェックマークがついているというところをウィンドウで使用するアイテムの判定に使っているようだ
                 if (itemModel.UIState.IsChecked) {
                     selectedItemModel = itemModel;
