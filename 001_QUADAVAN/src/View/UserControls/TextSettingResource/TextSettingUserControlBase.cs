@@ -39,7 +39,7 @@ namespace QUADAVAN.View.UserControls.TextSettingResource
             // cases.
             CS_TEXTSETTINGSTYPE type = CS_TEXTSETTINGSTYPE.UNKNOWN;
 
-            TabHeader tabInt = (TabHeader)(parent as TabControl).SelectedIndex;
+            TabHeader tabInt = (TabHeader)((parent as TabControl).SelectedIndex + 1);
             switch (tabInt)
             {
                 case TabHeader.Header:
