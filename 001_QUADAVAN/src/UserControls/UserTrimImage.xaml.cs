@@ -101,6 +101,7 @@ namespace QUADAVAN.UserControls
 				userTrim.UpdateShowState();	// 선 같은 Item들을 그릴것인가를 결정한다.
 				userTrim.initialDrag = (bool)args.NewValue ? false : true;	// 초기 표시되는 사각선의 마우스 Event
 				userTrim.UpdateTrimRect();
+				userTrim.UpdateViewElementVisibility();
 			})));
 		public bool TrimOn
 		{
@@ -939,16 +940,17 @@ namespace QUADAVAN.UserControls
 				if (this.currentDragType != DragPointType.DRAG_POINT_NONE)
 				{
 					Point pt = e.GetPosition(imageData);
+					Point ptHit = e.GetPosition(this);
 
 					this.startMousePoint = pt;
 					((FrameworkElement)sender).CaptureMouse();
 
-					var hittedRectangles = this.GetHittedElements<Border>(pt);
+					var hittedRectangles = this.GetHittedElements<Border>(ptHit);
 					this.mAvailableGrips = hittedRectangles.Where(x => this.dragPointTable.ContainsKey(x)).Select<Border,DragPointType>(x => this.dragPointTable[x]);
 
 					if (this.mAvailableGrips.Any() == false)
 					{
-						var hittedLines = this.GetHittedElements<DragLine>(pt);
+						var hittedLines = this.GetHittedElements<DragLine>(ptHit);
 						this.mAvailableGrips = hittedLines.Where(x => this.dragPointTable.ContainsKey(x)).Select<DragLine, DragPointType>(x => this.dragPointTable[x]);
 					}
 
