@@ -136,6 +136,29 @@ namespace QUADAVAN.Tests
         }
 
         [Fact]
+        public void ValueChecksAndPaperSizesReadTheirOwnEntries()
+        {
+            // A three-part value with no third maximum is unsupported.
+            CIPEValue range = new CIPEValue(3u);
+            range.SetStatusFromResult(CIPEXPSResult.COK);
+            range.Validate(true);
+            foreach (string key in new[] { "ValueRange1Min", "ValueRange2Min", "ValueRange3Min" }) range.ValueDictionary[key] = 0;
+            range.ValueDictionary["ValueRange1Max"] = 10;
+            range.ValueDictionary["ValueRange2Max"] = 10;
+            Assert.Equal(CIPEXPSResult.CIPE_ERR_SUPPORT, range.CheckValueDictionary(new Dictionary<string, object> {
+                { "ValueType", 3u }, { "CurrentValue1", 1 }, { "CurrentValue2", 1 }, { "CurrentValue3", 1 } }));
+
+            // A paper size listed after an entry without an ID still sets its width and height.
+            CIPEValue paper = new CIPEValue(11u);
+            paper.ValueDictionary["IDArray"] = new List<Dictionary<string, object>> {
+                new Dictionary<string, object> { { "ItemName", "x" } },
+                new Dictionary<string, object> { { "ItemID", 5u }, { "ItemWidth", 100u }, { "ItemHeight", 200u } } };
+            Assert.Equal(CIPEXPSResult.CIPE_NO_ERROR, paper.SetCurrentValueWithValueDictionary(new Dictionary<string, object> { { "ValueType", 11u }, { "CurrentID", 5u } }));
+            Assert.Equal(100u, paper.ValueDictionary["CurrentWidth"]);
+            Assert.Equal(200u, paper.ValueDictionary["CurrentHeight"]);
+        }
+
+        [Fact]
         public void ProductTypeDecidesGA()
         {
             int result;

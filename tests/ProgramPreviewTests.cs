@@ -53,6 +53,12 @@ namespace QUADAVAN.Tests
             second.Toggle();
             third.Toggle();
             Assert.Single(reported);
+
+            // A list built from thumbnails already held reports them too.
+            var copied = new NotifiableCollection<Flag>(new[] { first });
+            copied.ItemChanged += (s, e) => reported.Add(new KeyValuePair<int, string>(e.Index, e.PropertyName));
+            first.Toggle();
+            Assert.Equal(2, reported.Count);
         }
 
         [Fact]

@@ -41,6 +41,11 @@ namespace QUADAVAN.Tests
             Assert.Equal(new[] { "A", "B" }, panel.FavoriteList.Select(row => row.Name));
             Assert.Same(a, panel.SelectedItem.Favorite);
 
+            // A rebuilt list marks the current favourite among its own rows.
+            model.FavoriteList = new ObservableCollection<WinFavoriteItem> { a, b };
+            Assert.Contains(panel.CurrentItem, panel.FavoriteList);
+            Assert.Same(a, panel.CurrentItem.Favorite);
+
             // Apply: the main window sends the current favourite to SelectFavorite.
             panel.SelectedItem = panel.FavoriteList[1];
             panel.ApplySelectedFavorite();
