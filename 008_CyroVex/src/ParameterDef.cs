@@ -7,6 +7,7 @@
  * ticket and capability lookups, such as GetParameterDef in PageScaling.
  */
 using System;
+using System.Globalization;
 using System.Xml;
 namespace CyroVex
 {
@@ -244,12 +245,12 @@ namespace CyroVex
 						}
 						else
 						{
-							m_default = Convert.ToSingle(childvalue.InnerText);
+							m_default = Convert.ToSingle(childvalue.InnerText, CultureInfo.InvariantCulture);
 						}
 					}
 					else if (key == keys[7])
 					{
-						m_multiple = Convert.ToSingle(childvalue.InnerText);
+						m_multiple = Convert.ToSingle(childvalue.InnerText, CultureInfo.InvariantCulture);
 					}
 					else if (key == keys[8])
 					{
