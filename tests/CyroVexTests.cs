@@ -66,6 +66,7 @@ namespace QUADAVAN.Tests
                 Caps(Orientation + Rotate90).PageOrientationExCapability.Select(o => o.Option).ToArray());
             Assert.Equal(new[] { OrientationExOption.Portrait, OrientationExOption.LandscapeR90 },
                 Caps(Orientation).PageOrientationExCapability.Select(o => o.Option).ToArray());
+            Assert.Empty(Caps("").PageOrientationExCapability);
         }
 
         [Fact]
@@ -141,6 +142,13 @@ namespace QUADAVAN.Tests
             Assert.Equal("//psf:Feature [contains(@name,'MediaSize')]", PrintTicketHelper.GetxPathQueryForFeatureNode("MediaSize", null, ns));
             Assert.Null(PrintTicketHelper.GetQualifiedName("PageVivid", PrintSchemaNamespace.GarlaZo, ns));
             Assert.Equal("PageMediaSize", PrintTicketHelper.GetLocalName("psk:PageMediaSize"));
+
+            // A root with a default namespace keeps its prefixed ones.
+            XmlDocument plain = new XmlDocument();
+            plain.LoadXml("<r xmlns='urn:a' xmlns:psf='urn:b'/>");
+            XmlNamespaceManager own = new XmlNamespaceManager(plain.NameTable);
+            PrintTicketHelper.AddNamespace(plain.DocumentElement, own);
+            Assert.Equal("urn:b", own.LookupNamespace("psf"));
         }
 
         [Fact]
