@@ -1,5 +1,5 @@
 /*
- * Colour management (PLAN job 9): the panel's controls bind the ColorManagementContext members by
+ * Colour management: the panel's controls bind the ColorManagementContext members by
  * name, and every change the context reports is what EVRAVIKMainWindow sends on through
  * SetColorInfoWithWindowType; the engine's callbacks reach the panel the same way. Colour
  * correction, trimming and sample print rest on contexts and view models that need WPF

@@ -1,5 +1,5 @@
 /*
- * The program's print settings (PLAN jobs 1 to 4, 001_QUADAVAN) through its Model contexts, which
+ * The program's print settings (001_QUADAVAN) through its Model contexts, which
  * load under Mono: what the print settings panel and the custom quality dialog edit notifies under
  * the names EVRAVIKMainWindow.Event_PrinterSettingChanged sends to the controller, and everything
  * they show notifies under its own name; the custom paper size and roll paper option dialogs'
