@@ -1,5 +1,5 @@
 /*
- * The print-ticket library (008_CyroVex) on capabilities XML written here by hand: features, options
+ * The print-ticket library (CyroVex) on capabilities XML written here by hand: features, options
  * and constraints read by PrintCapabilities, a feature class parsing its option name, ParameterDef
  * limits, the PrintTicketHelper lookups, and the media size and media type tables. Whatever needs a
  * System.Printing.PrintQueue cannot run here and is left untested; under Mono, which has no

@@ -1,5 +1,5 @@
 /*
- * The print engine (003_GarlaZoPrintEngineXps) on capabilities XML written here by hand: result
+ * The print engine (GarlaZo.PrintEngine.Xps) on capabilities XML written here by hand: result
  * codes, getting, caching and refusing item values through CyroVexPTPCStrategy, the cache stores'
  * priority tables and CyroVexGAProperty's product checks. A stand-in IPTPCHelper hands the
  * strategy the capabilities and no ticket: CyroVex.PrintTicket is built only from a

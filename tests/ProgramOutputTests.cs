@@ -1,5 +1,5 @@
 /*
- * The program's print options and settings dialogs (001_QUADAVAN): the engine's callbacks write
+ * The program's print options and settings dialogs (QUADAVAN): the engine's callbacks write
  * PrintOptionContext and ExSettingsContext, and PrintOptionWindow.xaml and ExSettingWindow.xaml show
  * them through bindings, so each bound property must notify under the name the XAML binds; the
  * copy count also reaches the main window's copies field through its "NumOfCopy" subscription.
@@ -39,7 +39,7 @@ namespace QUADAVAN.Tests
             {
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             }
-            string text = File.ReadAllText(Path.Combine(dir, "001_QUADAVAN/src/View/Windows/" + xaml));
+            string text = File.ReadAllText(Path.Combine(dir, "QUADAVAN/src/View/Windows/" + xaml));
             List<string> names = Regex.Matches(text, @"\{Binding " + prefix + @"\.(\w+)\}")
                 .Cast<Match>().Select(m => m.Groups[1].Value).ToList();
             Assert.True(names.Count >= 6);

@@ -1,5 +1,5 @@
 /*
- * The program's thumbnails, layout and panels (001_QUADAVAN) through its Model classes, which load
+ * The program's thumbnails, layout and panels (QUADAVAN) through its Model classes, which load
  * under Mono where they touch no WPF type: the thumbnail list reports a use-flag change by the
  * item's current position (what ThumbnailListContext sends with SetUseThumbnail); the roll-paper
  * layout settings notify under the names the main window maps to its controller calls; an area

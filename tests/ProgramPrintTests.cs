@@ -1,5 +1,5 @@
 /*
- * The program's print settings (001_QUADAVAN) through its Model contexts, which
+ * The program's print settings (QUADAVAN) through its Model contexts, which
  * load under Mono: what the print settings panel and the custom quality dialog edit notifies under
  * the names EVRAVIKMainWindow.Event_PrinterSettingChanged sends to the controller, and everything
  * they show notifies under its own name; the custom paper size and roll paper option dialogs'
@@ -62,8 +62,8 @@ namespace QUADAVAN.Tests
         [InlineData("View/Windows/CustomQualityWindow.xaml")]
         public void PrintSettingsTheViewEditsReachTheMainWindowsControllerCalls(string xaml)
         {
-            string view = Source("001_QUADAVAN/src/" + xaml);
-            string window = Source("001_QUADAVAN/src/View/Windows/EVRAVIKMainWindow.xaml.cs");
+            string view = Source("QUADAVAN/src/" + xaml);
+            string window = Source("QUADAVAN/src/View/Windows/EVRAVIKMainWindow.xaml.cs");
             int start = window.IndexOf("void Event_PrinterSettingChanged");
             List<string> sent = Names(window.Substring(start, window.IndexOf("void Event_LayoutOptionsChanged") - start), "case \"(\\w+)\"");
             List<string> edited = Names(view, "(?:SelectedItem|SelectedValue|IsChecked|QualityValue)=\"\\{Binding MainPrintSetting\\.(\\w+)");
@@ -102,7 +102,7 @@ namespace QUADAVAN.Tests
         [InlineData("ViewModel/Windows/RollPaperOptionSettingWindowViewModel.cs", typeof(RollPaperOptionContext))]
         public void DialogViewModelsListenForNamesTheirContextsRaise(string viewModel, Type contextType)
         {
-            List<string> heard = Names(Source("001_QUADAVAN/src/" + viewModel), "(?:case |PropertyName == )\"(\\w+)\"");
+            List<string> heard = Names(Source("QUADAVAN/src/" + viewModel), "(?:case |PropertyName == )\"(\\w+)\"");
             Assert.NotEmpty(heard);
             var context = (INotifyPropertyChanged)Activator.CreateInstance(contextType, ARWinUIController.GetController());
             foreach (string name in heard)

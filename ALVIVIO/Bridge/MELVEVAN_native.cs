@@ -3,7 +3,7 @@
  * blocks behind the Win* data classes' mpNative pointers, the block views their release and
  * access entry points take, and the engine's enums that only the bridge casts the CS_* values
  * into (the enums the native core's MSIL also uses are declared beside that code, in
- * 005_ALVIVIO/src/NativeTypes.Enums.cs). Like MELVEVAN.cs, each struct declares one private long
+ * ALVIVIO/src/NativeTypes.Enums.cs). Like MELVEVAN.cs, each struct declares one private long
  * and sets its full byte count in StructLayout Size; every block here is 16 bytes, the size the
  * Sized/Block16 names carry. The
  * enums name only the members the bridge itself uses; every other value passes through a cast
