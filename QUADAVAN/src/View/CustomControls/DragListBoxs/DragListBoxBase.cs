@@ -10,6 +10,7 @@ using System.Windows;
 using QUADAVAN.Utility;
 using System.Windows.Media;
 using System.Windows.Controls;
+using System.Windows.Documents;
 using QUADAVAN.UserControls.DragListBoxs;
 using System.Windows.Media.Effects;
 
@@ -184,5 +185,18 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs {
         /// Drag中のアドーナーの挿入
         /// </summary>
         protected abstract void AddIBeamAdorner();
+
+        /// <summary>
+        /// Takes an adorner that an earlier Loaded added off its adorner layer, so that reloading
+        /// the list does not pile up insertion bars. Does nothing for null or an unattached adorner.
+        /// </summary>
+        protected static void RemoveFromAdornerLayer(Adorner adorner)
+        {
+            AdornerLayer layer = adorner != null ? VisualTreeHelper.GetParent(adorner) as AdornerLayer : null;
+            if (layer != null)
+            {
+                layer.Remove(adorner);
+            }
+        }
     }
 }

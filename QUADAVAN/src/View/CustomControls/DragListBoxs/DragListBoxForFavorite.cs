@@ -216,10 +216,7 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
         /// </summary>
         private void DragListBoxForFavorite_Loaded(object sender, RoutedEventArgs e)
         {
-            var oldLayer = _beamGhost != null ? VisualTreeHelper.GetParent(_beamGhost) as AdornerLayer : null;
-            if (oldLayer != null) {
-                oldLayer.Remove(_beamGhost);
-            }
+            RemoveFromAdornerLayer(_beamGhost);
             AddIBeamAdorner();
         }
 

@@ -89,10 +89,7 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs {
             // ※スクロール時の親CoboBoxのスクロールを防止
             (this.Parent as ScrollViewer).PreviewMouseWheel -= DragListBoxForLayout_PreviewMouseWheel;
             (this.Parent as ScrollViewer).PreviewMouseWheel += DragListBoxForLayout_PreviewMouseWheel;
-            var oldLayer = _beamGhost != null ? VisualTreeHelper.GetParent(_beamGhost) as AdornerLayer : null;
-            if (oldLayer != null) {
-                oldLayer.Remove(_beamGhost);
-            }
+            RemoveFromAdornerLayer(_beamGhost);
             //IBeamAdoneの挿入
             AddIBeamAdorner();
         }

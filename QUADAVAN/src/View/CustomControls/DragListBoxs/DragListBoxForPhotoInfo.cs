@@ -59,10 +59,7 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
 
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
-            var oldLayer = _beamGhost != null ? VisualTreeHelper.GetParent(_beamGhost) as AdornerLayer : null;
-            if (oldLayer != null) {
-                oldLayer.Remove(_beamGhost);
-            }
+            RemoveFromAdornerLayer(_beamGhost);
             AddIBeamAdorner();
         }
 

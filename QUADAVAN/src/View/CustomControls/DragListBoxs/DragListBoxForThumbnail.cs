@@ -176,15 +176,8 @@ namespace QUADAVAN.View.CustomControls.DragListBoxs
         /// </summary>
         protected override void AddIBeamAdorner()
         {
-            if (_beamGhostHorizontal != null)
-            {
-                AdornerLayer oldLayer = VisualTreeHelper.GetParent(_beamGhostHorizontal) as AdornerLayer;
-                if (oldLayer != null)
-                {
-                    oldLayer.Remove(_beamGhost);
-                    oldLayer.Remove(_beamGhostHorizontal);
-                }
-            }
+            RemoveFromAdornerLayer(_beamGhost);
+            RemoveFromAdornerLayer(_beamGhostHorizontal);
 
             // Both markers are created fully transparent and stay hidden until a drag begins;
             // _beamGhost gets its Height and _beamGhostHorizontal its Width from the list size at
