@@ -720,12 +720,21 @@ namespace QUADAVAN.ViewModel.UserControls
             {
                 // Every load failure gets the same error box, owned by the main window and titled
                 // with the application name.
-                ResourceStringManager resourceManager = ResourceStringManager.GetStringManager();
-                string msg = resourceManager.GetString("IDS_MESSAGE_ERR_CURVES_FILE");
-                string caption = resourceManager.GetString("IDS_MAIN_APPNAME");
-
-                System.Windows.MessageBox.Show(System.Windows.Application.Current.MainWindow, msg, caption, MessageBoxButton.OK, MessageBoxImage.Hand);
+                ShowCurvesFileError();
             }
+        }
+
+        /// <summary>
+        /// Shows the tone-curve file error box, owned by the main window and titled with the
+        /// application name, for a failed load or save.
+        /// </summary>
+        private static void ShowCurvesFileError()
+        {
+            ResourceStringManager resourceManager = ResourceStringManager.GetStringManager();
+            string msg = resourceManager.GetString("IDS_MESSAGE_ERR_CURVES_FILE");
+            string caption = resourceManager.GetString("IDS_MAIN_APPNAME");
+
+            System.Windows.MessageBox.Show(System.Windows.Application.Current.MainWindow, msg, caption, MessageBoxButton.OK, MessageBoxImage.Hand);
         }
 
         private AnchorCollection ReadToneCurve(ToneCurveKeys tonecurve, string value)
@@ -855,11 +864,7 @@ namespace QUADAVAN.ViewModel.UserControls
                 }
                 catch (Exception) // ファイルの書込でエラーが発生した場合
                 {
-                    ResourceStringManager resourceManager = ResourceStringManager.GetStringManager();
-                    string msg = resourceManager.GetString("IDS_MESSAGE_ERR_CURVES_FILE");
-                    string caption = resourceManager.GetString("IDS_MAIN_APPNAME");
-
-                    System.Windows.MessageBox.Show(System.Windows.Application.Current.MainWindow, msg, caption, MessageBoxButton.OK, MessageBoxImage.Hand);
+                    ShowCurvesFileError();
                 }
             }
         }
