@@ -65,6 +65,14 @@ namespace BRILEBEX
 
         public SpinControl()
         {
+            this.UpdateBoundFlags();
+        }
+
+        /// <summary>
+        /// Sets IsMinimumValue and IsMaximumValue from Value and the current bounds.
+        /// </summary>
+        private void UpdateBoundFlags()
+        {
             this.IsMinimumValue = this.Value == this.Minimum;
             this.IsMaximumValue = this.Value == this.Maximum;
         }
@@ -85,8 +93,7 @@ namespace BRILEBEX
 
             // Uses exact double equality. This works because Slider coerces Value into the range,
             // so reaching a bound stores exactly Minimum or Maximum.
-            this.IsMinimumValue = this.Value == this.Minimum;
-            this.IsMaximumValue = this.Value == this.Maximum;
+            this.UpdateBoundFlags();
 
             // Sends a synthesized change through OnPropertyChanged, with the old flag derived from
             // oldValue. Example: Value moving from 0 to 1 with Minimum 0 reports IsMinimumValue
@@ -107,8 +114,7 @@ namespace BRILEBEX
 
             if (e.Property == Slider.MinimumProperty || e.Property == Slider.MaximumProperty)
             {
-                this.IsMinimumValue = this.Value == this.Minimum;
-                this.IsMaximumValue = this.Value == this.Maximum;
+                this.UpdateBoundFlags();
             }
 
             // Set bit number of maximum value. It use to format value that show in textbox.
