@@ -820,9 +820,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool mwo(CmCorrectionSetting* inThisPtr, CmCorrectionSetting* inOther)
 	{
-		// Compares thirteen words from offset 4 to 52, the byte at 56, and the four counts at
-		// offsets 700 to 712.
-		if (*(int*)((byte*)inThisPtr + 4) == *(int*)((byte*)inOther + 4) && *(int*)((byte*)inThisPtr + 8) == *(int*)((byte*)inOther + 8) && *(int*)((byte*)inThisPtr + 12) == *(int*)((byte*)inOther + 12) && *(int*)((byte*)inThisPtr + 16) == *(int*)((byte*)inOther + 16) && *(int*)((byte*)inThisPtr + 20) == *(int*)((byte*)inOther + 20) && *(int*)((byte*)inThisPtr + 24) == *(int*)((byte*)inOther + 24) && *(int*)((byte*)inThisPtr + 28) == *(int*)((byte*)inOther + 28) && *(int*)((byte*)inThisPtr + 32) == *(int*)((byte*)inOther + 32) && *(int*)((byte*)inThisPtr + 36) == *(int*)((byte*)inOther + 36) && *(int*)((byte*)inThisPtr + 40) == *(int*)((byte*)inOther + 40) && *(int*)((byte*)inThisPtr + 44) == *(int*)((byte*)inOther + 44) && *(int*)((byte*)inThisPtr + 48) == *(int*)((byte*)inOther + 48) && *(int*)((byte*)inThisPtr + 52) == *(int*)((byte*)inOther + 52) && *(byte*)((byte*)inThisPtr + 56) == *(byte*)((byte*)inOther + 56) && *(int*)((byte*)inThisPtr + 700) == *(int*)((byte*)inOther + 700) && *(int*)((byte*)inThisPtr + 704) == *(int*)((byte*)inOther + 704) && *(int*)((byte*)inThisPtr + 708) == *(int*)((byte*)inOther + 708) && *(int*)((byte*)inThisPtr + 712) == *(int*)((byte*)inOther + 712))
+		// Compares thirteen words from offset 4 to 52, the byte at 56, and the five counts at
+		// offsets 700 to 716.
+		if (*(int*)((byte*)inThisPtr + 4) == *(int*)((byte*)inOther + 4) && *(int*)((byte*)inThisPtr + 8) == *(int*)((byte*)inOther + 8) && *(int*)((byte*)inThisPtr + 12) == *(int*)((byte*)inOther + 12) && *(int*)((byte*)inThisPtr + 16) == *(int*)((byte*)inOther + 16) && *(int*)((byte*)inThisPtr + 20) == *(int*)((byte*)inOther + 20) && *(int*)((byte*)inThisPtr + 24) == *(int*)((byte*)inOther + 24) && *(int*)((byte*)inThisPtr + 28) == *(int*)((byte*)inOther + 28) && *(int*)((byte*)inThisPtr + 32) == *(int*)((byte*)inOther + 32) && *(int*)((byte*)inThisPtr + 36) == *(int*)((byte*)inOther + 36) && *(int*)((byte*)inThisPtr + 40) == *(int*)((byte*)inOther + 40) && *(int*)((byte*)inThisPtr + 44) == *(int*)((byte*)inOther + 44) && *(int*)((byte*)inThisPtr + 48) == *(int*)((byte*)inOther + 48) && *(int*)((byte*)inThisPtr + 52) == *(int*)((byte*)inOther + 52) && *(byte*)((byte*)inThisPtr + 56) == *(byte*)((byte*)inOther + 56) && *(int*)((byte*)inThisPtr + 700) == *(int*)((byte*)inOther + 700) && *(int*)((byte*)inThisPtr + 704) == *(int*)((byte*)inOther + 704) && *(int*)((byte*)inThisPtr + 708) == *(int*)((byte*)inOther + 708) && *(int*)((byte*)inThisPtr + 712) == *(int*)((byte*)inOther + 712) && *(int*)((byte*)inThisPtr + 716) == *(int*)((byte*)inOther + 716))
 		{
 			// Each table holds 8-byte entries of two words. The tables start at offsets 60, 188,
 			// 316, 444 and 572, and only the first count entries are compared. For example, a
@@ -921,7 +921,7 @@ internal partial class Module1
 			}
 			int num13 = 0;
 			// The fifth table's count at offset 716 is read only from inThisPtr, because the first
-			// check does not cover that offset.
+			// check has already matched it with inOther's.
 			int num14 = *(int*)((byte*)inThisPtr + 716);
 			if (0 < num14)
 			{
