@@ -78,12 +78,12 @@ namespace GarlaZo.PrintEngine.Xps
             }
 
             //  Edge Over
-            if (ptOrg.PageBorderless.ExpandLevel != null)
+            if (ptOrg.PageBorderless != null && ptOrg.PageBorderless.ExpandLevel != null)
             {
                 // Stores the default expand level under the same number GetEdgeOver lists for it
                 // (Level_0 0, Level_1 1, Level_2 2, Level_3 3). SetEdgeOver uses it in place of the extra
-                // 9999 item. When the ticket has no expand level, EdgeOverDefaultId is not written
-                // here.
+                // 9999 item. When the ticket has no borderless feature or no expand level,
+                // EdgeOverDefaultId is not written here.
                 uint edgeOverDefaultId = ConvertEdgeOver(deviceData, ptOrg.PageBorderless.ExpandLevel.Option);
                 deviceData.SetPrintInfo("EdgeOverDefaultId", edgeOverDefaultId);
             }
@@ -139,8 +139,8 @@ namespace GarlaZo.PrintEngine.Xps
                 }
                 // The edge flags come from JobDuplexModeCapability, which is a separate feature
                 // from the duplex list. They are evaluated only after some two-sided option was
-                // found above.
-                if (canDuplex)
+                // found above, and only when the device has that list.
+                if (canDuplex && pcDev.JobDuplexModeCapability != null)
                 {
                     if (pcDev.JobDuplexModeCapability.Any(item => item.Option == DuplexModeOption.Manual))
                     {
