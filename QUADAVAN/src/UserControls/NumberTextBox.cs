@@ -137,10 +137,10 @@ namespace QUADAVAN.UserControls
 				return;
 			}
 
-			// An out-of-range value restores the text from before this input. With MaxValue 100,
-			// typing 0 after 50 gives 500, which reverts to 50. Text that does not parse, such as
-			// a lone '-', is kept.
-			if (data > this.MaxValue || data < this.MinValue)
+			// A value above MaxValue restores the text from before this input. A value below
+			// MinValue is kept, as further digits may bring it into range; it is clamped when
+			// the box loses keyboard focus. Text that does not parse, such as a lone '-', is kept.
+			if (data > this.MaxValue)
 			{
 				// 現在の状態を変更前の状態に戻す
 				this.Text = oldText;
@@ -163,14 +163,26 @@ namespace QUADAVAN.UserControls
 			}
 
 			// Other changes, including ones made in code, are clamped instead of reverted: 150
-			// with MaxValue 100 becomes "100". Setting Text runs this handler again, and the new
-			// value is then in range.
+			// with MaxValue 100 becomes "100". A value below MinValue is clamped only while the
+			// box has no keyboard focus, so a number can be typed digit by digit. Setting Text
+			// runs this handler again, and the new value is then in range.
 			if (data > this.MaxValue)
 			{
 				this.Text = this.MaxValue.ToString();
 			}
 
-			if (data < this.MinValue)
+			if (data < this.MinValue && !this.IsKeyboardFocused)
+			{
+				this.Text = this.MinValue.ToString();
+			}
+		}
+
+		protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
+		{
+			base.OnLostKeyboardFocus(e);
+
+			double data;
+			if (double.TryParse(this.Text, out data) && data < this.MinValue)
 			{
 				this.Text = this.MinValue.ToString();
 			}

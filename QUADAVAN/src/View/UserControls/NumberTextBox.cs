@@ -2,8 +2,8 @@
  * A TextBox that accepts only integer-like input and keeps its numeric value between MinValue and
  * MaxValue. Keys, typed or IME text, pasted data and dropped data are each filtered: only digits
  * and minus signs get through, and pasted or dropped text must parse as an int. After each text
- * change, a value that parses as a double but lies outside the range is snapped to the nearer
- * bound.
+ * change, a value that parses as a double but lies above MaxValue is snapped to it; a value below
+ * MinValue is snapped to MinValue when the box has no keyboard focus or loses it.
  */
 using System;
 using System.Windows;
@@ -170,8 +170,8 @@ namespace QUADAVAN.View.UserControls
         protected override void OnTextInput(TextCompositionEventArgs s)
         {
             // The text before the input is saved so it can be restored if the new text parses but
-            // falls outside the range. Text that does not parse, such as a lone "-", is kept as
-            // typed.
+            // lies above MaxValue. A value below MinValue, or text that does not parse, such as a
+            // lone "-", is kept as typed.
             string lastText = this.Text;
             base.OnTextInput(s);
 
@@ -180,7 +180,7 @@ namespace QUADAVAN.View.UserControls
                 return;
 
             // 数値範囲チェック
-            if (value > MaxValue || value < MinValue)
+            if (value > MaxValue)
             {
                 this.Text = lastText; //数値が範囲外な場合には以前のテキストボックスにある値を使用する。
             }
@@ -189,15 +189,24 @@ namespace QUADAVAN.View.UserControls
         protected override void OnTextChanged(TextChangedEventArgs e)
         {
             // Clamps after every change: with MinValue 1 and MaxValue 99, "150" becomes "99" and
-            // "-4" becomes "1". Setting Text here raises TextChanged again, but the clamped value
-            // is in range, so the second pass changes nothing.
+            // "-4" becomes "1", the latter only once the box has no keyboard focus, so a number can
+            // be typed digit by digit. Setting Text here raises TextChanged again, but the clamped
+            // value is in range, so the second pass changes nothing.
             base.OnTextChanged(e);
             Double value;
             if (!Double.TryParse(this.Text, out value))
                 return;
             if (value > MaxValue)
                 Text = MaxValue.ToString();
-            if (value < MinValue)
+            if (value < MinValue && !IsKeyboardFocused)
+                Text = MinValue.ToString();
+        }
+
+        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
+        {
+            base.OnLostKeyboardFocus(e);
+            Double value;
+            if (Double.TryParse(this.Text, out value) && value < MinValue)
                 Text = MinValue.ToString();
         }
         #endregion
